@@ -1,0 +1,16 @@
+using System;
+using FENRERA.Data.BusinessObjects;
+using FENRERA.Data.BusinessObjects.Interception;
+using FENRERA.Data.BusinessObjects.Mapping;
+using FENRERA.Data.BusinessObjects.Validation;
+
+namespace PeldaRix.BLL
+{
+    /// <summary>
+    /// List type for instrument groups.
+    /// </summary>
+    [Serializable]
+    public class InstrumentGroupCollection : BusinessList<InstrumentGroup>
+    {
+    }
+}

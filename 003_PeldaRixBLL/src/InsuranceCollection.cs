@@ -1,0 +1,16 @@
+using System;
+using FENRERA.Data.BusinessObjects;
+using FENRERA.Data.BusinessObjects.Interception;
+using FENRERA.Data.BusinessObjects.Mapping;
+using FENRERA.Data.BusinessObjects.Validation;
+
+namespace PeldaRix.BLL
+{
+    /// <summary>
+    /// List type for insurer records.
+    /// </summary>
+    [Serializable]
+    public class InsuranceCollection : BusinessList<Insurance>
+    {
+    }
+}
