@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Data.OleDb;
+using Jet;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using FENRERA.Data.BusinessObjects;
@@ -17,7 +17,7 @@ namespace FENRERA.Data.DataProviders
 
         public AccessDataProvider()
         {
-            this._dbFactory = DbProviderFactories.GetFactory("System.Data.OleDb");
+            this._dbFactory = OleDbFactory.Instance;
         }
 
         public AccessDataProvider(string connectionString)
@@ -462,7 +462,7 @@ namespace FENRERA.Data.DataProviders
 
             // JRO is late-bound through COM by ProgID, so the JRO components must be registered on
             // the machine.
-            Type jetType = Type.GetTypeFromProgID("JRO.JetEngine");
+            Type jetType = typeof(JetEngine);
             object jetObj = Activator.CreateInstance(jetType);
             jetType.InvokeMember("CompactDatabase", BindingFlags.InvokeMethod, null,
                 jetObj, new object[] { cs, destinationCS });

@@ -674,7 +674,7 @@ namespace FENRERA.Data.DataProviders
         public abstract DbDataReader ExecuteReader(CommandType commandType, string commandText);
 
         
-        public abstract DbDataReader ExecuteReader(CommandType commandType, string commandText, DbParameter[] parameters);
+        public abstract DbDataReader ExecuteReader(CommandType commandType, string commandText, params DbParameter[] parameters);
         #endregion
         #region ExecuteScalar override
 
@@ -687,7 +687,7 @@ namespace FENRERA.Data.DataProviders
 
         public abstract DataSet ExecuteDataSet(string commandText);
 
-        public abstract DataSet ExecuteDataSet(string commandText, DbParameter[] parameters);
+        public abstract DataSet ExecuteDataSet(string commandText, params DbParameter[] parameters);
 
         public abstract DataSet ExecuteDataSet(string commandText, DbParameter[] parameters, int commandTimeout);
         #endregion
