@@ -741,7 +741,7 @@ namespace Jet
                 case "alphanumeric":
                     isText = true;
                     bool sized = size != null && size.Children.Count == 1 && size.Children[0].Kind == Kind.Number;
-                    declared = sized ? "text(" + size.Children[0].Text + ")" : "memo";
+                    declared = sized ? "text(" + size.Children[0].Text + ")" : "longtext";
                     break;
                 case "memo":
                 case "longtext":
@@ -749,7 +749,7 @@ namespace Jet
                 case "note":
                 case "ntext":
                     isText = true;
-                    declared = "memo";
+                    declared = "longtext";
                     break;
                 case "datetime":
                 case "date":

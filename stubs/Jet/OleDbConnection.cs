@@ -14,7 +14,7 @@
 // - Jet column types become SQLite declared types that Mono.Data.Sqlite reads back as Jet's CLR
 //   types: COUNTER/AUTOINCREMENT/IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT (read as Int32);
 //   LONG/INT/INTEGER -> int (Int32); SHORT/SMALLINT -> smallint (Int16); BYTE -> tinyint (Byte);
-//   TEXT(n)/VARCHAR/CHAR -> text(n) and MEMO/LONGTEXT -> memo, both COLLATE NOCASE (String,
+//   TEXT(n)/VARCHAR/CHAR -> text(n) and MEMO/LONGTEXT -> longtext (text affinity), both COLLATE NOCASE (String,
 //   compared case-insensitively as Jet does); DATETIME -> datetime (DateTime); YESNO/BIT -> bit
 //   (Boolean, NOT NULL, a NULL becomes 0 as in Jet); DOUBLE/FLOAT -> double; SINGLE/REAL -> real;
 //   CURRENCY/MONEY -> currency and DECIMAL/NUMERIC -> decimal (Decimal); GUID -> guid (Guid);

@@ -21,7 +21,7 @@ namespace FENRERA.Data.BusinessObjects
 
         private int _pickListID;
         private string _name;
-        private PickListType _type;
+        private int _type; // column Type: stored as a number, so the enum naming rule (TypeID) does not apply
         private bool _hasBlankItem;
         private bool _isEditable;
         private string _category;
@@ -51,7 +51,7 @@ namespace FENRERA.Data.BusinessObjects
 
         public PickListType Type
         {
-            get { return _type; }
+            get { return (PickListType)_type; }
         }
 
         public bool HasBlankItem
@@ -106,7 +106,7 @@ namespace FENRERA.Data.BusinessObjects
         /// </summary>
         internal PickListValue FindStored(int stored)
         {
-            if (_type == PickListType.StoreValueID)
+            if (Type == PickListType.StoreValueID)
             {
                 return this.Find(stored);
             }

@@ -10,7 +10,7 @@ namespace FENRERA.Data.BusinessObjects.Mapping
     /// - every instance field declared by the class and its bases below the framework classes is
     ///   mapped, except [Column(false)] fields and event delegates;
     /// - the column is the field name without its leading '_' and with the first letter upper
-    ///   case; a field that holds a business object maps to that name plus "ID";
+    ///   case; a field that holds a business object or an enum maps to that name plus "ID";
     /// - a field that holds a business collection is a child collection and has no column;
     /// - the key is the field _&lt;className&gt;ID, unless [PrimaryKey] names a field or column.
     /// </summary>

@@ -28,7 +28,7 @@ namespace FENRERA.Data.BusinessObjects.Mapping
             {
                 name = Char.ToUpperInvariant(name[0]) + name.Substring(1);
             }
-            _column = _isObject ? name + "ID" : name;
+            _column = _isObject || fieldType.IsEnum ? name + "ID" : name;
 
             ManyToManyAttribute manyToMany = (ManyToManyAttribute)Attribute.GetCustomAttribute(fieldInfo, typeof(ManyToManyAttribute));
             if (manyToMany != null)
