@@ -20,13 +20,20 @@ namespace PeldaRix.Common.Controls
         SelectionGrid,
         EditGrid,
         Custom,
-        CheckboxSelectionGrid
+        CheckboxSelectionGrid,
+        Basic,
+        Detail
     }
     public enum SidePanelButtonOptions
     {
         AddDeleteButtons,
         AddButton,
         NoButtons,
-        HidePanel
+        HidePanel,
+        Refresh = 4,
+        SelectColumns = 8,
+        Print = 16,
+        ExportExcel = 32,
+        ExportPdf = 64
     }
 }

@@ -311,6 +311,15 @@ namespace FENRERA.Data.BusinessObjects
             }
         }
 
+        /// <summary>
+        /// Saves the items with the given object, already saved, as their parent.
+        /// </summary>
+        public void Save(BaseBusinessObject parent)
+        {
+            _parent = parent;
+            Save();
+        }
+
         void IChildList.SaveItems(BaseBusinessObject parentObject, PropertyMap propertyMapInParent)
         {
             if (propertyMapInParent != null && propertyMapInParent.ManyToManyTable != null)

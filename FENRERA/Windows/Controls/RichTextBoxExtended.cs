@@ -1,0 +1,183 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraSpellChecker;
+
+namespace FENRERA.Windows.Controls
+{
+    /// <summary>
+    /// A rich-text editor with a formatting toolbar (bold, italic, underline, bullets) above it.
+    /// Rtf is bindable: RtfChanged tells a Binding that the text changed. New text uses the
+    /// default font: the application-wide DefaultFontNameStatic / DefaultFontSizeStatic when set,
+    /// else the control's own DefaultFontName / DefaultFontSize.
+    /// </summary>
+    public class RichTextBoxExtended : UserControl
+    {
+        private static string _defaultFontNameStatic;
+        private static float _defaultFontSizeStatic;
+
+        private readonly ToolStrip _toolbar = new ToolStrip();
+        private readonly RichTextBoxEx _richTextBox = new RichTextBoxEx();
+        private string _defaultFontName = "Microsoft Sans Serif";
+        private float _defaultFontSize = 8.25f;
+
+        public event EventHandler RtfChanged;
+
+        public RichTextBoxExtended()
+        {
+            _toolbar.GripStyle = ToolStripGripStyle.Hidden;
+            _toolbar.Dock = DockStyle.Top;
+            AddStyleButton("B", FontStyle.Bold);
+            AddStyleButton("I", FontStyle.Italic);
+            AddStyleButton("U", FontStyle.Underline);
+            ToolStripButton bullets = new ToolStripButton("\u2022");
+            bullets.ToolTipText = "Bullets";
+            bullets.Click += (sender, e) => _richTextBox.SelectionBullet = !_richTextBox.SelectionBullet;
+            _toolbar.Items.Add(bullets);
+
+            _richTextBox.Dock = DockStyle.Fill;
+            _richTextBox.TextChanged += (sender, e) => OnRtfChanged();
+
+            Controls.Add(_richTextBox);
+            Controls.Add(_toolbar);
+            ApplyDefaultFont();
+        }
+
+        /// <summary>
+        /// The application-wide default font name (from the settings); null leaves each control's
+        /// own.
+        /// </summary>
+        public static string DefaultFontNameStatic
+        {
+            get { return _defaultFontNameStatic; }
+            set { _defaultFontNameStatic = value; }
+        }
+
+        /// <summary>
+        /// The application-wide default font size; 0 leaves each control's own.
+        /// </summary>
+        public static float DefaultFontSizeStatic
+        {
+            get { return _defaultFontSizeStatic; }
+            set { _defaultFontSizeStatic = value; }
+        }
+
+        /// <summary>
+        /// The spell checker the host set up for its editors.
+        /// </summary>
+        public static SpellChecker SpellChecker { get; set; }
+
+        /// <summary>
+        /// The document as RTF; null or empty clears it.
+        /// </summary>
+        public string Rtf
+        {
+            get { return _richTextBox.Rtf; }
+            set
+            {
+                if (string.IsNullOrEmpty(value))
+                {
+                    _richTextBox.Clear();
+                    ApplyDefaultFont();
+                }
+                else if (value.StartsWith(@"{\rtf", StringComparison.Ordinal))
+                {
+                    _richTextBox.Rtf = value;
+                }
+                else
+                {
+                    _richTextBox.Text = value;
+                }
+            }
+        }
+
+        public bool ReadOnly
+        {
+            get { return _richTextBox.ReadOnly; }
+            set
+            {
+                _richTextBox.ReadOnly = value;
+                _toolbar.Enabled = !value;
+            }
+        }
+
+        public bool AutoWordSelection
+        {
+            get { return _richTextBox.AutoWordSelection; }
+            set { _richTextBox.AutoWordSelection = value; }
+        }
+
+        public string DefaultFontName
+        {
+            get { return string.IsNullOrEmpty(_defaultFontNameStatic) ? _defaultFontName : _defaultFontNameStatic; }
+            set
+            {
+                _defaultFontName = value;
+                ApplyDefaultFont();
+            }
+        }
+
+        public float DefaultFontSize
+        {
+            get { return _defaultFontSizeStatic > 0 ? _defaultFontSizeStatic : _defaultFontSize; }
+            set
+            {
+                _defaultFontSize = value;
+                ApplyDefaultFont();
+            }
+        }
+
+        public bool ShowFormattingToolbar
+        {
+            get { return _toolbar.Visible; }
+            set { _toolbar.Visible = value; }
+        }
+
+        protected virtual void OnRtfChanged()
+        {
+            if (RtfChanged != null)
+            {
+                RtfChanged(this, EventArgs.Empty);
+            }
+        }
+
+        private void ApplyDefaultFont()
+        {
+            Font font = new Font(DefaultFontName, DefaultFontSize);
+            _richTextBox.Font = font;
+            if (_richTextBox.TextLength == 0)
+            {
+                _richTextBox.SelectionFont = font;
+            }
+        }
+
+        private void AddStyleButton(string text, FontStyle style)
+        {
+            ToolStripButton button = new ToolStripButton(text);
+            button.Font = new Font(_toolbar.Font, style);
+            button.Click += (sender, e) => ToggleStyle(style);
+            _toolbar.Items.Add(button);
+        }
+
+        private void ToggleStyle(FontStyle style)
+        {
+            Font current = _richTextBox.SelectionFont ?? _richTextBox.Font;
+            _richTextBox.SelectionFont = new Font(current, current.Style ^ style);
+            _richTextBox.Focus();
+        }
+    }
+
+    /// <summary>
+    /// The editing box inside RichTextBoxExtended.
+    /// </summary>
+    public class RichTextBoxEx : System.Windows.Forms.RichTextBox
+    {
+    }
+
+    /// <summary>
+    /// The framework's plain rich-text box.
+    /// </summary>
+    public class RichTextBox : System.Windows.Forms.RichTextBox
+    {
+    }
+}
