@@ -28,6 +28,7 @@ using PeldaRix.Common;
 using PeldaRix.Outcomes;
 using BackingUp = PeldaRix.Dialogs.BackingUp;
 using MenuItem = FENRERA.Windows.Navigation.MenuItem;
+using Appointment = DevExpress.XtraScheduler.Appointment;
 
 namespace PeldaRix
 {
@@ -78,7 +79,7 @@ namespace PeldaRix
       if (u.TimeToCheck())
       {
         Common.Utility.RunAsync(
-          delegate { u.CheckForNewVersion(Application.ProductVersion); },
+          delegate { u.CheckForNewVersion(Application.ProductVersion).Wait(); },
           delegate { CheckComplete(u); });
       }
 

@@ -66,14 +66,14 @@ namespace PeldaRix
                 else
                     ConfigurationManager.AppName = "PeldaRix";
 
-                if (Common.EditionMode != EditionMode.Trial)
+                if (BLL.Common.EditionMode != EditionMode.Trial)
                 {
                     // Trial editions skip this. A plan counts as valid only if it ends on or after
                     // this release's date, and a missing date counts as expired.
-                    if (Common.ExpirationDate == null || Common.ExpirationDate.Value < Common.ReleaseDate)
+                    if (BLL.Common.ExpirationDate == null || BLL.Common.ExpirationDate.Value < BLL.Common.ReleaseDate)
                     {
                         MessageBox.Show("The system indicates your maintenance plan expired on " +
-                            (Common.ExpirationDate.HasValue ? Common.ExpirationDate.Value.ToShortDateString() : "an unknown date") +
+                            (BLL.Common.ExpirationDate.HasValue ? BLL.Common.ExpirationDate.Value.ToShortDateString() : "an unknown date") +
                             " and is not valid for version " + Application.ProductVersion +
                             " of PeldaRix.  Please contact sales@vendor.example or 555-010-0100 x4 to renew your maintenance plan.",
                             Application.ProductName);
@@ -90,7 +90,7 @@ namespace PeldaRix
                 Thread.Sleep(2000);
 
                 // Enterprise editions skip the local database check.
-                if (Common.EditionMode != EditionMode.Enterprise)
+                if (BLL.Common.EditionMode != EditionMode.Enterprise)
                 {
                     var dbStatus = Utility.TryConnecting(false);
                     // Keeps prompting until a connection works. Cancelling the dialog ends the

@@ -24,13 +24,13 @@ namespace PeldaRix
         {
             bool enabled = new Setting("Setting").GetValue("General", "Check for Application Updates Enabled", false);
 
-            var checkFrequency = Common.UpdateCheckFrequency;
+            var checkFrequency = BLL.Common.UpdateCheckFrequency;
             // A frequency of zero disables checking even when the setting is on, and the setting
             // defaults to off when absent.
             if (checkFrequency == 0 || !enabled) return false;
 
             bool check = false;
-            var lastCheck = Common.LastUpdateCheck;
+            var lastCheck = BLL.Common.LastUpdateCheck;
             // With no recorded check, the first call always checks.
             if (!lastCheck.HasValue)
                 check = true;
@@ -38,13 +38,13 @@ namespace PeldaRix
             {
                 // Dates are compared without time of day, so a check made late yesterday is due
                 // again today.
-                if (checkFrequency == Common.CheckFrequency.Daily && lastCheck.Value.Date.AddDays(1) <= DateTime.Today)
+                if (checkFrequency == BLL.Common.CheckFrequency.Daily && lastCheck.Value.Date.AddDays(1) <= DateTime.Today)
                     check = true;
 
-                else if (checkFrequency == Common.CheckFrequency.Weekly && lastCheck.Value.Date.AddDays(7) <= DateTime.Today)
+                else if (checkFrequency == BLL.Common.CheckFrequency.Weekly && lastCheck.Value.Date.AddDays(7) <= DateTime.Today)
                     check = true;
 
-                else if (checkFrequency == Common.CheckFrequency.Monthly && lastCheck.Value.Date.AddMonths(1) <= DateTime.Today)
+                else if (checkFrequency == BLL.Common.CheckFrequency.Monthly && lastCheck.Value.Date.AddMonths(1) <= DateTime.Today)
                     check = true;
             }
 
@@ -61,7 +61,7 @@ namespace PeldaRix
             try
             {
                 // Keeps the result so NewVersion can return it after this call.
-                this._newVersion = await update.CheckForNewVersion(version, Common.EditionCode, Common.ActivationCode);
+                this._newVersion = await update.CheckForNewVersion(version, BLL.Common.EditionCode, BLL.Common.ActivationCode);
             }
             catch
             {
@@ -73,7 +73,7 @@ namespace PeldaRix
             // Only a clean answer moves the schedule forward. A null result or one carrying an
             // error leaves it due.
             if (_newVersion != null && string.IsNullOrEmpty(_newVersion.ErrorMessage))
-                Common.LastUpdateCheck = DateTime.Now;
+                BLL.Common.LastUpdateCheck = DateTime.Now;
 
             return _newVersion;
         }

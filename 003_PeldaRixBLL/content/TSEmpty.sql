@@ -839,6 +839,7 @@ CREATE TABLE [Field] (
     [Name] TEXT(100),
     [FieldTypeID] LONG,
     [PickListID] LONG,
+    [PickListItems] MEMO,
     [DisplayOrder] LONG
 );
 

@@ -50,9 +50,6 @@ namespace PeldaRix.BLL
         {
             get
             {
-                // Automatic backups never run against a Postgre database, because the backup is a
-                // file copy.
-                if (Common.DatabaseType == FENRERA.Data.DataProviders.DataProviderType.Postgre) { return false; }
                 if(!BackupEnabled) { return false; }
                 DateTime? lastBackupDate = DatabaseBackup.LastLocalAutomaticBackupDate;
                 if (lastBackupDate == null) return true;

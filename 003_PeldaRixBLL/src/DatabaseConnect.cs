@@ -630,6 +630,21 @@ namespace PeldaRix.BLL
 				}
 			}
 
+			// A data file below this program's database version is updated as soon as it is open.
+			if (errorMessage == null && (DatabaseUpdate.UpdateRequired || DatabaseUpdate.UpdateRecommended))
+			{
+				Common.CurrentDataProvider = p;
+				DataProvider.CurrentDataProvider = p;
+				try
+				{
+					DatabaseUpdate.UpdateDatabase();
+				}
+				catch (Exception ex)
+				{
+					errorMessage = "The data file could not be updated to this version of PeldaRix.\r\n" + ex.Message;
+				}
+			}
+
 			// On failure the Access connection is closed and DataProvider.CurrentDataProvider is
 			// cleared. Common.CurrentDataProvider is left as it was.
 			if (errorMessage != null)

@@ -308,7 +308,7 @@ namespace PeldaRix.BLL
 
             string sql;
             // The free edition is limited to the first 5 rows.
-            if (Common.EditionMode == EditionModeEnum.FreeEdition)
+            if (Common.EditionMode == EditionMode.Trial)
                 sql = "SELECT TOP " + 5.ToString();
             else
                 sql = "SELECT";
@@ -452,7 +452,7 @@ namespace PeldaRix.BLL
         {
 
             string sql;
-            if (Common.EditionMode == EditionModeEnum.FreeEdition)
+            if (Common.EditionMode == EditionMode.Trial)
                 sql = "SELECT TOP " + 5.ToString();
             else
                 sql = "SELECT";
@@ -480,7 +480,7 @@ namespace PeldaRix.BLL
         {
 
             string sql;
-            if (Common.EditionMode == EditionModeEnum.FreeEdition)
+            if (Common.EditionMode == EditionMode.Trial)
                 sql = "SELECT TOP " + 5.ToString();
             else
                 sql = "SELECT";

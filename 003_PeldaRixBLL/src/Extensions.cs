@@ -1,6 +1,6 @@
 namespace PeldaRix.BLL
 {
-    using PeldaRix.BLL.Library.Video;
+    using static PeldaRix.BLL.Library.Video;
 
     public static class Extensions
     {

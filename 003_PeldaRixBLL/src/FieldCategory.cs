@@ -5,7 +5,7 @@ using System.Data.Common;
 using FENRERA.Data;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Validation.CommonRules;
+using static FENRERA.Data.BusinessObjects.Validation.CommonRules;
 
 namespace PeldaRix.BLL
 {

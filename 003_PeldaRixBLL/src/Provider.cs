@@ -498,7 +498,7 @@ namespace PeldaRix.BLL
     {
       get
       {
-        if (Common.EditionMode == PeldaRixEdition.Standard || Common.OverrideProviderActivation)
+        if (Common.EditionMode == EditionMode.Essential || Common.OverrideProviderActivation)
         {
           return true;
         }
@@ -519,7 +519,7 @@ namespace PeldaRix.BLL
         }
         else
         {
-          if (Common.EditionMode == PeldaRixEdition.Standard || Common.OverrideProviderActivation)
+          if (Common.EditionMode == EditionMode.Essential || Common.OverrideProviderActivation)
           {
             _hasValidActivation = true;
           }

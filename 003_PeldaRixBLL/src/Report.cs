@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using System.Data.OleDb;
+using Jet;
 using System.Collections.Specialized;
 using System.IO;
 using System.Text;

@@ -8,7 +8,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
-using shared = PeldaRix.Common;
+using shared = PeldaRix.BLL.Common;
 using NLog;
 
 namespace PeldaRix.BLL
@@ -780,7 +780,7 @@ namespace PeldaRix.BLL
                     // Address1 is reused to carry the did-not-attend flag ('Yes' or empty) for
                     // each member. This session's own episode is left out of the list.
                     string sql = "SELECT EpisodeID, Patient.PatientID, IDNumber, FirstName, LastName, TreatmentStartDate, ";
-                    if (shared.DatabaseType == FENRERA.Data.DatabaseType.Access)
+                    if (shared.DatabaseType == DatabaseType.Access)
                     {
                         sql += "(SELECT TOP 1 Iif(DidNotAttend <> 0, 'Yes', '') AS Attend FROM [Session] WHERE  [Session].EpisodeID = Episode.EpisodeID AND GroupSessionID = @GroupSessionID) AS Address1\r\n          FROM Episode INNER JOIN Patient ON Episode.PatientID = Patient.PatientID\r\nWHERE EpisodeID IN (SELECT EpisodeID FROM [Session] WHERE GroupSessionID = @GroupSessionID AND SessionID <> @SessionID)";
                     }
@@ -1148,7 +1148,7 @@ namespace PeldaRix.BLL
         public static bool GroupExists(int groupSessionID)
         {
             string sql;
-            if (shared.DatabaseType == FENRERA.Data.DatabaseType.Access)
+            if (shared.DatabaseType == DatabaseType.Access)
             {
                 sql = "SELECT Count(*) FROM [Session] WHERE GroupSessionID = " + groupSessionID.ToString();
             }
@@ -1405,7 +1405,7 @@ namespace PeldaRix.BLL
                 {
                     // A group session opens only for its provider, for a user with the view-all
                     // permission, or for an extra group provider.
-                    if (this.Provider.ProviderID != PeldaRix.Common.CurrentProvider.ProviderID && !shared.HasPermission(Security.Permission.EpisodesViewAll) && !inGroup)
+                    if (this.Provider.ProviderID != shared.CurrentProvider.ProviderID && !shared.HasPermission(Security.Permission.EpisodesViewAll) && !inGroup)
                     {
                         return false;
                     }
@@ -1493,14 +1493,14 @@ namespace PeldaRix.BLL
             {
                 DbParameter parm = shared.CurrentDataProvider.CreateParameter("@RecurrenceID", RecurrenceID.Value);
                 string sql = "DELETE FROM [Session] WHERE RecurrenceID = @RecurrenceID";
-				shared.CurrentDataProvider.ExecuteCommand(sql, parm);
+				shared.CurrentDataProvider.ExecuteCommand(sql, new[] { parm });
             }
         }
 
 		public static int? GetEpisodeID(int sessionID)
 		{
 			string sql;
-			if (shared.DatabaseType == FENRERA.Data.DatabaseType.Access)
+			if (shared.DatabaseType == DatabaseType.Access)
 			{
 				sql = "SELECT EpisodeID FROM [Session] WHERE SessionID = " + Convert.ToString(sessionID);
 			}
@@ -1530,7 +1530,7 @@ namespace PeldaRix.BLL
 		{
             DbParameter parm = shared.CurrentDataProvider.CreateParameter("@SessionID", sessionID);
             string sql;
-			if (shared.DatabaseType == FENRERA.Data.DatabaseType.Access)
+			if (shared.DatabaseType == DatabaseType.Access)
 			{
 				sql = "SELECT * FROM Provider WHERE ProviderID IN (SELECT ProviderID FROM [Session] WHERE SessionID = @SessionID);\r\n" +
 					"        SELECT * FROM Team WHERE TeamID IN (SELECT TeamID FROM [Session] WHERE SessionID = @SessionID);\r\n" +

@@ -11,7 +11,13 @@ namespace PeldaRix.BLL
         Trial = 0,
         Essential = 1,
         SmallPractice = 2,
-        Enterprise = 3
+        Enterprise = 3,
+        // Other names the callers use: the single-user local edition, the file edition on a
+        // network share, the server edition, and a testing mode no licence sets.
+        SingleUser = Essential,
+        SingleUserNetwork = SmallPractice,
+        Production = Enterprise,
+        Tester = 4
     }
 
     /// <summary>
@@ -27,6 +33,8 @@ namespace PeldaRix.BLL
     public enum DiagnosisType
     {
         DSM5 = 0,
+        // The primary (DSM-5) diagnoses, as the diagnosis pane names them.
+        Primary = DSM5,
         Axis1 = 1,
         Axis2 = 2,
         /// <summary>
@@ -39,7 +47,12 @@ namespace PeldaRix.BLL
     public enum DatabaseType
     {
         SqlServer = 0,
-        Access = 1
+        Access = 1,
+        // Other names the callers use; SqlLite is the single-file database (the 2 GB limit).
+        SQL = SqlServer,
+        SQLServer = SqlServer,
+        Sql = SqlServer,
+        SqlLite = Access
     }
 
     public enum ProblemType
@@ -52,7 +65,10 @@ namespace PeldaRix.BLL
     public enum LockingCheckOption
     {
         LeavingNote = 0,
-        LeavingEpisode = 1
+        LeavingEpisode = 1,
+        // Other names the callers use: leaving the session (note) or the episode.
+        Session = LeavingNote,
+        Episode = LeavingEpisode
     }
 
     /// <summary>
@@ -64,7 +80,10 @@ namespace PeldaRix.BLL
         NoLocking = 0,
         LockWhenLeavingNote = 1,
         LockWhenLeavingEpisode = 2,
-        LockManualByNonSupervisedOnly = 3
+        LockManualByNonSupervisedOnly = 3,
+        // Other names the callers use: no locking, and locking by hand.
+        None = NoLocking,
+        Manual = LockManualByNonSupervisedOnly
     }
 
     internal enum GAFScoreType
@@ -82,7 +101,9 @@ namespace PeldaRix.BLL
     public enum EventType
     {
         Session = 0,
-        Appointment = 1
+        Appointment = 1,
+        // A session is the billable kind of calendar event.
+        Billable = Session
     }
 
     public enum FieldType
@@ -100,7 +121,13 @@ namespace PeldaRix.BLL
         /// <summary>
         /// Value 11 is unused; Signature is 12.
         /// </summary>
-        Signature = 12
+        Signature = 12,
+        // Other names the callers use for the same types.
+        Word = Text,
+        Checkbox = YesNo,
+        MultiLine = LongText,
+        Rtf = RichText,
+        DropdownList = PickList
     }
 
     public enum ObjectType

@@ -236,6 +236,8 @@ namespace PeldaRix.Common
             IObserver observer = pane as IObserver;
             if (observer != null && _subject != null && observer.Subject != _subject)
             {
+                // An episode pane shows the patient's name on its host as soon as it has the subject.
+                pane.HostForm = this;
                 observer.Subject = _subject;
             }
             return base.ShowPane(pane);

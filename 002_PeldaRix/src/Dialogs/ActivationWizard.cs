@@ -11,6 +11,9 @@ using PeldaRix.Objects;
 
 namespace PeldaRix.Dialogs
 {
+	using Common = PeldaRix.BLL.Common;
+	using RichTextBox = System.Windows.Forms.RichTextBox;
+
 	/// <summary>
 	/// Setup wizard that installs an activation license for this computer, either fetched online or
 	/// typed in from a support call. The DialogResult is OK only when a license was installed.

@@ -15,6 +15,8 @@ using PeldaRix.Extensions;
 
 namespace PeldaRix.Objects
 {
+    using Common = PeldaRix.BLL.Common;
+
     public class Utility 
     {
 		static readonly  NLog.Logger logger = LogManager.GetCurrentClassLogger();
@@ -72,6 +74,11 @@ namespace PeldaRix.Objects
                 return true;
             }
             return false;
+        }
+
+        public static void LogAndDisplayError(Exception e)
+        {
+            LogAndDisplayError(e, e.Message);
         }
 
         public static void LogAndDisplayError(Exception e, string message)

@@ -7,7 +7,7 @@ namespace PeldaRix.Panes
     using System.Windows.Forms;
     using FENRERA.Windows.Patterns;
     using PeldaRix.BLL;
-    using PeldaRix.Common.Patterns.Subject;
+    using static PeldaRix.Common.Patterns.Subject;
     using PeldaRix.Objects;
 
     /// <summary>
@@ -221,6 +221,9 @@ namespace PeldaRix.Panes
         {
             // This runs even when there is no episode, so the binding is cleared and the names
             // below are blanked.
+            // Mono's BindingSource fails when a list bound by type gets its first row while child
+            // sources hang off it; the episode is added to that list first.
+            if (episodeBindingSource.DataSource is Type && _subject.CurrentEpisode != null) episodeBindingSource.Add(_subject.CurrentEpisode);
             episodeBindingSource.DataSource = _subject.CurrentEpisode;
 
             // Set the text of the patient name and provider

@@ -14,6 +14,7 @@ namespace PeldaRix.Panes
         public BiopsychosocialHistoryPane2()
         {
             InitializeComponent();
+            ConvertCheckStateBindings(this);
             LoadDropdowns();
             this.xtraTabControl1.SelectedTabPageIndex = 0;
             this.priorOutpatientGridContainer.addButton.Click += new EventHandler(priorOutpatientAddButton_Click);

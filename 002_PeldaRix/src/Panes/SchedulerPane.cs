@@ -16,6 +16,8 @@ using FENRERA.Windows.TaskPad;
 namespace PeldaRix.Panes
 {
     using Common = PeldaRix.BLL.Common;
+    using Security = PeldaRix.BLL.Security;
+    using Appointment = DevExpress.XtraScheduler.Appointment;
 
     public class SchedulerPane : BasePane
     {

@@ -13,6 +13,8 @@ using PeldaRix.BLL;
 
 namespace PeldaRix.Panes
 {
+    using Common = PeldaRix.BLL.Common;
+
     /// <summary>
     /// Shows the four SOAP note sections of the selected session, each bound through
     /// sessionsBindingSource to its Soap field as RTF.

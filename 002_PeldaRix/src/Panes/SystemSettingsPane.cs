@@ -10,6 +10,8 @@ using Application = System.Windows.Forms.Application;
 
 namespace PeldaRix.Panes
 {
+    using Common = PeldaRix.BLL.Common;
+
     public partial class SystemSettingsPane : BaseLayoutPane
     {
         private System.ComponentModel.IContainer components;

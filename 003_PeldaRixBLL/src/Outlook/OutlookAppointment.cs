@@ -12,7 +12,7 @@ namespace PeldaRix.BLL.Outlook
         /// </summary>
         public OutlookAppointment()
         {
-            Type typeFromProgID = Type.GetTypeFromProgID("Outlook.Application");
+            Type typeFromProgID = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook");
             object instance = Activator.CreateInstance(typeFromProgID);
             this._outlookObject = typeFromProgID.InvokeMember("CreateItem", System.Reflection.BindingFlags.InvokeMethod, null, instance, new object[] { 1 });
             this._outlookType = this._outlookObject.GetType();
@@ -35,7 +35,7 @@ namespace PeldaRix.BLL.Outlook
         {
             if (OutlookBase.IsOutlookInstalled)
             {
-                Type typeFromProgID = Type.GetTypeFromProgID("Outlook.Application");
+                Type typeFromProgID = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook");
                 object instance = Activator.CreateInstance(typeFromProgID);
                 object target = instance.GetType().InvokeMember("CreateItem", System.Reflection.BindingFlags.InvokeMethod, null, instance, new object[] { 1 });
                 target.GetType().InvokeMember("Categories", System.Reflection.BindingFlags.SetProperty, null, target, new object[] { "Task from Client Compass" });

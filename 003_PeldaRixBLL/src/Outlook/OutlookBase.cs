@@ -16,7 +16,7 @@ namespace PeldaRix.BLL.Outlook
         /// </summary>
         protected static object GetMAPI()
         {
-            Type typeFromProgID = Type.GetTypeFromProgID("Outlook.Application");
+            Type typeFromProgID = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook");
             object instance = Activator.CreateInstance(typeFromProgID);
             return typeFromProgID.InvokeMember("GetNamespace", System.Reflection.BindingFlags.InvokeMethod, null, instance, new object[] { "MAPI" });
         }
@@ -59,7 +59,7 @@ namespace PeldaRix.BLL.Outlook
             get
             {
                 // Checks only that the ProgID is registered. The client is not started.
-                return (Type.GetTypeFromProgID("Outlook.Application") != null);
+                return ((Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook")) != null);
             }
         }
     }

@@ -132,6 +132,9 @@ namespace PeldaRix.BLL.TheraSync
                         // The episode must be added before its sessions, since FindByExternalID
                         // looks up the parent in this collection.
                         Add(episode);
+                        // Its sessions take the defaults for new external records, as a linked
+                        // episode's sessions do in AddLink.
+                        episode.Sessions.EstablishLinks(SyncAction.NoChange);
                     }
                 }
                 else if (episode.SyncLink != null)

@@ -38,7 +38,7 @@ namespace PeldaRix.BLL.TheraSync
 			if (_externalAppName == _defaultApp)
 			{
 				// Instantiate Therapist Helper object
-				_helperType = Type.GetTypeFromProgID("Helper.TherapistHelper");
+				_helperType = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Helper.TherapistHelper") : Type.GetType("Helper.TherapistHelper, TherapistHelper");
 				if (_helperType == null)
 				{
 					throw new ApplicationException("Could not access Therapist Helper.  Please verify that it is installed.");
@@ -435,7 +435,7 @@ namespace PeldaRix.BLL.TheraSync
 		private void LoadFromDatabase(DateTime? sessionFilterDate)
 		{
 			string nolock = "";
-			if (Common.DatabaseType == DataBaseTypes.SqlDataBase)
+			if (Common.DatabaseType == DatabaseType.SqlServer)
 			{
 				nolock = "WITH (READUNCOMMITTED) ";
 			}

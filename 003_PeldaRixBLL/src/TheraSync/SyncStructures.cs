@@ -28,7 +28,8 @@ namespace PeldaRix.BLL.TheraSync
     {
         Transfer,
         Delete,
-        NoChange
+        NoChange,
+        Add = Transfer
     }
 
     #endregion

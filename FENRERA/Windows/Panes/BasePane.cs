@@ -18,7 +18,7 @@ namespace FENRERA.Windows.Panes
         public BaseHostForm HostForm
         {
             get { return _hostForm ?? FindForm() as BaseHostForm; }
-            internal set { _hostForm = value; }
+            set { _hostForm = value; }
         }
 
         /// <summary>

@@ -142,6 +142,7 @@ namespace DevExpress.XtraEditors
 
         public BaseEdit()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             _properties = CreateRepositoryItem();
             _properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
             DataBindings.CollectionChanged += (s, e) => WatchBindingManagers();

@@ -1,7 +1,10 @@
-// Stand-in for DevExpress.XtraScheduler.Exchange, .Outlook and .Outlook.Interop (Outlook synchronization, which cannot run without COM), written from the project's callers.
+// Stand-in for DevExpress.XtraScheduler.Exchange, .Outlook and .Outlook.Interop (Outlook synchronization), written from the project's callers.
+// Without COM, the export reaches the Outlook host stand-in (stubs/Outlook, "Outlook.Application, Outlook") late-bound, as the real one reaches Outlook.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace DevExpress.XtraScheduler.Exchange
 {
@@ -44,7 +47,10 @@ namespace DevExpress.XtraScheduler.Exchange
     {
         protected AppointmentExchanger(SchedulerStorage storage)
         {
+            Storage = storage;
         }
+
+        protected SchedulerStorage Storage { get; private set; }
 
         public event ExchangeExceptionEventHandler OnException;
 
@@ -68,12 +74,18 @@ namespace DevExpress.XtraScheduler.Exchange
         {
         }
 
-        // Never raised: nothing is synchronized without Outlook.
-#pragma warning disable CS0067
         public event AppointmentSynchronizingEventHandler AppointmentSynchronizing;
-#pragma warning restore CS0067
 
         public string ForeignIdFieldName { get; set; }
+
+        /// <summary>Raises AppointmentSynchronizing; false when a handler cancelled the operation.</summary>
+        protected bool OnAppointmentSynchronizing(Appointment appointment, SynchronizeOperation operation)
+        {
+            AppointmentSynchronizingEventArgs e = new AppointmentSynchronizingEventArgs(appointment, operation);
+            if (AppointmentSynchronizing != null)
+                AppointmentSynchronizing(this, e);
+            return !e.Cancel;
+        }
 
         /// <summary>There is no outside calendar to reach: the attempt is reported through OnException.</summary>
         public virtual void Synchronize()
@@ -101,10 +113,10 @@ namespace DevExpress.XtraScheduler.Outlook
         string CalendarFolderName { get; set; }
     }
 
-    /// <summary>Reads the calendar items of Outlook; with no Outlook here it gives none.</summary>
+    /// <summary>Reads the calendar items of Outlook.</summary>
     public class OutlookCalendarProvider
     {
-        protected virtual List<_AppointmentItem> PrepareItemsForExchange(_Items items)
+        protected internal virtual List<_AppointmentItem> PrepareItemsForExchange(_Items items)
         {
             List<_AppointmentItem> list = new List<_AppointmentItem>();
             if (items == null)
@@ -134,6 +146,117 @@ namespace DevExpress.XtraScheduler.Outlook
         public void SetCalendarProvider(OutlookCalendarProvider provider)
         {
             _provider = provider;
+        }
+
+        /// <summary>The Outlook host's application class, or null when it is not beside the program.</summary>
+        internal static Type OutlookType
+        {
+            get { return Type.GetType("Outlook.Application, Outlook"); }
+        }
+
+        public override int SourceObjectCount
+        {
+            get { return Storage.Appointments.Items.Count; }
+        }
+
+        /// <summary>
+        /// Writes each appointment to the Outlook calendar: the item its foreign id names is
+        /// replaced, or a new item is made and its EntryID stored as the foreign id. Calendar items
+        /// that no appointment names are offered for deletion (with no appointment). Failures go to
+        /// OnException.
+        /// </summary>
+        public override void Synchronize()
+        {
+            Dictionary<string, object> items = new Dictionary<string, object>();
+            object application;
+            try
+            {
+                application = Activator.CreateInstance(OutlookType);
+                object mapi = Call(application, "GetNamespace", "MAPI");
+                object calendar = Call(mapi, "GetDefaultFolder", 9);
+                OutlookItems folderItems = new OutlookItems((IEnumerable)Get(calendar, "Items"));
+                foreach (OutlookItem item in (_provider ?? new OutlookCalendarProvider()).PrepareItemsForExchange(folderItems).OfType<OutlookItem>())
+                    items[(string)Get(item.Item, "EntryID")] = item.Item;
+            }
+            catch (Exception ex)
+            {
+                RaiseException(ex is TargetInvocationException ? ex.InnerException : ex);
+                return;
+            }
+            HashSet<string> linked = new HashSet<string>();
+            foreach (Appointment appointment in Storage.Appointments.Items.ToList())
+            {
+                try
+                {
+                    string id = Convert.ToString(appointment.CustomFields[ForeignIdFieldName]);
+                    object item;
+                    bool exists = !string.IsNullOrEmpty(id) && items.TryGetValue(id, out item);
+                    if (!OnAppointmentSynchronizing(appointment, exists ? SynchronizeOperation.Replace : SynchronizeOperation.Create))
+                        continue;
+                    item = exists ? items[id] : Call(application, "CreateItem", 1);
+                    Set(item, "Subject", appointment.Subject ?? "");
+                    Set(item, "Body", appointment.Description ?? "");
+                    Set(item, "Start", appointment.Start);
+                    Set(item, "End", appointment.End);
+                    Call(item, "Save");
+                    id = (string)Get(item, "EntryID");
+                    linked.Add(id);
+                    if (!exists)
+                        appointment.CustomFields[ForeignIdFieldName] = id;
+                }
+                catch (Exception ex)
+                {
+                    RaiseException(ex is TargetInvocationException ? ex.InnerException : ex);
+                }
+            }
+            foreach (KeyValuePair<string, object> item in items.Where(i => !linked.Contains(i.Key)))
+            {
+                if (OnAppointmentSynchronizing(null, SynchronizeOperation.Delete))
+                    Call(item.Value, "Delete");
+            }
+        }
+
+        private static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().InvokeMember(name, BindingFlags.InvokeMethod, null, target, args);
+        }
+
+        private static object Get(object target, string name)
+        {
+            return target.GetType().InvokeMember(name, BindingFlags.GetProperty, null, target, null);
+        }
+
+        private static void Set(object target, string name, object value)
+        {
+            target.GetType().InvokeMember(name, BindingFlags.SetProperty, null, target, new object[] { value });
+        }
+
+        /// <summary>An Outlook calendar item as the interop interface.</summary>
+        private sealed class OutlookItem : _AppointmentItem
+        {
+            public OutlookItem(object item)
+            {
+                Item = item;
+            }
+
+            public object Item { get; private set; }
+        }
+
+        /// <summary>The items of an Outlook folder as the interop interface; appointments come as _AppointmentItem.</summary>
+        private sealed class OutlookItems : _Items
+        {
+            private readonly IEnumerable _items;
+
+            public OutlookItems(IEnumerable items)
+            {
+                _items = items;
+            }
+
+            public IEnumerator GetEnumerator()
+            {
+                foreach (object item in _items)
+                    yield return item.GetType().Name == "AppointmentItem" ? new OutlookItem(item) : item;
+            }
         }
     }
 }

@@ -620,12 +620,12 @@ namespace DevExpress.XtraScheduler
         }
 
         /// <summary>
-        /// Outlook cannot be reached here (no COM), so no synchronizer can be made: callers get null
-        /// and report that themselves.
+        /// Exports to the Outlook host stand-in; without it beside the program no synchronizer can
+        /// be made: callers get null and report that themselves.
         /// </summary>
         public AppointmentExportSynchronizer CreateOutlookExportSynchronizer()
         {
-            return null;
+            return Outlook.OutlookExportSynchronizer.OutlookType == null ? null : new Outlook.OutlookExportSynchronizer(this);
         }
 
         /// <summary>Asks the attached controls (or, with none, the last interval) to fetch and show the data again.</summary>

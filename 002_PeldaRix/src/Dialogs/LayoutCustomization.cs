@@ -1,0 +1,173 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraLayout;
+
+namespace PeldaRix.Dialogs
+{
+    /// <summary>
+    /// What the pane does with its layout when the layout editor closes.
+    /// </summary>
+    public enum CloseAction
+    {
+        Cancel,
+        Save,
+        Reset
+    }
+
+    /// <summary>
+    /// The Tools > Edit Layout window. The layout control of the pane creates it (the type is
+    /// registered in BaseLayoutPane.EditLayout) and shows it beside the main form; items can be
+    /// taken off the pane and put back while it is open. BaseLayoutPane reads LayoutCloseAction
+    /// when it closes: Save stores the layout, Reset goes back to the designed one, and Cancel
+    /// puts back the layout the pane had when the window opened.
+    /// </summary>
+    public partial class LayoutCustomization : DevExpress.XtraEditors.XtraForm
+    {
+        private LayoutControl _layoutControl;
+        private byte[] _originalLayout;
+        private CloseAction _closeAction = CloseAction.Cancel;
+
+        public LayoutCustomization()
+        {
+            InitializeComponent();
+        }
+
+        public CloseAction LayoutCloseAction
+        {
+            get { return _closeAction; }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            if (Owner != null)
+            {
+                // The window takes the place of the explorer bar, which the main form hides
+                // while the layout is edited.
+                Location = new System.Drawing.Point(Owner.Left + 8, Owner.Top + 80);
+                _layoutControl = FindLayoutControl(Owner);
+            }
+            if (_layoutControl != null)
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    _layoutControl.SaveLayoutToStream(stream);
+                    _originalLayout = stream.ToArray();
+                }
+                LoadItems();
+            }
+        }
+
+        /// <summary>
+        /// The layout control whose customization form this is.
+        /// </summary>
+        private LayoutControl FindLayoutControl(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                LayoutControl layoutControl = control as LayoutControl;
+                if (layoutControl != null && layoutControl.CustomizationForm == this)
+                {
+                    return layoutControl;
+                }
+                layoutControl = FindLayoutControl(control);
+                if (layoutControl != null)
+                {
+                    return layoutControl;
+                }
+            }
+            return null;
+        }
+
+        private void LoadItems()
+        {
+            shownList.Items.Clear();
+            hiddenList.Items.Clear();
+            foreach (BaseLayoutItem item in _layoutControl.Items)
+            {
+                LayoutControlItem controlItem = item as LayoutControlItem;
+                if (controlItem == null || controlItem.Control == null)
+                {
+                    continue;
+                }
+                if (controlItem.IsHidden)
+                {
+                    hiddenList.Items.Add(new ItemEntry(controlItem));
+                }
+                else
+                {
+                    shownList.Items.Add(new ItemEntry(controlItem));
+                }
+            }
+        }
+
+        private void hideButton_Click(object sender, EventArgs e)
+        {
+            ItemEntry entry = shownList.SelectedItem as ItemEntry;
+            if (entry != null)
+            {
+                entry.Item.HideToCustomization();
+                LoadItems();
+            }
+        }
+
+        private void showButton_Click(object sender, EventArgs e)
+        {
+            ItemEntry entry = hiddenList.SelectedItem as ItemEntry;
+            if (entry != null)
+            {
+                entry.Item.RestoreFromCustomization();
+                LoadItems();
+            }
+        }
+
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            _closeAction = CloseAction.Save;
+            Close();
+        }
+
+        private void resetButton_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you want to return this screen to its original layout?", Application.ProductName, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                _closeAction = CloseAction.Reset;
+                Close();
+            }
+        }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (_closeAction == CloseAction.Cancel && _layoutControl != null && _originalLayout != null)
+            {
+                _layoutControl.RestoreLayoutFromStream(new MemoryStream(_originalLayout));
+            }
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// A layout item as the lists show it: its caption, or its name when it has none.
+        /// </summary>
+        private class ItemEntry
+        {
+            public ItemEntry(LayoutControlItem item)
+            {
+                Item = item;
+            }
+
+            public LayoutControlItem Item { get; private set; }
+
+            public override string ToString()
+            {
+                return string.IsNullOrEmpty(Item.Text) ? Item.Name : Item.Text;
+            }
+        }
+    }
+}

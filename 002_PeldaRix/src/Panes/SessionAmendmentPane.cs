@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using PeldaRix.BLL;
+using PeldaRix.Dialogs;
+
+namespace PeldaRix.Panes
+{
+    /// <summary>
+    /// Lists the amendments of the selected session and adds new ones through AmendmentEntry.
+    /// An amendment is saved with its session at once and cannot be edited afterwards, so a
+    /// locked note can still be corrected.
+    /// </summary>
+    public partial class SessionAmendmentPane : BaseSessionPane
+    {
+        public SessionAmendmentPane()
+        {
+            InitializeComponent();
+        }
+
+        protected override void ChangeEditableState(bool canEdit)
+        {
+            // Amendments are what a locked note allows, so only a saved session is required.
+            addAmendmentButton.Enabled = CurrentSession != null && !CurrentSession.IsNew;
+        }
+
+        private void addAmendmentButton_Click(object sender, EventArgs e)
+        {
+            Session session = CurrentSession;
+            if (session == null)
+            {
+                return;
+            }
+            using (AmendmentEntry entry = new AmendmentEntry())
+            {
+                if (entry.ShowDialog(this) == DialogResult.OK)
+                {
+                    AddAmendment(session, entry.AmendmentRtf);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds the amendment, dated now, to the session and saves it.
+        /// </summary>
+        private void AddAmendment(Session session, string amendmentRtf)
+        {
+            SessionAmendment amendment = session.SessionAmendments.AddNew();
+            amendment.DateEntered = DateTime.Now;
+            amendment.Amendment = amendmentRtf;
+            session.Save();
+            amendmentsBindingSource.ResetBindings(false);
+        }
+    }
+}

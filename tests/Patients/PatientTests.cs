@@ -1,0 +1,89 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using PeldaRix.BLL;
+using PeldaRix.Dialogs;
+using PeldaRix.Tests.BLL;
+using Xunit;
+
+namespace PeldaRix.Tests.Patients
+{
+    using Common = PeldaRix.BLL.Common;
+
+    /// <summary>
+    /// Adding, finding and deleting patients with the program's dialogs on a new database: each
+    /// dialog is shown, its fields filled once it is up, and the named button clicked.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class PatientTests : IDisposable
+    {
+        private readonly NewDatabase _db = new NewDatabase();
+
+        public PatientTests()
+        {
+            Common.CurrentProvider = Provider.GetByID(1);
+        }
+
+        public void Dispose()
+        {
+            Common.CurrentProvider = null;
+            _db.Dispose();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private static DialogResult Run(Form dialog, Action<Form> fill, string button)
+        {
+            dialog.Shown += (sender, e) =>
+            {
+                fill(dialog);
+                Find<Button>(dialog, button).PerformClick();
+            };
+            return dialog.ShowDialog();
+        }
+
+        [Fact]
+        public void PatientAddedIsFoundAgain()
+        {
+            NewPatient newPatient = new NewPatient();
+            Assert.Equal(DialogResult.OK, Run(newPatient, form =>
+            {
+                Find<TextEdit>(form, "lastNameText").EditValue = "Lee";
+                Find<TextEdit>(form, "firstNameText").EditValue = "Ann";
+            }, "_okButton"));
+
+            EpisodeSelect select = new EpisodeSelect();
+            Assert.Equal(DialogResult.OK, Run(select, form => { }, "okButton"));
+            Assert.Equal(newPatient.NewEpisodeID, select.SelectedEpisode.EpisodeID);
+            Assert.Equal("Ann Lee", select.SelectedEpisode.FullName);
+            Assert.Equal(DateTime.Today, select.SelectedEpisode.TreatmentStartDate);
+            Assert.Equal(1, select.SelectedEpisode.Provider.ProviderID);
+        }
+
+        [Fact]
+        public void DeletedEpisodeIsNoLongerListed()
+        {
+            int kept = AddEpisode("Bob", "Ray");
+            int deleted = AddEpisode("Cal", "Fox");
+            Episode episode = Episode.GetByID(deleted);
+            episode.Delete();
+            episode.Save();
+
+            EpisodeSelect select = new EpisodeSelect { SelectedEpisode = Episode.GetByID(kept) };
+            Run(select, form => Find<ComboBoxEdit>(form, "selectCombo").EditValue = "All Episodes", "okButton");
+            BindingSource listed = (BindingSource)Find<DevExpress.XtraGrid.GridControl>(select, "episodeGrid").DataSource;
+            Assert.Equal(kept, ((EpisodeInfo)Assert.Single(listed.List)).EpisodeID);
+            Assert.Null(Episode.GetByID(deleted));
+        }
+
+        private int AddEpisode(string firstName, string lastName)
+        {
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
+            return _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                patientID, 1, firstName, lastName, DateTime.Today, false);
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using FENRERA.Configuration;
+using PeldaRix.BLL;
+using PeldaRix.BLL.TheraSync;
+using PeldaRix.Tests.BLL;
+using Xunit;
+
+namespace PeldaRix.Tests.TheraSync
+{
+    using Common = PeldaRix.BLL.Common;
+
+    /// <summary>
+    /// The sync with the billing program's stand-in (stubs/TherapistHelper), whose records are kept
+    /// in a temp folder of the test's own (XDG_DATA_HOME, read by Mono on each look-up).
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class TheraSyncTests : IDisposable
+    {
+        private readonly string _dataHome = Path.Combine(Path.GetTempPath(), "peldarix-therasync-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        private readonly NewDatabase _db = new NewDatabase();
+
+        public TheraSyncTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _dataHome);
+            Common.CurrentProvider = Provider.GetByID(1);
+        }
+
+        public void Dispose()
+        {
+            Common.CurrentProvider = null;
+            _db.Dispose();
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
+            if (Directory.Exists(_dataHome))
+            {
+                Directory.Delete(_dataHome, true);
+            }
+        }
+
+        private static void Sync()
+        {
+            SyncProcess process = new SyncProcess();
+            process.LoadAndAnalyze(Common.CurrentDataProvider);
+            process.UpdateData();
+        }
+
+        [Fact]
+        public void EpisodeSyncedToTheBillingProgramAndAChangeSyncedBack()
+        {
+            Episode episode = Episode.CreateNew();
+            episode.Patient = new Patient();
+            episode.LastName = "Lee";
+            episode.FirstName = "Ann";
+            episode.TreatmentStartDate = DateTime.Today;
+            episode.Provider = Common.CurrentProvider;
+            episode.ApplyDefaultValues();
+            episode.Save();
+
+            Sync();
+
+            string recordsFile = Path.Combine(_dataHome, "TherapistHelper", "Records.xml");
+            XElement records = XElement.Load(recordsFile);
+            XElement patient = records.Elements("Patient").Single(p => (string)p.Attribute("LastName") == "Lee");
+            Assert.Equal("Ann", (string)patient.Attribute("FirstName"));
+
+            // The billing program's phone number is taken over on the next sync.
+            patient.SetAttributeValue("HomePhone", "555-0100");
+            records.Save(recordsFile);
+            new Setting("Setting").SetValue("TheraSync", "PatientMismatchAction", (int)UpdateLocation.Peldarix);
+
+            Sync();
+
+            Assert.Equal("555-0100", Episode.GetByID(episode.EpisodeID).HomePhone);
+        }
+    }
+}
