@@ -63,6 +63,7 @@ namespace PeldaRix.Tests.Patients
     {
         private readonly NewDatabase _db = new NewDatabase();
         private readonly int _episodeID;
+        private readonly string _dataFileSetting = ConfigurationManager.LocalSettingsProfile.GetValue("Database", "MDBLocation", "");
         private MainForm _form;
 
         public MainFormTests()
@@ -90,6 +91,7 @@ namespace PeldaRix.Tests.Patients
             }
             DatabaseBackup.BackupEnabled = false;
             DatabaseBackup.BackupFolder = "";
+            ConfigurationManager.LocalSettingsProfile.SetValue("Database", "MDBLocation", _dataFileSetting);
             Common.CurrentProvider = null;
             _db.Dispose();
         }
@@ -211,6 +213,9 @@ namespace PeldaRix.Tests.Patients
             ConfigurationManager.LocalSettingsProfile.SetValue("Database", "MDBLocation", Common.CurrentDataProvider.GetDatabaseText());
             DatabaseBackup.BackupEnabled = true;
             DatabaseBackup.BackupFolder = folder;
+            // The backup's end comes back to the window's thread, as in the running program.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             OpenMainForm();
 
             _form.Close();
@@ -221,6 +226,7 @@ namespace PeldaRix.Tests.Patients
                 System.Threading.Thread.Sleep(20);
             }
 
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             Assert.False(_form.Visible);
             Assert.Single(Directory.GetFiles(folder, "*PeldaRix_Backup_*.mdb"));
         }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraScheduler;
+using FENRERA.Configuration;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
 using PeldaRix.Panes;
@@ -172,7 +173,8 @@ namespace PeldaRix.Tests.Scheduler
                     {
                         entered = true;
                         entry.AmendmentControl.Rtf = @"{\rtf1\ansi Corrected the date.\par}";
-                        Find<Button>(entry, "_okButton").PerformClick();
+                        // Clicked after the tick returns, so the timer can answer the question.
+                        entry.BeginInvoke((Action)(() => Find<Button>(entry, "_okButton").PerformClick()));
                     }
                     else if (open.GetType().Name == "MessageBoxForm")
                     {
@@ -180,15 +182,26 @@ namespace PeldaRix.Tests.Scheduler
                     }
                 }
             };
+            if (PeldaRixApplication.Instance == null)
+            {
+                PeldaRixApplication.Instance = new PeldaRixApplication();
+                PeldaRixApplication.Instance.Initialize();
+            }
+            ConfigurationManager.LocalSettingsProfile.SetValue("General", "PromptOnClose", false);
+            ConfigurationManager.LocalSettingsProfile.SetValue("Application", "LastEpisodesSelected", "");
+            DatabaseBackup.BackupEnabled = false;
             using (MainForm mainForm = new MainForm())
             {
                 mainForm.Show();
+                Application.DoEvents();
                 Assert.True(mainForm.SelectEpisode(episodeID));
                 Assert.True(mainForm.ShowPane("SessionAmendmentPane", "Amendments"));
                 SessionAmendmentPane pane = (SessionAmendmentPane)mainForm.Controls.Find("SessionAmendmentPane", true)[0];
                 answer.Start();
                 ((Button)pane.Controls.Find("addAmendmentButton", true)[0]).PerformClick();
                 answer.Stop();
+                DatabaseBackup.BackupEnabled = false;
+                mainForm.Close();
             }
 
             Assert.True(entered);

@@ -66,14 +66,20 @@ namespace PeldaRix.Tests.TheraSync
             XElement patient = records.Elements("Patient").Single(p => (string)p.Attribute("LastName") == "Lee");
             Assert.Equal("Ann", (string)patient.Attribute("FirstName"));
 
-            // The billing program's phone number is taken over on the next sync.
+            // The billing program's phone number is taken over on the next sync, which also sends
+            // the patient's new session.
             patient.SetAttributeValue("HomePhone", "555-0100");
             records.Save(recordsFile);
             new Setting("Setting").SetValue("TheraSync", "PatientMismatchAction", (int)UpdateLocation.Peldarix);
+            Event session = new Event { EventType = EventType.Session, Provider = Common.CurrentProvider, Start = DateTime.Today.AddHours(9), End = DateTime.Today.AddHours(10) };
+            session.Episode = EpisodeInfo.GetByID(episode.EpisodeID);
+            session.Save();
 
             Sync();
 
             Assert.Equal("555-0100", Episode.GetByID(episode.EpisodeID).HomePhone);
+            Assert.Equal((string)patient.Attribute("ExternalID"), Episode.GetByID(episode.EpisodeID).ExternalID);
+            Assert.Single(XElement.Load(recordsFile).Elements("Patient").Single().Elements("Session"));
         }
     }
 }

@@ -101,7 +101,43 @@ namespace PeldaRix.Dialogs
                     }
                 }
             }
-            printPreview.Document = printDocument;
+            if (PrinterSettings.InstalledPrinters.Count > 0)
+            {
+                printPreview.Document = printDocument;
+            }
+            else
+            {
+                ShowPagePictures();
+            }
+        }
+
+        /// <summary>
+        /// Without a printer the preview control cannot lay out pages, so the same pages are drawn
+        /// on letter-sized pictures (100 per inch, one-inch margins) and shown in their place.
+        /// </summary>
+        private void ShowPagePictures()
+        {
+            FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
+            Rectangle pageBounds = new Rectangle(0, 0, 850, 1100);
+            Rectangle marginBounds = new Rectangle(100, 100, 650, 900);
+            _nextLine = 0;
+            bool more = true;
+            while (more)
+            {
+                Bitmap page = new Bitmap(pageBounds.Width, pageBounds.Height);
+                using (Graphics graphics = Graphics.FromImage(page))
+                {
+                    graphics.Clear(Color.White);
+                    PrintPageEventArgs args = new PrintPageEventArgs(graphics, marginBounds, pageBounds, null);
+                    printDocument_PrintPage(printDocument, args);
+                    more = args.HasMorePages;
+                }
+                pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, Margin = new Padding(10) });
+            }
+            printPreview.Visible = false;
+            Controls.Add(pages);
+            pages.BringToFront();
+            printButton.Enabled = false;
         }
 
         private void printDocument_BeginPrint(object sender, PrintEventArgs e)

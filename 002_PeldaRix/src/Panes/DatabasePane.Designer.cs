@@ -262,6 +262,7 @@ namespace PeldaRix.Panes
             this.plannerGrid.AllowUserToDeleteRows = false;
             this.plannerGrid.AllowUserToResizeRows = false;
             this.plannerGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.plannerGrid.BackgroundColor = System.Drawing.SystemColors.Window;
             this.plannerGrid.MultiSelect = false;
             this.plannerGrid.ReadOnly = true;
             this.plannerGrid.RowHeadersVisible = false;

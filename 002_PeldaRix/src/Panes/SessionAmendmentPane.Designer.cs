@@ -56,8 +56,7 @@ namespace PeldaRix.Panes
             // 
             // amendmentsBindingSource
             // 
-            this.amendmentsBindingSource.DataMember = "SessionAmendments";
-            this.amendmentsBindingSource.DataSource = this.sessionsBindingSource;
+            this.amendmentsBindingSource.DataSource = typeof(PeldaRix.BLL.SessionAmendment);
             // 
             // layoutControl
             // 

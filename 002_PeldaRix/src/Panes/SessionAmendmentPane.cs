@@ -17,10 +17,15 @@ namespace PeldaRix.Panes
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Lists the selected session's amendments. Adding one is what a locked note allows, so
+        /// only a saved session is required.
+        /// </summary>
         protected override void ChangeEditableState(bool canEdit)
         {
-            // Amendments are what a locked note allows, so only a saved session is required.
-            addAmendmentButton.Enabled = CurrentSession != null && !CurrentSession.IsNew;
+            Session session = CurrentSession;
+            amendmentsBindingSource.DataSource = session == null ? (object)typeof(SessionAmendment) : session.SessionAmendments;
+            addAmendmentButton.Enabled = session != null && !session.IsNew;
         }
 
         private void addAmendmentButton_Click(object sender, EventArgs e)

@@ -131,6 +131,25 @@ namespace PeldaRix.BLL.TheraSync
             });
         }
 
+        /// <summary>
+        /// A session new to the external program also names its patient (PatientExternalID): the
+        /// episode's external ID, or that of the external episode it was just linked to.
+        /// </summary>
+        internal override void OutputToXML(XmlWriter writer, string elementName)
+        {
+            base.OutputToXML(writer, elementName);
+            SessionSyncCollection sessions = ((BaseBusinessObject)this).Parent as SessionSyncCollection;
+            EpisodeSync episode = Parent as EpisodeSync ?? (sessions == null ? null : sessions.Parent as EpisodeSync);
+            if (ExternalID == null && episode != null)
+            {
+                string patientID = episode.ExternalID ?? (episode.SyncLink == null ? null : episode.SyncLink.ExternalItem.ExternalID);
+                if (patientID != null)
+                {
+                    writer.WriteAttributeString("PatientExternalID", patientID);
+                }
+            }
+        }
+
         public override string ToString()
         {
             return _startDateTime.HasValue ? _startDateTime.Value.ToString("g") : String.Empty;

@@ -265,11 +265,11 @@ namespace PeldaRix.BLL.TheraSync
             {
                 if (item.SyncLink != null && item.SyncLink.UpdateLocationCount(UpdateLocation.External) > 0)
                 {
-                    item.OutputToXML(writer, TypeDescription);
                     if (item.ExternalID == null)
                     {
-                        writer.WriteAttributeString("ExternalID", item.SyncLink.ExternalItem.ExternalID);
+                        item.ExternalID = item.SyncLink.ExternalItem.ExternalID;
                     }
+                    item.OutputToXML(writer, TypeDescription);
                     writer.WriteEndElement();
                 }
             }

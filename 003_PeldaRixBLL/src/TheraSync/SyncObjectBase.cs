@@ -124,7 +124,14 @@ namespace PeldaRix.BLL.TheraSync
         public string ExternalID
         {
             get { return _externalID; }
-            set { _externalID = value; }
+            set
+            {
+                if (value != _externalID)
+                {
+                    _externalID = value;
+                    MarkDirty();
+                }
+            }
         }
 
         public object PrimaryKey
