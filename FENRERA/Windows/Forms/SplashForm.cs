@@ -30,9 +30,10 @@ namespace FENRERA.Windows.Forms
         public static void Show(Image image)
         {
             SplashForm splash = new SplashForm(image);
-            splash.Deactivate += (sender, e) => splash.Close();
+            // Dispose, not Close: Mono ignores Close on a form while another form is modal.
+            splash.Deactivate += (sender, e) => splash.Dispose();
             splash._closeTimer.Interval = ShowMilliseconds;
-            splash._closeTimer.Tick += (sender, e) => splash.Close();
+            splash._closeTimer.Tick += (sender, e) => splash.Dispose();
             splash._closeTimer.Start();
             splash.Show();
             // The caller may block before any message loop runs, so paint now.
