@@ -56,6 +56,28 @@ namespace PeldaRix.Tests.Patients
     }
 
     /// <summary>
+    /// Runs what other threads post back to the window's thread when the test's loop asks.
+    /// </summary>
+    public class WindowThreadContext : System.Threading.SynchronizationContext
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+        public override void Post(System.Threading.SendOrPostCallback callback, object state)
+        {
+            _posted.Enqueue(() => callback(state));
+        }
+
+        public void RunPosted()
+        {
+            Action action;
+            while (_posted.TryDequeue(out action))
+            {
+                action();
+            }
+        }
+    }
+
+    /// <summary>
     /// The main window's patient jobs on a new trial database with one patient open.
     /// </summary>
     [Collection("CurrentDataProvider")]
@@ -215,13 +237,15 @@ namespace PeldaRix.Tests.Patients
             DatabaseBackup.BackupFolder = folder;
             // The backup's end comes back to the window's thread, as in the running program.
             System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            WindowThreadContext windowThread = new WindowThreadContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(windowThread);
             OpenMainForm();
 
             _form.Close();
             Stopwatch waited = Stopwatch.StartNew();
             while (!_form.IsDisposed && _form.Visible && waited.Elapsed < TimeSpan.FromSeconds(30))
             {
+                windowThread.RunPosted();
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }

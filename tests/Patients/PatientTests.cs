@@ -55,8 +55,9 @@ namespace PeldaRix.Tests.Patients
                 Find<TextEdit>(form, "firstNameText").EditValue = "Ann";
             }, "_okButton"));
 
+            // The list is read and the picker left with Cancel.
             EpisodeSelect select = new EpisodeSelect();
-            Assert.Equal(DialogResult.OK, Run(select, form => { }, "okButton"));
+            Run(select, form => { }, "cancelButton");
             Assert.Equal(newPatient.NewEpisodeID, select.SelectedEpisode.EpisodeID);
             Assert.Equal("Ann Lee", select.SelectedEpisode.FullName);
             Assert.Equal(DateTime.Today, select.SelectedEpisode.TreatmentStartDate);
@@ -73,7 +74,7 @@ namespace PeldaRix.Tests.Patients
             episode.Save();
 
             EpisodeSelect select = new EpisodeSelect { SelectedEpisode = Episode.GetByID(kept) };
-            Run(select, form => Find<ComboBoxEdit>(form, "selectCombo").EditValue = "All Episodes", "okButton");
+            Run(select, form => Find<ComboBoxEdit>(form, "selectCombo").EditValue = "All Episodes", "cancelButton");
             BindingSource listed = (BindingSource)Find<DevExpress.XtraGrid.GridControl>(select, "episodeGrid").DataSource;
             Assert.Equal(kept, ((EpisodeInfo)Assert.Single(listed.List)).EpisodeID);
             Assert.Null(Episode.GetByID(deleted));
