@@ -21,7 +21,7 @@ namespace PeldaRix.Tests.BLL
     public class ContentImportTests
     {
         [Fact]
-        public void Dsm5ListLoadsAsTheCompleteList()
+        public void NewDatabaseHoldsTheDsm5ListOfTheCsv()
         {
             using (new NewDatabase())
             {
@@ -31,19 +31,14 @@ namespace PeldaRix.Tests.BLL
                     csv.Configuration.RegisterClassMap<DatabaseUpdate.DiagnosisMap>();
                     rows = csv.GetRecords<Diagnosis>().ToList();
                 }
-                // The markers of the complete DSM-5 list, as the update step sets them.
-                foreach (Diagnosis row in rows)
-                {
-                    row.GroupID = -1;
-                    row.ProblemNumber = -10;
-                    row.OrderNumber = row.DiagnosisNumber;
-                    row.DSM = 5;
-                }
-                Common.GetSimpleData().Diagnosis.Insert(rows);
 
+                // The blank database seeds the list with the update step's markers (GroupID -1,
+                // ProblemNumber -10, DSM 5), which GetComplete finds.
                 List<Diagnosis> complete = Diagnosis.GetComplete(0);
-                Assert.Equal(48, complete.Count);
-                Assert.Contains(complete, d => d.DiagnosisNumber == 16 && d.ICD9Code == "309.81" && d.ICD10Code == "F43.10" && d.Description == "Posttraumatic Stress Disorder");
+                Assert.Equal(48, rows.Count);
+                Assert.Equal(rows.Select(d => d.DiagnosisNumber + "|" + d.Description + "|" + d.ICD9Code + "|" + d.ICD10Code),
+                    complete.OrderBy(d => d.DiagnosisNumber).Select(d => d.DiagnosisNumber + "|" + d.Description + "|" + d.ICD9Code + "|" + d.ICD10Code));
+                Assert.All(complete, d => Assert.True(d.DSM == 5 && d.OrderNumber == d.DiagnosisNumber));
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,14 +8,16 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using FENRERA.Data.BusinessObjects;
 
 namespace PeldaRix.Common.Controls
 {
     /// <summary>
     /// A grid with a button panel on its right (Add, and Delete for the default
     /// AddDeleteButtons). Add puts a new row in the grid when AutoAdd is set; otherwise the owner
-    /// handles addButton.Click. Delete removes the focused row. IsCurrentRowValid posts the
-    /// focused row and reports whether it passed the grid's row validation.
+    /// handles addButton.Click. Delete removes the focused row, and a business object in it is
+    /// deleted when its list is saved. IsCurrentRowValid posts the focused row and reports
+    /// whether it passed the grid's row validation.
     /// </summary>
     [Designer(typeof(GridContainerDesigner))]
     public class GridContainer : UserControl
@@ -156,7 +159,22 @@ namespace PeldaRix.Common.Controls
             CurrencyManager manager = _grid.BindingContext[_grid.DataSource] as CurrencyManager;
             if (manager != null && manager.Position >= 0 && manager.Position < manager.Count)
             {
-                manager.RemoveAt(manager.Position);
+                // A business list is told to delete the row's object on its next save.
+                IList list = manager.List;
+                while (list is BindingSource)
+                {
+                    list = ((BindingSource)list).List;
+                }
+                IBusinessCollection businessList = list as IBusinessCollection;
+                if (businessList != null)
+                {
+                    businessList.GetType().GetMethod("Remove", new[] { businessList.ChildType, typeof(bool) })
+                        .Invoke(businessList, new[] { manager.Current, true });
+                }
+                else
+                {
+                    manager.RemoveAt(manager.Position);
+                }
             }
         }
     }
