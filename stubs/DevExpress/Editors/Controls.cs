@@ -71,19 +71,19 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    /// <summary>The items of a combo box editor; Changed tells the owner to refill its list.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    /// <summary>A list that raises Changed after each change, and once after a range is added.</summary>
+    public class ChangeNotifyingCollection<T> : Collection<T>
     {
         public event EventHandler Changed;
 
-        public void AddRange(ICollection items)
+        protected void AddRangeThenNotify(IEnumerable items)
         {
-            foreach (object item in items)
+            foreach (T item in items)
                 base.InsertItem(Count, item);
             OnChanged();
         }
 
-        protected override void InsertItem(int index, object item)
+        protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
             OnChanged();
@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors.Controls
             OnChanged();
         }
 
-        protected override void SetItem(int index, object item)
+        protected override void SetItem(int index, T item)
         {
             base.SetItem(index, item);
             OnChanged();
@@ -111,6 +111,15 @@ namespace DevExpress.XtraEditors.Controls
         {
             if (Changed != null)
                 Changed(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>The items of a combo box editor; Changed tells the owner to refill its list.</summary>
+    public class ComboBoxItemCollection : ChangeNotifyingCollection<object>
+    {
+        public void AddRange(ICollection items)
+        {
+            AddRangeThenNotify(items);
         }
     }
 
@@ -130,38 +139,12 @@ namespace DevExpress.XtraEditors.Controls
         public string FieldName { get; set; }
     }
 
-    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
+    public class LookUpColumnInfoCollection : ChangeNotifyingCollection<LookUpColumnInfo>
     {
-        public event EventHandler Changed;
-
         public void AddRange(LookUpColumnInfo[] columns)
         {
             foreach (LookUpColumnInfo column in columns)
                 Add(column);
-        }
-
-        protected override void InsertItem(int index, LookUpColumnInfo item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            if (Changed != null)
-                Changed(this, EventArgs.Empty);
         }
     }
 
@@ -190,15 +173,11 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    public class RadioGroupItemCollection : ChangeNotifyingCollection<RadioGroupItem>
     {
-        public event EventHandler Changed;
-
         public void AddRange(RadioGroupItem[] items)
         {
-            foreach (RadioGroupItem item in items)
-                base.InsertItem(Count, item);
-            OnChanged();
+            AddRangeThenNotify(items);
         }
 
         public int GetItemIndexByValue(object value)
@@ -209,30 +188,6 @@ namespace DevExpress.XtraEditors.Controls
                     return i;
             }
             return -1;
-        }
-
-        protected override void InsertItem(int index, RadioGroupItem item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            if (Changed != null)
-                Changed(this, EventArgs.Empty);
         }
     }
 
@@ -289,39 +244,11 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
+    public class CheckedListBoxItemCollection : ChangeNotifyingCollection<CheckedListBoxItem>
     {
-        public event EventHandler Changed;
-
         public void AddRange(CheckedListBoxItem[] items)
         {
-            foreach (CheckedListBoxItem item in items)
-                base.InsertItem(Count, item);
-            OnChanged();
-        }
-
-        protected override void InsertItem(int index, CheckedListBoxItem item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            if (Changed != null)
-                Changed(this, EventArgs.Empty);
+            AddRangeThenNotify(items);
         }
     }
 }
