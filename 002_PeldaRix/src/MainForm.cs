@@ -943,7 +943,12 @@ namespace PeldaRix
 
     public void RunExternal(string command)
     {
-      Process.Start(command);
+      // Mono opens no document or address through the shell: the desktop's opener is started with it,
+      // given the path with "/" for the Windows separators that MONO_IOMAP maps.
+      if (Type.GetType("Mono.Runtime") != null)
+        Process.Start("xdg-open", "\"" + command.Replace('\\', '/') + "\"");
+      else
+        Process.Start(command);
 
       Common.Utility.DelayCall(delegate { _homePane.Refresh(); }, 150);
     }

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using DevExpress.XtraEditors;
 using PeldaRix.BLL;
 using PeldaRix.BLL.Outlook;
+using PeldaRix.Panes;
 using PeldaRix.Tests.BLL;
 using Xunit;
 
@@ -11,7 +13,7 @@ namespace PeldaRix.Tests.Outlook
     using Common = PeldaRix.BLL.Common;
 
     /// <summary>
-    /// The calendar export to the Outlook host stand-in (stubs/Outlook), whose store is kept in a
+    /// The calendar and contact export to the Outlook host stand-in (stubs/Outlook), whose store is kept in a
     /// temp folder of the test's own (XDG_DATA_HOME, read by Mono on each look-up).
     /// </summary>
     [Collection("CurrentDataProvider")]
@@ -41,20 +43,37 @@ namespace PeldaRix.Tests.Outlook
         }
 
         [Fact]
-        public void AppointmentExportedToOutlookIsReadBack()
+        public void PreferencesSendTheEventAndThePatientToOutlook()
         {
             DateTime day = DateTime.Today.AddDays(2);
-            Event meeting = new Event { Provider = _provider, Subject = "Team meeting", Start = day.AddHours(9), End = day.AddHours(10) };
-            meeting.Save();
-
-            Event.UpdateEventsToOutlook(true);
+            new Event { Provider = _provider, Subject = "Team meeting", Start = day.AddHours(9), End = day.AddHours(10) }.Save();
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (True, False)");
+            int episodeID = _db.Insert("INSERT INTO Episode (PatientID, FirstName, LastName, ProviderID, Deleted) VALUES (@p0, @p1, @p2, 1, False)",
+                patientID, "Ada", "Byron");
+            bool oldEvents = Common.AutoExportEvents, oldEpisodes = Common.AutoExportEpisodes;
+            try
+            {
+                using (MainForm mainForm = MainWindow.Open())
+                {
+                    Assert.True(mainForm.GotoEpisode(episodeID));
+                    Assert.True(mainForm.RunNavigationItem("Preferences"));
+                    Assert.IsType<PreferencesPane>(mainForm.PanePanel.Controls[0]);
+                    // Patients first: the first box sets up the sync and each box runs it at once.
+                    MainWindow.Field<CheckEdit>(mainForm, "exportEpisodesCheck").Checked = true;
+                    MainWindow.Field<CheckEdit>(mainForm, "exportEventsCheck").Checked = true;
+                    MainWindow.Click(mainForm, "Export Patient to Outlook");
+                }
+            }
+            finally
+            {
+                Common.AutoExportEvents = oldEvents;
+                Common.AutoExportEpisodes = oldEpisodes;
+            }
 
             Event stored = Event.GetByDateRange(day, day.AddDays(1), new ProviderCollection { _provider }).Single();
-            OutlookAppointment item = OutlookAppointment.FindAppointmentByID(stored.OutlookLinkID);
-            Assert.NotNull(item);
-            Assert.Equal("Team meeting", item.Subject);
-            Assert.Equal(day.AddHours(9), item.Start);
-            Assert.Equal(day.AddHours(10), item.End);
+            Assert.Equal("Team meeting", OutlookAppointment.FindAppointmentByID(stored.OutlookLinkID).Subject);
+            OutlookContact contact = OutlookContact.FindClientByID(EpisodeInfo.GetByEpisode(Episode.GetByID(episodeID)).OutlookLinkID);
+            Assert.Equal("Byron", contact.LastName);
         }
     }
 }

@@ -1,13 +1,12 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraRichEdit;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Wordprocessing;
+using FENRERA.Configuration;
 using PeldaRix.BLL;
 using PeldaRix.Panes;
 using PeldaRix.Tests.BLL;
@@ -20,30 +19,10 @@ namespace PeldaRix.Tests.Reports
     [Collection("CurrentDataProvider")]
     public class ReportTests
     {
-        private static Paragraph Para(string text)
-        {
-            return new Paragraph(new Run(new Text(text) { Space = SpaceProcessingModeValues.Preserve }));
-        }
-
-        private static string WriteTemplate(string folder, params string[] lines)
-        {
-            string file = Path.Combine(folder, "template-" + Guid.NewGuid().ToString("N") + ".docx");
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(file, WordprocessingDocumentType.Document))
-            {
-                Body body = new Body();
-                foreach (string line in lines)
-                {
-                    body.Append(Para(line));
-                }
-                doc.AddMainDocumentPart().Document = new Document(body);
-            }
-            return file;
-        }
-
         private static int AddEpisode(NewDatabase db)
         {
             int patientID = db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (True, False)");
-            return db.Insert("INSERT INTO Episode (PatientID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, False)",
+            return db.Insert("INSERT INTO Episode (PatientID, FirstName, LastName, TreatmentStartDate, Deleted, ProviderID) VALUES (@p0, @p1, @p2, @p3, False, 1)",
                 patientID, "Ada", "Byron", new DateTime(2026, 1, 5));
         }
 
@@ -53,46 +32,65 @@ namespace PeldaRix.Tests.Reports
                 episodeID, start, start.AddHours(1), notes);
         }
 
+        private static void AddDiagnosis(NewDatabase db, int episodeID)
+        {
+            db.Insert("INSERT INTO PlanDiagnosis (EpisodeID, DiagnosisTypeID, Description, LegalCode, DateAdded) VALUES (@p0, 0, @p1, @p2, @p3)",
+                episodeID, "Generalized anxiety disorder", "F41.1", new DateTime(2026, 2, 3));
+        }
+
+        private static void AssertPreviewShowsTheDiagnosis(MainForm mainForm)
+        {
+            Assert.IsType<ReportPreviewPane>(mainForm.PanePanel.Controls[0]);
+            DataTable shown = (DataTable)MainWindow.Field<DevExpress.XtraGrid.GridControl>(mainForm, "reportGrid").DataSource;
+            Assert.Equal("F41.1", shown.Rows.Cast<DataRow>().Single()["LegalCode"]);
+        }
+
         [Fact]
-        public void ClinicalRecordHoldsTheEpisodesSessionsAndDiagnosis()
+        public void ClinicalRecordPaneSavesTheEpisodesRecordForThePeriod()
         {
             using (NewDatabase db = new NewDatabase())
             {
+                Common.CurrentProvider = Provider.GetByID(1);
+                new Setting("Setting").SetValue("HIPAA", "Prompt Disclosure Request", false);
                 int episodeID = AddEpisode(db);
-                AddSession(db, episodeID, new DateTime(2026, 2, 3, 9, 0, 0), "Intake interview");
+                AddSession(db, episodeID, new DateTime(2026, 1, 20, 9, 0, 0), "Intake interview");
                 AddSession(db, episodeID, new DateTime(2026, 2, 10, 9, 0, 0), "Follow-up on sleep");
-                db.Insert("INSERT INTO PlanDiagnosis (EpisodeID, DiagnosisTypeID, Description, LegalCode, DateAdded) VALUES (@p0, 0, @p1, @p2, @p3)",
-                    episodeID, "Generalized anxiety disorder", "F41.1", new DateTime(2026, 2, 3));
-
-                string template = WriteTemplate(Path.GetTempPath(),
-                    "Clinical Record",
-                    "<:foreach source=\"Episode\">", "Client: <:=\"FirstName\"> <:=\"LastName\">", "</:foreach>",
-                    "<:foreach source=\"Diagnosis\">", "Diagnosis: <:=\"LegalCode\"> <:=\"Description\">", "</:foreach>",
-                    "<:foreach source=\"Sessions\">", "Session <:=\"StartDateTime\" format=\"yyyy-MM-dd\">: <:=\"PsychotherapyNotes\">", "</:foreach>");
-
-                try
+                AddDiagnosis(db, episodeID);
+                // The program opens the saved document with the desktop's opener: a stand-in records it.
+                string bin = Path.Combine(Path.GetTempPath(), "opener-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(bin);
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" > \"" + bin + "/opened\"\n");
+                Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                using (MainForm mainForm = MainWindow.Open())
                 {
-                    ClinicalRecordDocumentReport report = new ClinicalRecordDocumentReport(template);
-                    report.LoadDataSource(PeldaRix.BLL.Properties.Resource.ClinicalReportDataSourceAccessUpdate
-                        + "\r\n<:source name=\"Diagnosis\" SQL=\"SELECT * FROM PlanDiagnosis WHERE EpisodeID = @CurrentEpisodeID\"/>");
-                    report.Parameters[0].Value = episodeID;
-                    report.DataBind(Common.CurrentDataProvider);
-                    report.SaveDocument();
-
-                    RichEditDocumentServer saved = new RichEditDocumentServer();
-                    saved.LoadDocument(report.FileName);
-                    string text = saved.Document.GetText(saved.Document.Range);
-
-                    Assert.Contains("Client: Ada Byron", text);
-                    Assert.Contains("Diagnosis: F41.1 Generalized anxiety disorder", text);
-                    Assert.Contains("Session 2026-02-03: Intake interview", text);
-                    Assert.Contains("Session 2026-02-10: Follow-up on sleep", text);
-                    Assert.DoesNotContain("<:", text);
+                    Assert.True(mainForm.GotoEpisode(episodeID));
+                    Assert.True(mainForm.RunNavigationItem("Clinical Record"));
+                    Assert.IsType<ClinicalRecordPane>(mainForm.PanePanel.Controls[0]);
+                    ListBox reports = MainWindow.Field<ListBox>(mainForm, "reportList");
+                    reports.SelectedItem = reports.Items.Cast<Report>().Single(r => r.Name == "Lightly Formatted");
+                    MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mainForm, "fromDate").EditValue = new DateTime(2026, 2, 1);
+                    MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mainForm, "toDate").EditValue = new DateTime(2026, 2, 10);
+                    MainWindow.Click(mainForm, "Create Report");
                 }
-                finally
+                Common.CurrentProvider = null;
+                Environment.SetEnvironmentVariable("PATH", path);
+
+                string opened = Path.Combine(bin, "opened");
+                for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 {
-                    File.Delete(template);
+                    Thread.Sleep(100);
                 }
+                RichEditDocumentServer saved = new RichEditDocumentServer();
+                saved.LoadDocument(File.ReadAllText(opened));
+                string text = saved.Document.GetText(saved.Document.Range);
+
+                Assert.Contains("Client: Ada Byron", text);
+                Assert.Contains("Diagnosis: F41.1 Generalized anxiety disorder", text);
+                Assert.Contains("Session 02/10/2026 9:00 AM: Follow-up on sleep", text);
+                Assert.DoesNotContain("Intake interview", text);
+                Assert.DoesNotContain("<:", text);
             }
         }
 
@@ -125,29 +123,38 @@ namespace PeldaRix.Tests.Reports
             using (NewDatabase db = new NewDatabase())
             {
                 Common.CurrentProvider = Provider.GetByID(1);
-                if (PeldaRixApplication.Instance == null)
-                {
-                    PeldaRixApplication.Instance = new PeldaRixApplication();
-                    PeldaRixApplication.Instance.Initialize();
-                }
                 int episodeID = AddEpisode(db);
-                db.Execute("UPDATE Episode SET DSM = 5, ProviderID = 1 WHERE EpisodeID = @p0", episodeID);
-                db.Insert("INSERT INTO PlanDiagnosis (EpisodeID, DiagnosisTypeID, Description, LegalCode, DateAdded) VALUES (@p0, 0, @p1, @p2, @p3)",
-                    episodeID, "Generalized anxiety disorder", "F41.1", new DateTime(2026, 2, 3));
-                using (MainForm mainForm = new MainForm())
+                db.Execute("UPDATE Episode SET DSM = 5 WHERE EpisodeID = @p0", episodeID);
+                AddDiagnosis(db, episodeID);
+                using (MainForm mainForm = MainWindow.Open())
                 {
-                    mainForm.Show();
-                    Application.DoEvents();
                     Assert.True(mainForm.GotoEpisode(episodeID));
                     Assert.True(mainForm.RunNavigationItem("Diagnosis"));
                     Assert.IsType<Diagnosis5Pane>(mainForm.PanePanel.Controls[0]);
+                    MainWindow.Click(mainForm, "Diagnosis History Report");
+                    AssertPreviewShowsTheDiagnosis(mainForm);
+                }
+                Common.CurrentProvider = null;
+            }
+        }
 
-                    ToolStrip commandBar = (ToolStrip)typeof(global::FENRERA.Windows.Forms.BaseHostForm).GetProperty("CommandBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainForm);
-                    commandBar.Items["Diagnosis History Report"].PerformClick();
-
-                    ReportPreviewPane pane = Assert.IsType<ReportPreviewPane>(mainForm.PanePanel.Controls[0]);
-                    DataTable shown = (DataTable)((DevExpress.XtraGrid.GridControl)typeof(ReportPreviewPane).GetField("reportGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pane)).DataSource;
-                    Assert.Equal("F41.1", shown.Rows.Cast<DataRow>().Single()["LegalCode"]);
+        [Fact]
+        public void DiagnosisHistoryRunsFromTheAdministrativeReportsPane()
+        {
+            using (NewDatabase db = new NewDatabase())
+            {
+                Common.CurrentProvider = Provider.GetByID(1);
+                int episodeID = AddEpisode(db);
+                AddDiagnosis(db, episodeID);
+                using (MainForm mainForm = MainWindow.Open())
+                {
+                    Assert.True(mainForm.GotoEpisode(episodeID));
+                    Assert.True(mainForm.RunNavigationItem("Administrative Reports"));
+                    Assert.IsType<AdministrativeReportsPane>(mainForm.PanePanel.Controls[0]);
+                    ListBox reports = MainWindow.Field<ListBox>(mainForm, "reportList");
+                    reports.SelectedItem = reports.Items.Cast<Report>().Single(r => r.Name == "Diagnosis History");
+                    MainWindow.Click(mainForm, "Run Report");
+                    AssertPreviewShowsTheDiagnosis(mainForm);
                 }
                 Common.CurrentProvider = null;
             }

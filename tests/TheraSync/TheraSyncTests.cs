@@ -40,11 +40,17 @@ namespace PeldaRix.Tests.TheraSync
             }
         }
 
+        /// <summary>
+        /// Tools > TheraSync in the main window, then its Analyze and Update commands.
+        /// </summary>
         private static void Sync()
         {
-            SyncProcess process = new SyncProcess();
-            process.LoadAndAnalyze(Common.CurrentDataProvider);
-            process.UpdateData();
+            using (MainForm mainForm = MainWindow.Open())
+            {
+                Assert.True(mainForm.RunNavigationItem("TheraSync"));
+                MainWindow.Click(mainForm, "Analyze");
+                MainWindow.Click(mainForm, "Update");
+            }
         }
 
         [Fact]
