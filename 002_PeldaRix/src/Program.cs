@@ -120,7 +120,11 @@ namespace PeldaRix
                             ConfigurationManager.LocalSettingsProfile.SetValue("Database", "MDBLocation", dbPrompt.DatabaseFile);
 
                             if (dbPrompt.IsNew)
+                            {
+                                // A new database requires the extensions of the program that made it.
+                                PeldaRixApplication.Instance.Extensions.StoreRequiredExensions();
                                 Utility.PromptToSetupDatabaseBackup();
+                            }
                         }
                     }
                 }

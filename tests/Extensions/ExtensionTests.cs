@@ -4,6 +4,7 @@ using System.IO;
 using FENRERA.Windows.Navigation;
 using Microsoft.CSharp;
 using PeldaRix.Extensions;
+using PeldaRix.Tests.BLL;
 using Xunit;
 
 namespace PeldaRix.Tests.Extensions
@@ -12,6 +13,7 @@ namespace PeldaRix.Tests.Extensions
     /// An extension assembly, compiled into a folder of its own, found there by the program's
     /// ExtensionImporter and run through its hooks.
     /// </summary>
+    [Collection("CurrentDataProvider")]
     public class ExtensionTests : IDisposable
     {
         private const string Source = @"
@@ -71,6 +73,32 @@ public class SampleNavigation : NavigationMenuExtensionBase
             importer.UpdateSecurity();
             importer.UpdateNavigationMenu(new MenuGroupCollection(), new NavigationItemCollection());
             Assert.Equal("initialized, secured, menu", AppDomain.CurrentDomain.GetData("SampleExtension"));
+        }
+
+        [Fact]
+        public void NewDatabaseRequiresTheExtensionsItWasMadeWith()
+        {
+            PeldaRixApplication oldInstance = PeldaRixApplication.Instance;
+            PeldaRixApplication.Instance = new PeldaRixApplication();
+            try
+            {
+                using (new NewDatabase())
+                {
+                    string error;
+                    PeldaRixApplication.Instance.Extensions = ExtensionImporter.GetExtensionImporter(new object());
+                    PeldaRixApplication.Instance.Extensions.StoreRequiredExensions();
+                    Assert.True(PeldaRixApplication.Instance.Extensions.CheckRequiredExtensions(out error));
+
+                    // A program without the extension is refused the database.
+                    PeldaRixApplication.Instance.Extensions = new ExtensionImporter();
+                    Assert.False(PeldaRixApplication.Instance.Extensions.CheckRequiredExtensions(out error));
+                    Assert.Contains("SampleExtension", error);
+                }
+            }
+            finally
+            {
+                PeldaRixApplication.Instance = oldInstance;
+            }
         }
     }
 }

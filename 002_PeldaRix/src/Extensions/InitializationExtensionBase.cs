@@ -254,7 +254,7 @@ namespace PeldaRix.Extensions
             // are semicolon-joined to match the split in CheckRequiredExtensions.
             if (requiredExtensions.Count > 0)
             {
-                new FENRERA.Configuration.Setting("Settings").SetValue("General", "RequiredExtensions", string.Join(";", requiredExtensions));
+                new FENRERA.Configuration.Setting("Setting").SetValue("General", "RequiredExtensions", string.Join(";", requiredExtensions));
             }
         }
     }
