@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
@@ -10,52 +9,12 @@ using Xunit;
 
 namespace PeldaRix.Tests.Clinical
 {
-    using Common = PeldaRix.BLL.Common;
-
     /// <summary>
     /// The clinical panes in the main window on a new database, with one patient's episode open.
     /// </summary>
     [Collection("CurrentDataProvider")]
-    public class ClinicalPaneTests : IDisposable
+    public class ClinicalPaneTests : OpenEpisodeTests
     {
-        private readonly NewDatabase _db = new NewDatabase();
-        private readonly MainForm _mainForm;
-        private readonly int _episodeID;
-
-        public ClinicalPaneTests()
-        {
-            Common.CurrentProvider = Provider.GetByID(1);
-            if (PeldaRixApplication.Instance == null)
-            {
-                PeldaRixApplication.Instance = new PeldaRixApplication();
-                PeldaRixApplication.Instance.Initialize();
-            }
-            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
-            _episodeID = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                patientID, 1, "Ann", "Lee", DateTime.Today, false);
-            _mainForm = new MainForm();
-            _mainForm.Show();
-            Application.DoEvents();
-            Assert.True(_mainForm.GotoEpisode(_episodeID));
-        }
-
-        public void Dispose()
-        {
-            _mainForm.Dispose();
-            Common.CurrentProvider = null;
-            _db.Dispose();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void Click(Control button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>
         /// Once the pick list of type T is up, ticks its first row and closes it with OK.
         /// </summary>
@@ -90,7 +49,7 @@ namespace PeldaRix.Tests.Clinical
                     return;
                 }
                 Application.Idle -= idle;
-                Field<TextBox>(prompt, "valueText").Text = text;
+                MainWindow.Field<TextBox>(prompt, "valueText").Text = text;
                 prompt.DialogResult = DialogResult.OK;
             };
             Application.Idle += idle;
@@ -110,7 +69,7 @@ namespace PeldaRix.Tests.Clinical
             ProblemPane pane = Assert.IsType<ProblemPane>(_mainForm.PanePanel.Controls[0]);
 
             PickFirstRowWhenShown<ListSelect>();
-            Click(Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").addButton);
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").addButton);
             Assert.True(pane.CanChange());
 
             PlanProblem problem = Episode.GetByID(_episodeID).PlanProblems.Single();
@@ -128,9 +87,9 @@ namespace PeldaRix.Tests.Clinical
             edit.Shown += (sender, e) =>
             {
                 AnswerWhenShown("Adult Psychotherapy");
-                Field<Button>(edit, "addPlannerButton").PerformClick();
+                MainWindow.Field<Button>(edit, "addPlannerButton").PerformClick();
                 AnswerWhenShown("Anxiety");
-                Field<Button>(edit, "addButton").PerformClick();
+                MainWindow.Field<Button>(edit, "addButton").PerformClick();
                 edit.Close();
             };
             edit.ShowDialog();
@@ -152,26 +111,12 @@ namespace PeldaRix.Tests.Clinical
             DiagnosisPane pane = Assert.IsType<DiagnosisPane>(_mainForm.PanePanel.Controls[0]);
 
             PickFirstRowWhenShown<DiagnosisSelect>();
-            Click(Field<PeldaRix.Common.Controls.GridContainer>(pane, "axis1GridContainer").addButton);
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "axis1GridContainer").addButton);
             Assert.True(pane.CanChange());
 
             PlanDiagnosis diagnosis = Episode.GetByID(_episodeID).PlanAxis1Diagnoses.Single();
             Assert.Equal("F41.1", diagnosis.LegalCode);
             Assert.Equal("Generalized Anxiety Disorder", diagnosis.Description);
-        }
-
-        [Fact]
-        public void ReportPreviewShowsTheEpisodesRows()
-        {
-            _db.Execute("INSERT INTO PlanDiagnosis (EpisodeID, DiagnosisTypeID, LegalCode, Description) VALUES (@p0, @p1, @p2, @p3)", _episodeID, 0, "F41.1", "Generalized Anxiety Disorder");
-            Report report = new Report { Name = "Diagnosis History", ReportType = ReportType.Administrative, DataSource = "SELECT LegalCode, Description FROM PlanDiagnosis WHERE EpisodeID = @EpisodeID" };
-            report.Parameters[0].Value = _episodeID;
-
-            ReportPreviewPane pane = new ReportPreviewPane { Report = report, ReturnToPane = "Diagnosis" };
-            Assert.True(_mainForm.ShowPane(pane));
-
-            System.Data.DataTable shown = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(pane, "reportGrid").DataSource;
-            Assert.Equal("F41.1", shown.Rows.Cast<System.Data.DataRow>().Single()["LegalCode"]);
         }
 
         [Fact]
@@ -181,17 +126,17 @@ namespace PeldaRix.Tests.Clinical
             Assert.True(_mainForm.ShowPane(pane));
             Application.DoEvents();
 
-            Click(Field<PeldaRix.Common.Controls.GridContainer>(pane, "familyInHouseholdGridContainer").addButton);
-            BiopsychosocialHistory history = Field<BiopsychosocialHistory>(pane, "_history");
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "familyInHouseholdGridContainer").addButton);
+            BiopsychosocialHistory history = MainWindow.Field<BiopsychosocialHistory>(pane, "_history");
             BiopsychosocialFamilyMember member = history.FamilyMembersInHousehold.Single();
             member.Name = "Joe Lee";
             member.Relationship = "Brother";
             // Typed as a user would: on the Family tab, in the father's name box.
-            Field<DevExpress.XtraTab.XtraTabControl>(pane, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(pane, "familyTabPage");
-            TextBox fatherName = Field<TextBox>(pane, "familyHistoryFatherFullNameTextBox");
+            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(pane, "xtraTabControl1").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(pane, "familyTabPage");
+            TextBox fatherName = MainWindow.Field<TextBox>(pane, "familyHistoryFatherFullNameTextBox");
             fatherName.Focus();
             fatherName.Text = "Sam Lee";
-            CheckBox divorced = Field<CheckBox>(pane, "familyHistoryParentsDivorcedCheckBox");
+            CheckBox divorced = MainWindow.Field<CheckBox>(pane, "familyHistoryParentsDivorcedCheckBox");
             divorced.Focus();
             divorced.Checked = true;
             Assert.True(pane.CanChange());

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
@@ -10,53 +9,13 @@ using Xunit;
 
 namespace PeldaRix.Tests.Fixes
 {
-    using Common = PeldaRix.BLL.Common;
-
     /// <summary>
     /// A grid row deleted through the grid's Delete button, and a dialog kept open by its OK
     /// handler, in the main window on a new database with one patient's episode open.
     /// </summary>
     [Collection("CurrentDataProvider")]
-    public class FixesTests : IDisposable
+    public class FixesTests : OpenEpisodeTests
     {
-        private readonly NewDatabase _db = new NewDatabase();
-        private readonly MainForm _mainForm;
-        private readonly int _episodeID;
-
-        public FixesTests()
-        {
-            Common.CurrentProvider = Provider.GetByID(1);
-            if (PeldaRixApplication.Instance == null)
-            {
-                PeldaRixApplication.Instance = new PeldaRixApplication();
-                PeldaRixApplication.Instance.Initialize();
-            }
-            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
-            _episodeID = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                patientID, 1, "Ann", "Lee", DateTime.Today, false);
-            _mainForm = new MainForm();
-            _mainForm.Show();
-            Application.DoEvents();
-            Assert.True(_mainForm.GotoEpisode(_episodeID));
-        }
-
-        public void Dispose()
-        {
-            _mainForm.Dispose();
-            Common.CurrentProvider = null;
-            _db.Dispose();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void Click(Control button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void FamilyMemberDeletedInTheGridIsGoneAfterSave()
         {
@@ -72,7 +31,7 @@ namespace PeldaRix.Tests.Fixes
                 container.Grid.DataSource = new BindingSource() { DataSource = history.FamilyMembers };
                 form.Controls.Add(container);
                 form.Show();
-                Click(container.deleteButton);
+                MainWindow.Click(container.deleteButton);
             }
             history.Save();
 

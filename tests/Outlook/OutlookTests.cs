@@ -59,8 +59,8 @@ namespace PeldaRix.Tests.Outlook
                     Assert.True(mainForm.RunNavigationItem("Preferences"));
                     Assert.IsType<PreferencesPane>(mainForm.PanePanel.Controls[0]);
                     // Patients first: the first box sets up the sync and each box runs it at once.
-                    MainWindow.Field<CheckEdit>(mainForm, "exportEpisodesCheck").Checked = true;
-                    MainWindow.Field<CheckEdit>(mainForm, "exportEventsCheck").Checked = true;
+                    MainWindow.PaneField<CheckEdit>(mainForm, "exportEpisodesCheck").Checked = true;
+                    MainWindow.PaneField<CheckEdit>(mainForm, "exportEventsCheck").Checked = true;
                     MainWindow.Click(mainForm, "Export Patient to Outlook");
                 }
             }

@@ -91,11 +91,7 @@ namespace PeldaRix.Tests.Patients
         public MainFormTests()
         {
             Common.CurrentProvider = Provider.GetByID(1);
-            if (PeldaRixApplication.Instance == null)
-            {
-                PeldaRixApplication.Instance = new PeldaRixApplication();
-                PeldaRixApplication.Instance.Initialize();
-            }
+            MainWindow.Initialize();
             Profile local = ConfigurationManager.LocalSettingsProfile;
             local.SetValue("General", "PromptOnClose", false);
             local.SetValue("Application", "LastEpisodesSelected", "");
@@ -120,9 +116,7 @@ namespace PeldaRix.Tests.Patients
 
         private void OpenMainForm()
         {
-            _form = new MainForm();
-            _form.Show();
-            Application.DoEvents();
+            _form = MainWindow.Open();
         }
 
         private int AddEpisode(string firstName, string lastName)
@@ -130,11 +124,6 @@ namespace PeldaRix.Tests.Patients
             int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
             return _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                 patientID, 1, firstName, lastName, DateTime.Today, false);
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         [Fact]
@@ -180,10 +169,10 @@ namespace PeldaRix.Tests.Patients
 
             pane.EditLayout(new LayoutCustomization());
             LayoutCustomization editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
-            ListBox shown = Find<ListBox>(editor, "shownList");
+            ListBox shown = MainWindow.Find<ListBox>(editor, "shownList");
             shown.SelectedIndex = shown.FindStringExact("Second");
-            Find<Button>(editor, "hideButton").PerformClick();
-            Find<Button>(editor, "saveButton").PerformClick();
+            MainWindow.Find<Button>(editor, "hideButton").PerformClick();
+            MainWindow.Find<Button>(editor, "saveButton").PerformClick();
             Application.DoEvents();
 
             TwoFieldPane again = new TwoFieldPane();

@@ -30,34 +30,19 @@ namespace PeldaRix.Tests.Patients
             _db.Dispose();
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        private static DialogResult Run(Form dialog, Action<Form> fill, string button)
-        {
-            dialog.Shown += (sender, e) =>
-            {
-                fill(dialog);
-                Find<Button>(dialog, button).PerformClick();
-            };
-            return dialog.ShowDialog();
-        }
-
         [Fact]
         public void PatientAddedIsFoundAgain()
         {
             NewPatient newPatient = new NewPatient();
-            Assert.Equal(DialogResult.OK, Run(newPatient, form =>
+            Assert.Equal(DialogResult.OK, MainWindow.Run(newPatient, form =>
             {
-                Find<TextEdit>(form, "lastNameText").EditValue = "Lee";
-                Find<TextEdit>(form, "firstNameText").EditValue = "Ann";
+                MainWindow.Find<TextEdit>(form, "lastNameText").EditValue = "Lee";
+                MainWindow.Find<TextEdit>(form, "firstNameText").EditValue = "Ann";
             }, "_okButton"));
 
             // The list is read and the picker left with Cancel.
             EpisodeSelect select = new EpisodeSelect();
-            Run(select, form => { }, "cancelButton");
+            MainWindow.Run(select, form => { }, "cancelButton");
             Assert.Equal(newPatient.NewEpisodeID, select.SelectedEpisode.EpisodeID);
             Assert.Equal("Ann Lee", select.SelectedEpisode.FullName);
             Assert.Equal(DateTime.Today, select.SelectedEpisode.TreatmentStartDate);
@@ -74,8 +59,8 @@ namespace PeldaRix.Tests.Patients
             episode.Save();
 
             EpisodeSelect select = new EpisodeSelect { SelectedEpisode = Episode.GetByID(kept) };
-            Run(select, form => Find<ComboBoxEdit>(form, "selectCombo").EditValue = "All Episodes", "cancelButton");
-            BindingSource listed = (BindingSource)Find<DevExpress.XtraGrid.GridControl>(select, "episodeGrid").DataSource;
+            MainWindow.Run(select, form => MainWindow.Find<ComboBoxEdit>(form, "selectCombo").EditValue = "All Episodes", "cancelButton");
+            BindingSource listed = (BindingSource)MainWindow.Find<DevExpress.XtraGrid.GridControl>(select, "episodeGrid").DataSource;
             Assert.Equal(kept, ((EpisodeInfo)Assert.Single(listed.List)).EpisodeID);
             Assert.Null(Episode.GetByID(deleted));
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using FENRERA.Windows.Forms;
@@ -5,24 +6,35 @@ using FENRERA.Windows.Forms;
 namespace PeldaRix.Tests
 {
     /// <summary>
-    /// The main window as the program opens it, for tests that run a job from its menu and its
-    /// command bar.
+    /// The main window and its dialogs as the program opens them, for tests that run a job from
+    /// its menu, its command bar and its controls.
     /// </summary>
     internal static class MainWindow
     {
-        public static MainForm Open()
+        /// <summary>
+        /// The application object the program sets up at start, made once for all tests.
+        /// </summary>
+        public static void Initialize()
         {
             if (PeldaRixApplication.Instance == null)
             {
                 PeldaRixApplication.Instance = new PeldaRixApplication();
                 PeldaRixApplication.Instance.Initialize();
             }
+        }
+
+        public static MainForm Open()
+        {
+            Initialize();
             MainForm mainForm = new MainForm();
             mainForm.Show();
             Application.DoEvents();
             return mainForm;
         }
 
+        /// <summary>
+        /// Runs a command of the main window's command bar.
+        /// </summary>
         public static void Click(MainForm mainForm, string command)
         {
             ToolStrip commandBar = (ToolStrip)typeof(BaseHostForm).GetProperty("CommandBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainForm);
@@ -30,12 +42,45 @@ namespace PeldaRix.Tests
         }
 
         /// <summary>
-        /// A control of the shown pane, by its field name.
+        /// Clicks a control, also one that is not on screen.
         /// </summary>
-        public static T Field<T>(MainForm mainForm, string name)
+        public static void Click(Control control)
         {
-            object pane = mainForm.PanePanel.Controls[0];
-            return (T)pane.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pane);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A field of a window, pane or dialog, by its name.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// A field of the pane the main window shows.
+        /// </summary>
+        public static T PaneField<T>(MainForm mainForm, string name)
+        {
+            return Field<T>(mainForm.PanePanel.Controls[0], name);
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Shows a dialog modally, fills it once it is up and presses the named button.
+        /// </summary>
+        public static DialogResult Run(Form dialog, Action<Form> fill, string button)
+        {
+            dialog.Shown += (sender, e) =>
+            {
+                fill(dialog);
+                Find<Button>(dialog, button).PerformClick();
+            };
+            return dialog.ShowDialog();
         }
     }
 }

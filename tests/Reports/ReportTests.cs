@@ -41,7 +41,7 @@ namespace PeldaRix.Tests.Reports
         private static void AssertPreviewShowsTheDiagnosis(MainForm mainForm)
         {
             Assert.IsType<ReportPreviewPane>(mainForm.PanePanel.Controls[0]);
-            DataTable shown = (DataTable)MainWindow.Field<DevExpress.XtraGrid.GridControl>(mainForm, "reportGrid").DataSource;
+            DataTable shown = (DataTable)MainWindow.PaneField<DevExpress.XtraGrid.GridControl>(mainForm, "reportGrid").DataSource;
             Assert.Equal("F41.1", shown.Rows.Cast<DataRow>().Single()["LegalCode"]);
         }
 
@@ -68,10 +68,10 @@ namespace PeldaRix.Tests.Reports
                     Assert.True(mainForm.GotoEpisode(episodeID));
                     Assert.True(mainForm.RunNavigationItem("Clinical Record"));
                     Assert.IsType<ClinicalRecordPane>(mainForm.PanePanel.Controls[0]);
-                    ListBox reports = MainWindow.Field<ListBox>(mainForm, "reportList");
+                    ListBox reports = MainWindow.PaneField<ListBox>(mainForm, "reportList");
                     reports.SelectedItem = reports.Items.Cast<Report>().Single(r => r.Name == "Lightly Formatted");
-                    MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mainForm, "fromDate").EditValue = new DateTime(2026, 2, 1);
-                    MainWindow.Field<DevExpress.XtraEditors.DateEdit>(mainForm, "toDate").EditValue = new DateTime(2026, 2, 10);
+                    MainWindow.PaneField<DevExpress.XtraEditors.DateEdit>(mainForm, "fromDate").EditValue = new DateTime(2026, 2, 1);
+                    MainWindow.PaneField<DevExpress.XtraEditors.DateEdit>(mainForm, "toDate").EditValue = new DateTime(2026, 2, 10);
                     MainWindow.Click(mainForm, "Create Report");
                 }
                 Common.CurrentProvider = null;
@@ -151,7 +151,7 @@ namespace PeldaRix.Tests.Reports
                     Assert.True(mainForm.GotoEpisode(episodeID));
                     Assert.True(mainForm.RunNavigationItem("Administrative Reports"));
                     Assert.IsType<AdministrativeReportsPane>(mainForm.PanePanel.Controls[0]);
-                    ListBox reports = MainWindow.Field<ListBox>(mainForm, "reportList");
+                    ListBox reports = MainWindow.PaneField<ListBox>(mainForm, "reportList");
                     reports.SelectedItem = reports.Items.Cast<Report>().Single(r => r.Name == "Diagnosis History");
                     MainWindow.Click(mainForm, "Run Report");
                     AssertPreviewShowsTheDiagnosis(mainForm);

@@ -38,21 +38,6 @@ namespace PeldaRix.Tests.Scheduler
             _db.Dispose();
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        private static DialogResult Run(Form dialog, Action<Form> fill, string button)
-        {
-            dialog.Shown += (sender, e) =>
-            {
-                fill(dialog);
-                Find<Button>(dialog, button).PerformClick();
-            };
-            return dialog.ShowDialog();
-        }
-
         private ProviderCollection Providers
         {
             get { return new ProviderCollection { _provider }; }
@@ -70,9 +55,9 @@ namespace PeldaRix.Tests.Scheduler
             appointment.ResourceId = _provider.ProviderID;
             appointment.Start = _day.AddHours(9);
             appointment.End = _day.AddHours(10);
-            return Run(new AppointmentEdit { Appointment = appointment }, form =>
+            return MainWindow.Run(new AppointmentEdit { Appointment = appointment }, form =>
             {
-                Find<TextBox>(form, "subjectText").Text = subject;
+                MainWindow.Find<TextBox>(form, "subjectText").Text = subject;
                 more(form);
             }, "_okButton");
         }
@@ -102,10 +87,10 @@ namespace PeldaRix.Tests.Scheduler
         {
             AddEvent("Team meeting", form =>
             {
-                Find<CheckBox>(form, "repeatCheck").Checked = true;
-                Find<ComboBox>(form, "frequencyCombo").SelectedItem = RecurrenceType.Weekly;
-                Find<CheckBox>(form, "endAfterCheck").Checked = true;
-                Find<NumericUpDown>(form, "occurrencesUpDown").Value = 3;
+                MainWindow.Find<CheckBox>(form, "repeatCheck").Checked = true;
+                MainWindow.Find<ComboBox>(form, "frequencyCombo").SelectedItem = RecurrenceType.Weekly;
+                MainWindow.Find<CheckBox>(form, "endAfterCheck").Checked = true;
+                MainWindow.Find<NumericUpDown>(form, "occurrencesUpDown").Value = 3;
             });
 
             SchedulerStorage storage = MainForm.SchedulerPane.schedulerStorage;
@@ -122,7 +107,7 @@ namespace PeldaRix.Tests.Scheduler
             session.Episode = EpisodeInfo.GetByID(episodeID);
 
             SessionAddEdit dialog = new SessionAddEdit { IsNew = true, Session = session };
-            Assert.Equal(DialogResult.OK, Run(dialog, form => Find<TextBox>(form, "noteText").Text = "Talked about sleep.", "_okButton"));
+            Assert.Equal(DialogResult.OK, MainWindow.Run(dialog, form => MainWindow.Find<TextBox>(form, "noteText").Text = "Talked about sleep.", "_okButton"));
             session.Save();
             dialog.SaveModalities();
 
@@ -142,10 +127,10 @@ namespace PeldaRix.Tests.Scheduler
             bool noteEditable = true;
             bool okEnabled = true;
             SessionAddEdit dialog = new SessionAddEdit { Session = session };
-            DialogResult result = Run(dialog, form =>
+            DialogResult result = MainWindow.Run(dialog, form =>
             {
-                noteEditable = Find<TextBox>(form, "noteText").Enabled;
-                okEnabled = Find<Button>(form, "_okButton").Enabled;
+                noteEditable = MainWindow.Find<TextBox>(form, "noteText").Enabled;
+                okEnabled = MainWindow.Find<Button>(form, "_okButton").Enabled;
             }, "_cancelButton");
 
             Assert.Equal(DialogResult.Cancel, result);
@@ -174,7 +159,7 @@ namespace PeldaRix.Tests.Scheduler
                         entered = true;
                         entry.AmendmentControl.Rtf = @"{\rtf1\ansi Corrected the date.\par}";
                         // Clicked after the tick returns, so the timer can answer the question.
-                        entry.BeginInvoke((Action)(() => Find<Button>(entry, "_okButton").PerformClick()));
+                        entry.BeginInvoke((Action)(() => MainWindow.Find<Button>(entry, "_okButton").PerformClick()));
                     }
                     else if (open.GetType().Name == "MessageBoxForm")
                     {
@@ -182,18 +167,11 @@ namespace PeldaRix.Tests.Scheduler
                     }
                 }
             };
-            if (PeldaRixApplication.Instance == null)
-            {
-                PeldaRixApplication.Instance = new PeldaRixApplication();
-                PeldaRixApplication.Instance.Initialize();
-            }
             ConfigurationManager.LocalSettingsProfile.SetValue("General", "PromptOnClose", false);
             ConfigurationManager.LocalSettingsProfile.SetValue("Application", "LastEpisodesSelected", "");
             DatabaseBackup.BackupEnabled = false;
-            using (MainForm mainForm = new MainForm())
+            using (MainForm mainForm = MainWindow.Open())
             {
-                mainForm.Show();
-                Application.DoEvents();
                 Assert.True(mainForm.SelectEpisode(episodeID));
                 Assert.True(mainForm.ShowPane("SessionAmendmentPane", "Amendments"));
                 SessionAmendmentPane pane = (SessionAmendmentPane)mainForm.Controls.Find("SessionAmendmentPane", true)[0];

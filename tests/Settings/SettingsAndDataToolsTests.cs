@@ -103,11 +103,7 @@ namespace PeldaRix.Tests.Settings
         {
             using (new NewDatabase())
             {
-                if (PeldaRixApplication.Instance == null)
-                {
-                    PeldaRixApplication.Instance = new PeldaRixApplication();
-                    PeldaRixApplication.Instance.Initialize();
-                }
+                MainWindow.Initialize();
                 using (new MainForm())
                 {
                     Settings.SetValue("HIPAA", "Timeout Minutes", 12);
