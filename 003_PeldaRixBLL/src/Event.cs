@@ -631,7 +631,15 @@ namespace PeldaRix.BLL
             providers.Add(provider);
             DateTime now = DateTime.Now;
             EventCollection events = GetByDateRange(now, now.AddYears(1), providers);
+            return GetOccurrences(events, now, now.AddYears(1)).Take(count).ToList();
+        }
 
+        /// <summary>
+        /// The calendar entries of the events between start and end, each recurring event expanded
+        /// into its occurrences; a storage of its own does the expanding.
+        /// </summary>
+        public static AppointmentBaseCollection GetOccurrences(EventCollection events, DateTime start, DateTime end)
+        {
             SchedulerStorage storage = new SchedulerStorage();
             storage.Appointments.Mappings.AllDay = "IsAllDayEvent";
             storage.Appointments.Mappings.Start = "Start";
@@ -641,7 +649,7 @@ namespace PeldaRix.BLL
             storage.Appointments.Mappings.Type = "RecurrenceType";
             storage.Appointments.Mappings.ResourceId = "ProviderID";
             storage.Appointments.DataSource = events;
-            return storage.GetAppointments(new TimeInterval(now, now.AddYears(1))).Take(count).ToList();
+            return storage.GetAppointments(new TimeInterval(start, end));
         }
 
         #endregion

@@ -103,7 +103,11 @@ namespace Outlook
 
         protected override string Caption
         {
-            get { return (FirstName + " " + LastName).Trim().Length == 0 ? "Contact" : (FirstName + " " + LastName).Trim(); }
+            get
+            {
+                string name = (FirstName + " " + LastName).Trim();
+                return name.Length == 0 ? "Contact" : name;
+            }
         }
     }
 

@@ -59,17 +59,7 @@ namespace PeldaRix.Dialogs
             }
             _title = end == start.AddDays(1) ? start.ToLongDateString() : start.ToShortDateString() + " - " + end.AddDays(-1).ToShortDateString();
 
-            // A storage of its own expands the recurring events into their occurrences.
-            SchedulerStorage storage = new SchedulerStorage();
-            storage.Appointments.Mappings.AllDay = "IsAllDayEvent";
-            storage.Appointments.Mappings.Start = "Start";
-            storage.Appointments.Mappings.End = "End";
-            storage.Appointments.Mappings.Subject = "CalendarDisplayText";
-            storage.Appointments.Mappings.RecurrenceInfo = "RecurrenceXML";
-            storage.Appointments.Mappings.Type = "RecurrenceType";
-            storage.Appointments.Mappings.ResourceId = "ProviderID";
-            storage.Appointments.DataSource = events ?? new EventCollection();
-            AppointmentBaseCollection appointments = storage.GetAppointments(new TimeInterval(start, end));
+            AppointmentBaseCollection appointments = Event.GetOccurrences(events ?? new EventCollection(), start, end);
 
             _lines.Clear();
             foreach (Provider provider in providers)

@@ -57,6 +57,29 @@ namespace PeldaRix.Panes
             lastBackupLabel.Text = "Last backup: " + (lastBackup == null ? "never" : ((DateTime)lastBackup).ToShortDateString());
         }
 
+        /// <summary>
+        /// Runs the work under the wait cursor. A failure is logged and shown with the message,
+        /// and false is returned.
+        /// </summary>
+        private bool RunWaiting(Action work, string failure)
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                work();
+            }
+            catch (Exception ex)
+            {
+                Utility.LogAndDisplayError(ex, failure);
+                return false;
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+            return true;
+        }
+
         #region Backup and restore
 
         private void backupButton_Click(object sender, EventArgs e)
@@ -71,19 +94,9 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            Cursor = Cursors.WaitCursor;
-            try
+            if (!RunWaiting(() => DatabaseBackup.DoBackup(dialog.FileName), "The backup failed."))
             {
-                DatabaseBackup.DoBackup(dialog.FileName);
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The backup failed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             ShowLastBackup();
             MessageBox.Show("The database was backed up to '" + dialog.FileName + "'.", Application.ProductName);
@@ -105,20 +118,10 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            string error;
-            Cursor = Cursors.WaitCursor;
-            try
+            string error = null;
+            if (!RunWaiting(() => error = RestoreBackup(dialog.FileName), "The restore failed."))
             {
-                error = RestoreBackup(dialog.FileName);
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The restore failed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             if (error != null)
             {
@@ -195,19 +198,9 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            Cursor = Cursors.WaitCursor;
-            try
+            if (!RunWaiting(() => ((AccessDataProvider)Common.CurrentDataProvider).CompactRepair(), "The compact and repair failed."))
             {
-                ((AccessDataProvider)Common.CurrentDataProvider).CompactRepair();
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The compact and repair failed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             MessageBox.Show("The database was compacted and repaired.", Application.ProductName);
         }
@@ -225,19 +218,9 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            Cursor = Cursors.WaitCursor;
-            try
+            if (!RunWaiting(() => DatabaseConnect.ChangeMDBPassword(dialog.Password), "The database password could not be changed."))
             {
-                DatabaseConnect.ChangeMDBPassword(dialog.Password);
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The database password could not be changed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             MessageBox.Show("The database file password was changed.", Application.ProductName);
         }
@@ -294,19 +277,9 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            Cursor = Cursors.WaitCursor;
-            try
+            if (!RunWaiting(() => new FileImportExport().ExportData(EpisodeInfo.GetAll(false, false, Common.CurrentProvider), dialog.FileName), "The export failed."))
             {
-                new FileImportExport().ExportData(EpisodeInfo.GetAll(false, false, Common.CurrentProvider), dialog.FileName);
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The export failed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             MessageBox.Show("The data was exported to '" + dialog.FileName + "'.", Application.ProductName);
         }
@@ -326,19 +299,9 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            Cursor = Cursors.WaitCursor;
-            try
+            if (!RunWaiting(() => new FileImportExport().ImportData(dialog.FileName), "The import failed."))
             {
-                new FileImportExport().ImportData(dialog.FileName);
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The import failed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             MessageBox.Show("The data was imported.", Application.ProductName);
         }
@@ -387,20 +350,10 @@ namespace PeldaRix.Panes
                 return;
             }
 
-            string result;
-            Cursor = Cursors.WaitCursor;
-            try
+            string result = null;
+            if (!RunWaiting(() => result = new PlannerMaintenance().ImportFile(dialog.FileName), "The planner library could not be imported."))
             {
-                result = new PlannerMaintenance().ImportFile(dialog.FileName);
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The planner library could not be imported.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
             }
             LoadPlanners();
             MessageBox.Show(result, Application.ProductName);
@@ -489,20 +442,11 @@ namespace PeldaRix.Panes
                 Application.DoEvents();
             };
 
-            Cursor = Cursors.WaitCursor;
-            try
+            bool transferred = RunWaiting(() => transfer.TransferData(), "The transfer failed.");
+            transferLabel.Text = "";
+            if (!transferred)
             {
-                transfer.TransferData();
-            }
-            catch (Exception ex)
-            {
-                Utility.LogAndDisplayError(ex, "The transfer failed.");
                 return;
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-                transferLabel.Text = "";
             }
             MessageBox.Show("The transfer completed.", Application.ProductName);
         }

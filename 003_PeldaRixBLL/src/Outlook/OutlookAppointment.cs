@@ -11,20 +11,16 @@ namespace PeldaRix.BLL.Outlook
         /// Creates a new item that exists only in memory until Save is called.
         /// </summary>
         public OutlookAppointment()
+            : base(OutlookBase.CreateItem(1))
         {
-            Type typeFromProgID = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook");
-            object instance = Activator.CreateInstance(typeFromProgID);
-            this._outlookObject = typeFromProgID.InvokeMember("CreateItem", System.Reflection.BindingFlags.InvokeMethod, null, instance, new object[] { 1 });
-            this._outlookType = this._outlookObject.GetType();
         }
 
         /// <summary>
         /// Wraps an item already in the store, so edits, Save and Delete act on that stored item.
         /// </summary>
         private OutlookAppointment(object apptObject)
+            : base(apptObject)
         {
-            this._outlookObject = apptObject;
-            this._outlookType = this._outlookObject.GetType();
         }
 
         /// <summary>
@@ -35,7 +31,7 @@ namespace PeldaRix.BLL.Outlook
         {
             if (OutlookBase.IsOutlookInstalled)
             {
-                Type typeFromProgID = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook");
+                Type typeFromProgID = OutlookBase.GetApplicationType();
                 object instance = Activator.CreateInstance(typeFromProgID);
                 object target = instance.GetType().InvokeMember("CreateItem", System.Reflection.BindingFlags.InvokeMethod, null, instance, new object[] { 1 });
                 target.GetType().InvokeMember("Categories", System.Reflection.BindingFlags.SetProperty, null, target, new object[] { "Task from Client Compass" });
@@ -65,26 +61,12 @@ namespace PeldaRix.BLL.Outlook
         /// </summary>
         public static OutlookAppointment FindAppointmentByID(string id)
         {
-            object mAPI = OutlookBase.GetMAPI();
-            object target;
-            try
-            {
-                target = mAPI.GetType().InvokeMember("GetItemFromID", System.Reflection.BindingFlags.InvokeMethod, null, mAPI, new object[] { id });
-            }
-            catch
-            {
-                return null;
-            }
+            object target = OutlookBase.GetItemFromID(id);
             if (target == null)
             {
                 return null;
             }
             return new OutlookAppointment(target);
-        }
-
-        public void Save()
-        {
-            this._outlookType.InvokeMember("Save", System.Reflection.BindingFlags.InvokeMethod, null, this._outlookObject, null);
         }
 
         public string Categories

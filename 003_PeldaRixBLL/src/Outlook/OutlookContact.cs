@@ -1,28 +1,21 @@
 namespace PeldaRix.BLL.Outlook
 {
-    using System;
-
     /// <summary>
     /// A contact item of the Outlook client, reached by late binding like OutlookAppointment.
     /// </summary>
     public class OutlookContact : OutlookBase
     {
         /// <summary>
-        /// Creates a new contact item that exists only in memory until Save is called.
+        /// Creates a new contact item (item type 2) that exists only in memory until Save is called.
         /// </summary>
         public OutlookContact()
+            : base(OutlookBase.CreateItem(2))
         {
-            Type typeFromProgID = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Outlook.Application") : Type.GetType("Outlook.Application, Outlook");
-            object instance = Activator.CreateInstance(typeFromProgID);
-            // 2 is a contact item
-            this._outlookObject = typeFromProgID.InvokeMember("CreateItem", System.Reflection.BindingFlags.InvokeMethod, null, instance, new object[] { 2 });
-            this._outlookType = this._outlookObject.GetType();
         }
 
         private OutlookContact(object contactObject)
+            : base(contactObject)
         {
-            this._outlookObject = contactObject;
-            this._outlookType = this._outlookObject.GetType();
         }
 
         /// <summary>
@@ -30,26 +23,12 @@ namespace PeldaRix.BLL.Outlook
         /// </summary>
         public static OutlookContact FindClientByID(string id)
         {
-            object mAPI = OutlookBase.GetMAPI();
-            object target;
-            try
-            {
-                target = mAPI.GetType().InvokeMember("GetItemFromID", System.Reflection.BindingFlags.InvokeMethod, null, mAPI, new object[] { id });
-            }
-            catch
-            {
-                return null;
-            }
+            object target = OutlookBase.GetItemFromID(id);
             if (target == null)
             {
                 return null;
             }
             return new OutlookContact(target);
-        }
-
-        public void Save()
-        {
-            this._outlookType.InvokeMember("Save", System.Reflection.BindingFlags.InvokeMethod, null, this._outlookObject, null);
         }
 
         /// <summary>

@@ -138,18 +138,7 @@ namespace FENRERA.Data.BusinessObjects
         /// </summary>
         public static PickList GetPickList(string name)
         {
-            lock (_byName)
-            {
-                CheckCache();
-                PickList list;
-                if (!_byName.TryGetValue(name, out list))
-                {
-                    DataProvider provider = DataProvider.CurrentDataProvider;
-                    list = Load("SELECT * FROM [PickList] WHERE [Name] = @Name", provider.CreateParameter("@Name", name));
-                    Remember(list);
-                }
-                return list;
-            }
+            return GetPickList(_byName, name, "SELECT * FROM [PickList] WHERE [Name] = @Name", "@Name");
         }
 
         /// <summary>
@@ -157,14 +146,22 @@ namespace FENRERA.Data.BusinessObjects
         /// </summary>
         public static PickList GetPickList(int pickListID)
         {
+            return GetPickList(_byID, pickListID, "SELECT * FROM [PickList] WHERE [PickListID] = @PickListID", "@PickListID");
+        }
+
+        /// <summary>
+        /// The cached list with this key, else the list the query finds for it (then cached).
+        /// </summary>
+        private static PickList GetPickList<TKey>(Dictionary<TKey, PickList> cache, TKey key, string sql, string parameterName)
+        {
             lock (_byName)
             {
                 CheckCache();
                 PickList list;
-                if (!_byID.TryGetValue(pickListID, out list))
+                if (!cache.TryGetValue(key, out list))
                 {
                     DataProvider provider = DataProvider.CurrentDataProvider;
-                    list = Load("SELECT * FROM [PickList] WHERE [PickListID] = @PickListID", provider.CreateParameter("@PickListID", pickListID));
+                    list = Load(sql, provider.CreateParameter(parameterName, key));
                     Remember(list);
                 }
                 return list;

@@ -277,16 +277,19 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
     }
 
-    public class ReadOnlyParagraphCollection : IEnumerable<Paragraph>
+    /// <summary>
+    /// The items of a document collection, in document order.
+    /// </summary>
+    public class DocumentItemCollection<T> : IEnumerable<T>
     {
-        readonly List<Paragraph> _items;
+        internal readonly List<T> _items;
 
-        internal ReadOnlyParagraphCollection(List<Paragraph> items)
+        internal DocumentItemCollection(List<T> items)
         {
             _items = items;
         }
 
-        public IEnumerator<Paragraph> GetEnumerator()
+        public IEnumerator<T> GetEnumerator()
         {
             return _items.GetEnumerator();
         }
@@ -294,6 +297,14 @@ namespace DevExpress.XtraRichEdit.API.Native
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
+        }
+    }
+
+    public class ReadOnlyParagraphCollection : DocumentItemCollection<Paragraph>
+    {
+        internal ReadOnlyParagraphCollection(List<Paragraph> items)
+            : base(items)
+        {
         }
     }
 
@@ -368,13 +379,11 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
     }
 
-    public class ReadOnlyDocumentImageCollection : IEnumerable<DocumentImage>
+    public class ReadOnlyDocumentImageCollection : DocumentItemCollection<DocumentImage>
     {
-        readonly List<DocumentImage> _items;
-
         internal ReadOnlyDocumentImageCollection(List<DocumentImage> items)
+            : base(items)
         {
-            _items = items;
         }
 
         public int Count
@@ -385,16 +394,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentImage this[int index]
         {
             get { return _items[index]; }
-        }
-
-        public IEnumerator<DocumentImage> GetEnumerator()
-        {
-            return _items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -451,24 +450,13 @@ namespace DevExpress.XtraRichEdit.API.Native
 
     #region Tables
 
-    public class TableCollection : IEnumerable<Table>
+    public class TableCollection : DocumentItemCollection<Table>
     {
-        readonly List<Table> _items = new List<Table>();
-
         internal TableCollection(SubDocument document)
+            : base(new List<Table>())
         {
             foreach (TableNode node in document.AllTables())
                 _items.Add(new Table(document, node));
-        }
-
-        public IEnumerator<Table> GetEnumerator()
-        {
-            return _items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -728,23 +716,11 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
     }
 
-    public class SectionCollection : IEnumerable<Section>
+    public class SectionCollection : DocumentItemCollection<Section>
     {
-        readonly List<Section> _items;
-
         internal SectionCollection(List<Section> items)
+            : base(items)
         {
-            _items = items;
-        }
-
-        public IEnumerator<Section> GetEnumerator()
-        {
-            return _items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 

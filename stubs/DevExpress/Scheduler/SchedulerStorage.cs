@@ -186,6 +186,18 @@ namespace DevExpress.XtraScheduler
                 return null;
             return ListBindingHelper.GetList(dataSource) as IList;
         }
+
+        /// <summary>Moves the handler from the list bound before to the data source's list, when they tell of changes; returns that list.</summary>
+        public static IList Bind(ref IBindingList bound, object dataSource, ListChangedEventHandler handler)
+        {
+            if (bound != null)
+                bound.ListChanged -= handler;
+            IList list = GetList(dataSource);
+            bound = list as IBindingList;
+            if (bound != null)
+                bound.ListChanged += handler;
+            return list;
+        }
     }
 
     /// <summary>The appointments of a storage, read from DataSource through Mappings and CustomFieldMappings.</summary>
@@ -220,13 +232,8 @@ namespace DevExpress.XtraScheduler
             get { return _dataSource; }
             set
             {
-                if (_bindingList != null)
-                    _bindingList.ListChanged -= ListChanged;
                 _dataSource = value;
-                _list = DataAccess.GetList(value);
-                _bindingList = _list as IBindingList;
-                if (_bindingList != null)
-                    _bindingList.ListChanged += ListChanged;
+                _list = DataAccess.Bind(ref _bindingList, value, ListChanged);
                 Rebuild();
             }
         }
@@ -244,6 +251,15 @@ namespace DevExpress.XtraScheduler
                 return -1;
             if (_list == null)
                 throw new InvalidOperationException("The appointment storage has no data source to add to.");
+            AddRow(appointment);
+            Rebuild();
+            _owner.RaiseAppointmentsInserted(appointment);
+            return _items.IndexOf(appointment);
+        }
+
+        /// <summary>Writes the appointment to a new row of the data source, which becomes its source (an exception row's occurrence already belongs to this storage).</summary>
+        private void AddRow(Appointment appointment)
+        {
             _writing++;
             try
             {
@@ -259,9 +275,6 @@ namespace DevExpress.XtraScheduler
             {
                 _writing--;
             }
-            Rebuild();
-            _owner.RaiseAppointmentsInserted(appointment);
-            return _items.IndexOf(appointment);
         }
 
         internal string[] CustomFieldNames()
@@ -459,20 +472,7 @@ namespace DevExpress.XtraScheduler
         /// <summary>Adds a row for an exception of a pattern (a changed or deleted occurrence).</summary>
         internal void AddExceptionRow(Appointment occurrence)
         {
-            _writing++;
-            try
-            {
-                object row = NewRow();
-                occurrence._source = row;
-                WriteRow(occurrence, row);
-                ICancelAddNew cancelAddNew = _list as ICancelAddNew;
-                if (cancelAddNew != null)
-                    cancelAddNew.EndNew(_list.IndexOf(row));
-            }
-            finally
-            {
-                _writing--;
-            }
+            AddRow(occurrence);
             _items.Add(occurrence);
             occurrence._pattern._exceptions[occurrence.RecurrenceIndex] = occurrence;
             occurrence._pattern._occurrences.Remove(occurrence.RecurrenceIndex);
@@ -516,12 +516,8 @@ namespace DevExpress.XtraScheduler
             get { return _dataSource; }
             set
             {
-                if (_bindingList != null)
-                    _bindingList.ListChanged -= ListChanged;
                 _dataSource = value;
-                _bindingList = DataAccess.GetList(value) as IBindingList;
-                if (_bindingList != null)
-                    _bindingList.ListChanged += ListChanged;
+                DataAccess.Bind(ref _bindingList, value, ListChanged);
                 Rebuild();
             }
         }
