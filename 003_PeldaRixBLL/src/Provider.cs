@@ -1017,6 +1017,18 @@ namespace PeldaRix.BLL
     {
       return GetByGuid(DefaultProviderGUID);
     }
+
+    /// <summary>
+    /// A new provider at the Basic level whose rules are checked at once, so it reports its
+    /// missing names, login name and password until they are entered.
+    /// </summary>
+    public static Provider CreateNew()
+    {
+      Provider result = new Provider();
+      result.SecurityLevelID = SecurityLevel.Basic.Code;
+      result.ValidationRules.CheckRules();
+      return result;
+    }
     #endregion
 
     #region Misc Methods

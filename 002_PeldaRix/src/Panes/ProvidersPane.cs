@@ -1,0 +1,121 @@
+using System;
+using System.Windows.Forms;
+using FENRERA.Windows.Panes;
+using PeldaRix.BLL;
+using PeldaRix.BLL.Security;
+using PeldaRix.Dialogs;
+using PeldaRix.Objects;
+
+namespace PeldaRix.Panes
+{
+    using Common = PeldaRix.BLL.Common;
+
+    /// <summary>
+    /// Tools > Providers: the providers of the database with their names, login name, security
+    /// level and active state, saved when the pane is left. A password is set through
+    /// ChangePassword under the password rules. The activation shows as the licence leaves it.
+    /// </summary>
+    public partial class ProvidersPane : BasePane
+    {
+        private ProviderCollection _providers;
+
+        public ProvidersPane()
+        {
+            InitializeComponent();
+        }
+
+        public override void LoadPane()
+        {
+            base.LoadPane();
+            securityLevelCombo.DataSource = SecurityLevel.SecurityLevels;
+            // Without the Administrator permission a provider sees and changes only their own
+            // record, and not its security level or active state.
+            if (Common.HasPermission(Permission.Administrator))
+            {
+                _providers = Provider.GetAll(false);
+            }
+            else
+            {
+                _providers = new ProviderCollection() { Provider.GetByID(Common.CurrentProvider.ProviderID) };
+                addButton.Enabled = securityLevelCombo.Enabled = activeCheck.Enabled = resetLoginsButton.Enabled = false;
+            }
+            providerBindingSource.DataSource = _providers;
+        }
+
+        private Provider CurrentProvider
+        {
+            get { return providerBindingSource.Current as Provider; }
+        }
+
+        private void addButton_Click(object sender, EventArgs e)
+        {
+            providerBindingSource.EndEdit();
+            _providers.Add(Provider.CreateNew());
+            providerBindingSource.Position = _providers.Count - 1;
+            firstNameText.Focus();
+        }
+
+        private void passwordButton_Click(object sender, EventArgs e)
+        {
+            Provider provider = CurrentProvider;
+            if (provider == null)
+            {
+                return;
+            }
+            providerBindingSource.EndEdit();
+            // The rules test the password against the login name.
+            if (string.IsNullOrEmpty(provider.UserID))
+            {
+                MessageBox.Show("Enter the login name first.", Application.ProductName);
+                return;
+            }
+            PasswordValidator validator = PasswordValidator.CurrentPasswordValidator;
+            validator.Provider = provider;
+
+            var dialog = new ChangePassword();
+            dialog.Text = "Set Password of " + provider.FirstMiddleLast;
+            dialog.Validator = validator;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                provider.SetPassword(dialog.Password);
+            }
+        }
+
+        private void resetLoginsButton_Click(object sender, EventArgs e)
+        {
+            Provider provider = CurrentProvider;
+            if (provider == null || provider.IsNew)
+            {
+                return;
+            }
+            provider.Unlock();
+            providerBindingSource.ResetCurrentItem();
+        }
+
+        /// <summary>
+        /// Saves the providers; one with broken rules is shown and keeps the user on the pane.
+        /// </summary>
+        public override bool CanChange()
+        {
+            if (_providers == null)
+            {
+                return true;
+            }
+            providerBindingSource.EndEdit();
+            foreach (Provider provider in _providers)
+            {
+                if ((provider.IsNew || provider.IsDirty) && !provider.IsValid)
+                {
+                    providerBindingSource.Position = _providers.IndexOf(provider);
+                    MessageBox.Show(provider.BrokenRules.ToString(), Application.ProductName);
+                    return false;
+                }
+            }
+            if (_providers.IsDirty)
+            {
+                _providers.Save();
+            }
+            return true;
+        }
+    }
+}
