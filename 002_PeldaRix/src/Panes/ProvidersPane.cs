@@ -89,7 +89,7 @@ namespace PeldaRix.Panes
                 return;
             }
             provider.Unlock();
-            providerBindingSource.ResetCurrentItem();
+            failedLoginsText.DataBindings["Text"].ReadValue();
         }
 
         /// <summary>
