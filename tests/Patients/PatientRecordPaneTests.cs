@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using DevExpress.XtraEditors;
+using FENRERA.Windows.Controls;
+using PeldaRix.BLL;
+using PeldaRix.Panes;
+using Xunit;
+
+namespace PeldaRix.Tests.Patients
+{
+    /// <summary>
+    /// The patient's details, general notes and attachments in the main window, with one
+    /// patient's episode open.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class PatientRecordPaneTests : OpenEpisodeTests
+    {
+        private static void Type(BaseEdit edit, object value)
+        {
+            edit.Focus();
+            edit.EditValue = value;
+        }
+
+        [Fact]
+        public void DetailsAreSavedAndReadBack()
+        {
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+            PatientDetailsPane pane = Assert.IsType<PatientDetailsPane>(_mainForm.PanePanel.Controls[0]);
+
+            Type(MainWindow.Field<TextEdit>(pane, "address1Text"), "12 Elm Street");
+            Type(MainWindow.Field<TextEdit>(pane, "cityText"), "Springfield");
+            Type(MainWindow.Field<TextEdit>(pane, "homePhoneText"), "555-0101");
+            Type(MainWindow.Field<TextEdit>(pane, "emailAddressText"), "ann@example.com");
+            Type(MainWindow.Field<DateEdit>(pane, "birthDayDate"), new DateTime(1980, 5, 17));
+            Type(MainWindow.Field<ComboBoxEdit>(pane, "genderCombo"), "Female");
+            Assert.True(pane.CanChange());
+
+            Episode episode = Episode.GetByID(_episodeID);
+            Assert.Equal("12 Elm Street", episode.Address1);
+            Assert.Equal("Springfield", episode.City);
+            Assert.Equal("555-0101", episode.HomePhone);
+            Assert.Equal("ann@example.com", episode.EmailAddress);
+            Assert.Equal(new DateTime(1980, 5, 17), episode.BirthDay);
+            Assert.Equal("Female", episode.Gender);
+        }
+
+        [Fact]
+        public void GeneralNotesAreKept()
+        {
+            Assert.True(_mainForm.RunNavigationItem("General Notes"));
+            GeneralNotesPane pane = Assert.IsType<GeneralNotesPane>(_mainForm.PanePanel.Controls[0]);
+
+            // Typed as a user does, into the editor's text box.
+            System.Windows.Forms.RichTextBox notes = MainWindow.Field<RichTextBoxExtended>(pane, "generalNotesText").Controls.OfType<System.Windows.Forms.RichTextBox>().Single();
+            notes.Focus();
+            notes.SelectedText = "Prefers morning appointments.";
+            Assert.True(pane.CanChange());
+
+            Assert.Contains("Prefers morning appointments.", Episode.GetByID(_episodeID).GeneralNotes);
+        }
+
+        [Fact]
+        public void FileAttachedIsReadBackAndDeleted()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Intake Form " + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "Signed intake form");
+            try
+            {
+                Assert.True(_mainForm.RunNavigationItem("Attachments"));
+                AttachmentsPane pane = Assert.IsType<AttachmentsPane>(_mainForm.PanePanel.Controls[0]);
+                pane.AddFile(file);
+                Assert.True(pane.CanChange());
+
+                EpisodeFile attached = Episode.GetByID(_episodeID).Files.Single();
+                Assert.Equal(Path.GetFileNameWithoutExtension(file), attached.Description);
+                Assert.Equal(Path.GetFileName(file), attached.FileName);
+                Assert.Equal("txt", attached.FileExtension);
+                Assert.Equal(File.ReadAllBytes(file), attached.RetrieveBytes());
+
+                MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "filesGridContainer").deleteButton);
+                Assert.True(pane.CanChange());
+                Assert.Empty(Episode.GetByID(_episodeID).Files);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
