@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraEditors;
+using System.Windows.Forms;
 using FENRERA.Windows.Controls;
 using PeldaRix.BLL;
+using PeldaRix.Dialogs;
 using PeldaRix.Panes;
 using Xunit;
 
@@ -43,6 +45,28 @@ namespace PeldaRix.Tests.Patients
             Assert.Equal("ann@example.com", episode.EmailAddress);
             Assert.Equal(new DateTime(1980, 5, 17), episode.BirthDay);
             Assert.Equal("Female", episode.Gender);
+        }
+
+        [Fact]
+        public void DetailsLayoutEditedIsKeptInPlace()
+        {
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+            PatientDetailsPane pane = Assert.IsType<PatientDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            System.Drawing.Rectangle address = MainWindow.Field<TextEdit>(pane, "address1Text").Bounds;
+
+            pane.EditLayout(new LayoutCustomization());
+            LayoutCustomization editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
+            ListBox shown = MainWindow.Find<ListBox>(editor, "shownList");
+            shown.SelectedIndex = shown.FindStringExact("Military Rank");
+            MainWindow.Find<Button>(editor, "hideButton").PerformClick();
+            MainWindow.Find<Button>(editor, "saveButton").PerformClick();
+            Application.DoEvents();
+
+            Assert.True(_mainForm.RunNavigationItem("General Notes"));
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+            PatientDetailsPane again = Assert.IsType<PatientDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            Assert.True(again.LayoutControl.Items.FindByName("militaryRankItem").IsHidden);
+            Assert.Equal(address, MainWindow.Field<TextEdit>(again, "address1Text").Bounds);
         }
 
         [Fact]

@@ -654,7 +654,7 @@ namespace DevExpress.XtraLayout
                     if (controlItem != null && controlItem.Control != null && controlItem.Control.Parent == this)
                     {
                         Rectangle c = controlItem.Control.Bounds;
-                        c.Offset(-AutoScrollPosition.X, -AutoScrollPosition.Y);
+                        c.Offset(-ScrollOffset.X, -ScrollOffset.Y);
                         writer.WriteAttributeString("ControlBounds", Format(c));
                     }
                     TabbedControlGroup tabbed = item as TabbedControlGroup;
@@ -697,7 +697,7 @@ namespace DevExpress.XtraLayout
                 if (controlItem != null && controlItem.Control != null && controlItem.Control.Parent == this && element.HasAttribute("ControlBounds"))
                 {
                     Rectangle c = Parse(element.GetAttribute("ControlBounds"));
-                    c.Offset(AutoScrollPosition);
+                    c.Offset(ScrollOffset);
                     controlItem.Control.Bounds = c;
                 }
                 TabbedControlGroup tabbed = item as TabbedControlGroup;
@@ -705,6 +705,15 @@ namespace DevExpress.XtraLayout
                     tabbed.SelectedTabPageIndex = int.Parse(element.GetAttribute("SelectedTabPageIndex"));
             }
             UpdateItems();
+        }
+
+        /// <summary>
+        /// How far the content is scrolled. Mono's AutoScrollPosition also counts the Padding, which
+        /// the panes set only after a layout is restored.
+        /// </summary>
+        private Point ScrollOffset
+        {
+            get { return new Point(-HorizontalScroll.Value, -VerticalScroll.Value); }
         }
 
         private static string Format(Rectangle r)
