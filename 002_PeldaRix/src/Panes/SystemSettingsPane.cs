@@ -180,14 +180,14 @@ namespace PeldaRix.Panes
 
             logoButonControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
-            // The automatic backup group is shown only for SQL Server, and only then are the
-            // DatabaseBackup values loaded or saved.
-            if (Common.DatabaseType == DatabaseType.SqlServer)
+            // The automatic backup group is shown only for the file database, which
+            // DatabaseBackup backs up, and only then are the DatabaseBackup values loaded or saved.
+            if (Common.DatabaseType == DatabaseType.Access)
             {
                 autoBackupLayoutControlGroup.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
 
-            if (Common.DatabaseType == DatabaseType.SqlServer)
+            if (Common.DatabaseType == DatabaseType.Access)
             {
                 backupCheckEdit.Checked = DatabaseBackup.BackupEnabled;
                 frequencySpinEdit.Value = DatabaseBackup.BackupFrequency;
@@ -369,7 +369,7 @@ namespace PeldaRix.Panes
 
             _setting.SetValue("CustomizationValue", "Export Directory", directoryTextEdit.EditValue);
 
-            if (Common.DatabaseType == DatabaseType.SqlServer)
+            if (Common.DatabaseType == DatabaseType.Access)
             {
                 // The folder is checked only when backups are enabled. With backups off, any text,
                 // including an empty one, is saved as the folder.
