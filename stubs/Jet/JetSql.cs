@@ -4,6 +4,7 @@
 //   [name]                         kept (SQLite reads brackets)
 //   #m/d/yyyy [h:mm:ss]#, "text"   'yyyy-MM-dd HH:mm:ss', 'text'
 //   {guid {...}}                   X'...' (the bytes a Guid parameter is stored as)
+//   X'...'                         kept (bytes, e.g. a report template in a script)
 //   @name, ?                       positional parameters @p1, @p2 ... (a repeated @name is one)
 //   SELECT @@IDENTITY              SELECT last_insert_rowid()
 //   SELECT [DISTINCT] TOP n ...    SELECT [DISTINCT] ... LIMIT n (also in subqueries)
@@ -263,6 +264,13 @@ namespace Jet
                         while (i < sql.Length && Char.IsDigit(sql[i])) i++;
                     }
                     tokens.Add(new Node { Kind = Kind.Number, Text = sql.Substring(start, i - start) });
+                }
+                else if ((c == 'X' || c == 'x') && i + 1 < sql.Length && sql[i + 1] == '\'')
+                {
+                    // X'hex': bytes, as a script gives a template file; SQLite reads it as it is.
+                    int end = sql.IndexOf('\'', i + 2);
+                    tokens.Add(new Node { Kind = Kind.Text, Text = sql.Substring(i, end - i + 1) });
+                    i = end + 1;
                 }
                 else if (IsWordChar(c))
                 {
