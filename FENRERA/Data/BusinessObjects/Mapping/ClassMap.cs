@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace FENRERA.Data.BusinessObjects.Mapping
@@ -34,6 +35,9 @@ namespace FENRERA.Data.BusinessObjects.Mapping
             {
                 _propertyMaps.Add(new PropertyMap(field));
             }
+            // Collections come after the columns: an export writes a row's columns as attributes
+            // before its children.
+            _propertyMaps = _propertyMaps.OrderBy(map => map.IsCollection).ToList();
 
             PrimaryKeyAttribute keyAttribute = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(type, typeof(PrimaryKeyAttribute));
             if (keyAttribute != null)
