@@ -6,6 +6,7 @@ using System.Xml;
 using FENRERA.Data.BusinessObjects.Mapping;
 using FENRERA.Data.BusinessObjects;
 using System.Reflection;
+using System.Linq;
 
 
 namespace PeldaRix.BLL
@@ -251,7 +252,11 @@ namespace PeldaRix.BLL
             writer.WriteEndElement();
         }
 
-        public void ImportData(string fileName)
+        /// <summary>
+        /// With insertNewSessionsAndEpisodesOnly, an episode already in the database stays as it is and
+        /// takes only the file's sessions it lacks; otherwise the file's episode replaces it.
+        /// </summary>
+        public void ImportData(string fileName, bool insertNewSessionsAndEpisodesOnly)
         {
             XmlReader reader = XmlReader.Create(new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read, FileShare.Read));
             reader.Read();
@@ -279,6 +284,7 @@ namespace PeldaRix.BLL
             _objectives = new PlanObjectiveCollection();
 
             Boolean savedBaseTables = false;
+            List<Guid> keptEpisodes = new List<Guid>();
 
             while (reader.Read())
             {
@@ -439,13 +445,32 @@ namespace PeldaRix.BLL
                         // because the lookup collections used to resolve its GUID attributes are
                         // filled only by those earlier sections.
                         Episode episode = (Episode)CreateAndLoadObject(reader, nodeName, true);
-                        episode.SaveRestored();
+                        int? episodeID = insertNewSessionsAndEpisodesOnly ? Episode.GetIDByGuid(episode.EpisodeGUID) : null;
+                        episodeID = episodeID == null ? null : Episode.GetActiveEpisodeID((int)episodeID);
+                        if (episodeID == null)
+                        {
+                            episode.SaveRestored();
+                        }
+                        else
+                        {
+                            // Sessions are matched by start and end times, as SaveRestored matches them.
+                            Episode existing = Episode.GetByID((int)episodeID);
+                            foreach (Session session in episode.Sessions)
+                            {
+                                if (!existing.Sessions.Any(s => s.StartDateTime == session.StartDateTime && s.EndDateTime == session.EndDateTime))
+                                {
+                                    existing.Sessions.Add(session);
+                                }
+                            }
+                            existing.Save();
+                            keptEpisodes.Add(episode.EpisodeGUID);
+                        }
                     }
                     else if (nodeName == "BiopsychosocialHistory")
                     {
                         Episode episode = Episode.GetByGuid(GetGuid(reader, "EpisodeGUID"));
-                        // A history whose episode is not in the database is skipped.
-                        if (episode!=null)
+                        // A history whose episode is not in the database, or was kept as it was, is skipped.
+                        if (episode!=null && !keptEpisodes.Contains(episode.EpisodeGUID))
                         {
                             BiopsychosocialHistory bph = (BiopsychosocialHistory)CreateAndLoadObject(reader, nodeName, true);
                             // The episode's new ID replaces the ID from the source database.

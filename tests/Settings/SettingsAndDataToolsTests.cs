@@ -75,7 +75,7 @@ namespace PeldaRix.Tests.Settings
 
             using (new NewDatabase())
             {
-                new FileImportExport().ImportData(export);
+                new FileImportExport().ImportData(export, false);
 
                 var episodes = EpisodeInfo.GetAll(false, false, null);
                 Assert.Single(episodes);

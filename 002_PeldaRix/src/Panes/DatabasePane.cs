@@ -294,12 +294,13 @@ namespace PeldaRix.Panes
             {
                 return;
             }
-            if (new ImportPrompt().ShowDialog() != DialogResult.OK)
+            var prompt = new ImportPrompt();
+            if (prompt.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            if (!RunWaiting(() => new FileImportExport().ImportData(dialog.FileName), "The import failed."))
+            if (!RunWaiting(() => new FileImportExport().ImportData(dialog.FileName, prompt.InsertNewSessionsAndEpisodesOnly), "The import failed."))
             {
                 return;
             }
