@@ -375,17 +375,23 @@ namespace PeldaRix.Panes
 
             var maintenance = new PlannerMaintenance();
             short key = (short)row["Key"];
-            switch ((string)row["Kind"])
+            if (!RunWaiting(() =>
             {
-                case "Treatment":
-                    maintenance.DeleteTreatmentPlanner(key);
-                    break;
-                case "Progress Notes":
-                    maintenance.DeleteProgressNotePlanner(key);
-                    break;
-                default:
-                    maintenance.DeleteHomeworkPlanner(key);
-                    break;
+                switch ((string)row["Kind"])
+                {
+                    case "Treatment":
+                        maintenance.DeleteTreatmentPlanner(key);
+                        break;
+                    case "Progress Notes":
+                        maintenance.DeleteProgressNotePlanner(key);
+                        break;
+                    default:
+                        maintenance.DeleteHomeworkPlanner(key);
+                        break;
+                }
+            }, "The planner could not be deleted."))
+            {
+                return;
             }
             LoadPlanners();
         }
