@@ -124,6 +124,10 @@ namespace DevExpress.XtraEditors
 
         protected override void OnInnerTextChanged()
         {
+            // Typed digits count at once, not only when the box loses the focus.
+            decimal typed;
+            if (decimal.TryParse(Spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+                SetEditValueFromUser(typed);
         }
 
         private void OnSpinValueChanged()
