@@ -294,12 +294,13 @@ namespace PeldaRix.Panes
             {
                 return;
             }
-            if (new ImportPrompt().ShowDialog() != DialogResult.OK)
+            var prompt = new ImportPrompt();
+            if (prompt.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            if (!RunWaiting(() => new FileImportExport().ImportData(dialog.FileName), "The import failed."))
+            if (!RunWaiting(() => new FileImportExport().ImportData(dialog.FileName, prompt.InsertNewSessionsAndEpisodesOnly), "The import failed."))
             {
                 return;
             }
@@ -374,17 +375,23 @@ namespace PeldaRix.Panes
 
             var maintenance = new PlannerMaintenance();
             short key = (short)row["Key"];
-            switch ((string)row["Kind"])
+            if (!RunWaiting(() =>
             {
-                case "Treatment":
-                    maintenance.DeleteTreatmentPlanner(key);
-                    break;
-                case "Progress Notes":
-                    maintenance.DeleteProgressNotePlanner(key);
-                    break;
-                default:
-                    maintenance.DeleteHomeworkPlanner(key);
-                    break;
+                switch ((string)row["Kind"])
+                {
+                    case "Treatment":
+                        maintenance.DeleteTreatmentPlanner(key);
+                        break;
+                    case "Progress Notes":
+                        maintenance.DeleteProgressNotePlanner(key);
+                        break;
+                    default:
+                        maintenance.DeleteHomeworkPlanner(key);
+                        break;
+                }
+            }, "The planner could not be deleted."))
+            {
+                return;
             }
             LoadPlanners();
         }
