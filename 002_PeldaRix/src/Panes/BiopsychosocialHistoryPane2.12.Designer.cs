@@ -125,7 +125,6 @@ namespace PeldaRix.Panes
             this.Padding = new System.Windows.Forms.Padding(9, 7, 9, 7);
             this.Size = new System.Drawing.Size(856, 496);
             ((System.ComponentModel.ISupportInitialize)(this.episodeBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.biopsychosocialHistoryBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.biopsychosocialDevelopmentalHistoryBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.biopsychosocialSocioEconomicHistoryBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.biopsychosocialSubstanceAbuseBindingSource)).EndInit();

@@ -341,6 +341,7 @@ namespace PeldaRix.Panes
             // biopsychosocialHistoryBindingSource
             // 
             biopsychosocialHistoryBindingSource.DataSource = typeof(BLL.BiopsychosocialHistory);
+            ((System.ComponentModel.ISupportInitialize)biopsychosocialHistoryBindingSource).EndInit();
             // 
             // biopsychosocialDevelopmentalHistoryBindingSource
             // 

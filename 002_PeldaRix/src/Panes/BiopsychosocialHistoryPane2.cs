@@ -101,6 +101,7 @@ namespace PeldaRix.Panes
             // episode.
             int episodeID = _subject.CurrentEpisode.EpisodeID;
             _history = BLL.BiopsychosocialHistory.GetByEpisodeID(episodeID);
+            if (this.biopsychosocialHistoryBindingSource.DataSource is Type) this.biopsychosocialHistoryBindingSource.Add(_history);
             this.biopsychosocialHistoryBindingSource.DataSource = _history;
             _developmentalHistory = BLL.BiopsychosocialDevelopmentalHistory.GetByEpisodeID(episodeID);
             this.biopsychosocialDevelopmentalHistoryBindingSource.DataSource = _developmentalHistory;

@@ -1,0 +1,47 @@
+using System.Linq;
+using System.Windows.Forms;
+using PeldaRix.BLL;
+using PeldaRix.Common.Controls;
+using PeldaRix.Panes;
+using Xunit;
+
+namespace PeldaRix.Tests.Clinical
+{
+    /// <summary>
+    /// The history's grids and the session notes' lock, in the main window on a new database with
+    /// one patient's episode open.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class HistoryGridAndLockedNotesTests : OpenEpisodeTests
+    {
+        [Fact]
+        public void SavedFamilyMembersAndHospitalizationsShowAndOneOfEachIsDeleted()
+        {
+            BiopsychosocialHistory history = BiopsychosocialHistory.GetByEpisodeID(_episodeID);
+            history.FamilyMembers.Add(new BiopsychosocialFamilyMember() { Name = "Joe Lee", Type = "InHousehold" });
+            history.FamilyMembers.Add(new BiopsychosocialFamilyMember() { Name = "Amy Lee", Type = "InHousehold" });
+            history.Hospitalizations.Add(new BiopsychosocialHospitalization() { Reason = "Fall" });
+            history.Hospitalizations.Add(new BiopsychosocialHospitalization() { Reason = "Flu" });
+            history.Save();
+
+            BiopsychosocialHistoryPane2 pane = new BiopsychosocialHistoryPane2();
+            Assert.True(_mainForm.ShowPane(pane));
+            Application.DoEvents();
+            BindingSource members = MainWindow.Field<BindingSource>(pane, "familyMembersInHouseholdBindingSource");
+            BindingSource hospitalizations = MainWindow.Field<BindingSource>(pane, "hospitalizationsBindingSource");
+            Assert.Equal(new[] { "Joe Lee", "Amy Lee" }, members.List.Cast<BiopsychosocialFamilyMember>().Select(m => m.Name));
+            Assert.Equal(new[] { "Fall", "Flu" }, hospitalizations.List.Cast<BiopsychosocialHospitalization>().Select(h => h.Reason));
+            Assert.Empty(MainWindow.Field<BindingSource>(pane, "labTestsBindingSource").List);
+
+            members.Position = 0;
+            MainWindow.Click(MainWindow.Field<GridContainer>(pane, "familyInHouseholdGridContainer").deleteButton);
+            hospitalizations.Position = 1;
+            MainWindow.Click(MainWindow.Field<GridContainer>(pane, "gridContainer2").deleteButton);
+            Assert.True(pane.CanChange());
+
+            BiopsychosocialHistory saved = BiopsychosocialHistory.GetByEpisodeID(_episodeID);
+            Assert.Equal("Amy Lee", saved.FamilyMembers.Single().Name);
+            Assert.Equal("Fall", saved.Hospitalizations.Single().Reason);
+        }
+    }
+}
