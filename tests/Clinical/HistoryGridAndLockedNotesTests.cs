@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using PeldaRix.BLL;
@@ -42,6 +43,19 @@ namespace PeldaRix.Tests.Clinical
             BiopsychosocialHistory saved = BiopsychosocialHistory.GetByEpisodeID(_episodeID);
             Assert.Equal("Amy Lee", saved.FamilyMembers.Single().Name);
             Assert.Equal("Fall", saved.Hospitalizations.Single().Reason);
+        }
+
+        [Fact]
+        public void LockedSessionsNotesAreReadOnlyOnSessionDetails()
+        {
+            _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, AppointmentNote, LockDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10), "Kept as written.", DateTime.Today);
+            _mainForm.RefreshCurrentEpisode();
+
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            Assert.True(MainWindow.Field<TextBox>(pane, "appointmentNoteText").ReadOnly);
+            Assert.True(MainWindow.Field<TextBox>(pane, "psychotherapyNotesText").ReadOnly);
         }
     }
 }

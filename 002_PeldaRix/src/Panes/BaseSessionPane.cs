@@ -35,7 +35,7 @@ namespace PeldaRix.Panes
                 SelectSession((int)MainForm.Instance.ActionParameter);
                 MainForm.Instance.ActionParameter = null;
             }
-            ChangeEditableState(true);
+            ChangeEditableState(CanEditCurrent());
         }
 
         public override bool CanChange()
