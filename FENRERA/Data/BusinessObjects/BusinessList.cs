@@ -11,8 +11,8 @@ using FENRERA.Data.DataProviders;
 namespace FENRERA.Data.BusinessObjects
 {
     /// <summary>
-    /// A bindable list of business objects that loads and saves them. Items removed with
-    /// markDeleted wait in DeletedList until the next Save deletes them. A many-to-many list
+    /// A bindable list of business objects that loads and saves them. Items removed, unless new,
+    /// wait in DeletedList until the next Save deletes them. A many-to-many list
     /// saves only the links to its items: link rows are inserted for added items and deleted for
     /// removed ones, and the items themselves are left alone.
     /// </summary>
@@ -112,6 +112,7 @@ namespace FENRERA.Data.BusinessObjects
 
         protected override void RemoveItem(int index)
         {
+            if (!this[index].IsNew) MarkForDeletion(this[index]);
             _addedLinks.Remove(this[index]);
             base.RemoveItem(index);
         }
@@ -123,8 +124,8 @@ namespace FENRERA.Data.BusinessObjects
         }
 
         /// <summary>
-        /// With markDeleted the item is deleted by the next Save; without, it is only taken out of
-        /// the list.
+        /// The next Save deletes the item unless it is new; markDeleted also marks a new item
+        /// deleted.
         /// </summary>
         public void Remove(T item, bool markDeleted)
         {

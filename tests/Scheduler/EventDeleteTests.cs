@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PeldaRix.BLL;
+using PeldaRix.Panes;
+using Xunit;
+
+namespace PeldaRix.Tests.Scheduler
+{
+    using Appointment = DevExpress.XtraScheduler.Appointment;
+
+    /// <summary>
+    /// An event deleted on the calendar of the main window's scheduler, on a new database.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class EventDeleteTests : OpenEpisodeTests
+    {
+        [Fact]
+        public void EventDeletedOnTheCalendarIsGoneFromTheDatabase()
+        {
+            DateTime start = DateTime.Today.AddHours(9);
+            _db.Insert("INSERT INTO [Appointment] (ProviderID, [Start], [End], Subject, IsAllDayEvent, RecurrenceType) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                1, start, start.AddHours(1), "Supervision", false, 0);
+            Assert.True(_mainForm.RunNavigationItem("Appointment Scheduler"));
+            SchedulerPane pane = Assert.IsType<SchedulerPane>(_mainForm.PanePanel.Controls[0]);
+            Application.DoEvents();
+            Appointment appointment = pane.schedulerStorage.Appointments.Items.Cast<Appointment>().Single(a => a.Subject == "Supervision");
+
+            // "Are you sure you want to delete this event?" is answered Yes.
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    open.DialogResult = DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            appointment.Delete();
+            answer.Stop();
+            Assert.True(pane.CanChange());
+
+            Assert.Empty(Event.GetByDateRange(DateTime.Today, DateTime.Today.AddDays(1), new ProviderCollection { Provider.GetByID(1) }));
+        }
+    }
+}
