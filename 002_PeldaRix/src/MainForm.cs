@@ -1180,7 +1180,7 @@ namespace PeldaRix
       }
       else
       {
-        allowedUser = BLL.Common.CurrentProvider.Password == passwordText.Text;
+        allowedUser = (string.IsNullOrEmpty(BLL.Common.CurrentProvider.Password) && string.IsNullOrEmpty(passwordText.Text)) || BLL.Common.CurrentProvider.Password == passwordText.Text;
       }
 
       if (allowedUser)

@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FENRERA.Configuration;
+using Xunit;
+
+namespace PeldaRix.Tests
+{
+    /// <summary>
+    /// The main window's inactivity lock and its exit, on a new database with one patient's
+    /// episode open and the provider admin, who has no password.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class LockAndExitTests : OpenEpisodeTests
+    {
+        /// <summary>
+        /// Answers every message box with the given result while the action runs.
+        /// </summary>
+        private static void AnsweringMessageBoxes(DialogResult result, Action action)
+        {
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    open.DialogResult = result;
+                }
+            };
+            answer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                answer.Stop();
+            }
+        }
+
+        [Fact]
+        public void InactivityLockOpensWithTheEmptyPassword()
+        {
+            Setting setting = new Setting("Setting");
+            setting.SetValue("HIPAA", "Timeout Enabled", true);
+            setting.SetValue("HIPAA", "Timeout Minutes", 1);
+            _mainForm.ConfigureTimeout();
+            MethodInfo tick = typeof(Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Timer activity = MainWindow.Field<Timer>(_mainForm, "activityTimer");
+            for (int second = 0; second < 60; second++)
+            {
+                tick.Invoke(activity, new object[] { EventArgs.Empty });
+            }
+            Control timeoutPanel = MainWindow.Field<Control>(_mainForm, "timeoutPanel");
+            Assert.True(timeoutPanel.Visible);
+
+            MainWindow.Field<TextBox>(_mainForm, "passwordText").Text = "";
+            AnsweringMessageBoxes(DialogResult.OK, () => MainWindow.Click(MainWindow.Field<Control>(_mainForm, "timeoutButton")));
+
+            Assert.False(timeoutPanel.Visible);
+        }
+    }
+}
