@@ -1132,7 +1132,7 @@ namespace PeldaRix
         }
       }
 
-      if (DatabaseBackup.TimeForAutomaticBackup)
+      if (!e.Cancel && DatabaseBackup.TimeForAutomaticBackup)
       {
         BackingUp dialog = new BackingUp();
         BackgroundWorker worker = new BackgroundWorker();

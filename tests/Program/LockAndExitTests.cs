@@ -59,5 +59,37 @@ namespace PeldaRix.Tests
 
             Assert.False(timeoutPanel.Visible);
         }
+
+        [Fact]
+        public void NoAtExitKeepsTheWindowOpenWhenABackupIsDue()
+        {
+            ConfigurationManager.LocalSettingsProfile.SetValue("General", "PromptOnClose", true);
+            ConfigurationManager.LocalSettingsProfile.SetValue("Backup", "LastBackup", "");
+            PeldaRix.BLL.DatabaseBackup.BackupEnabled = true;
+            try
+            {
+                // "Are you sure you want to exit PeldaRix?" is answered No.
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (sender, e) =>
+                {
+                    PeldaRix.Dialogs.ClosePrompt prompt = Application.OpenForms.OfType<PeldaRix.Dialogs.ClosePrompt>().FirstOrDefault(form => form.Visible);
+                    if (prompt != null)
+                    {
+                        prompt.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                answer.Start();
+                _mainForm.Close();
+                answer.Stop();
+
+                Assert.Empty(Application.OpenForms.OfType<PeldaRix.Dialogs.BackingUp>());
+                Assert.True(_mainForm.Visible);
+            }
+            finally
+            {
+                PeldaRix.BLL.DatabaseBackup.BackupEnabled = false;
+                ConfigurationManager.LocalSettingsProfile.SetValue("General", "PromptOnClose", false);
+            }
+        }
     }
 }
