@@ -15,25 +15,38 @@ namespace PeldaRix.Tests.Clinical
     [Collection("CurrentDataProvider")]
     public class HistoryGridAndLockedNotesTests : OpenEpisodeTests
     {
-        [Fact]
-        public void SavedFamilyMembersAndHospitalizationsShowAndOneOfEachIsDeleted()
+        private BiopsychosocialHistoryPane2 OpenHistory()
         {
-            BiopsychosocialHistory history = BiopsychosocialHistory.GetByEpisodeID(_episodeID);
-            history.FamilyMembers.Add(new BiopsychosocialFamilyMember() { Name = "Joe Lee", Type = "InHousehold" });
-            history.FamilyMembers.Add(new BiopsychosocialFamilyMember() { Name = "Amy Lee", Type = "InHousehold" });
-            history.Hospitalizations.Add(new BiopsychosocialHospitalization() { Reason = "Fall" });
-            history.Hospitalizations.Add(new BiopsychosocialHospitalization() { Reason = "Flu" });
-            history.Save();
-
             BiopsychosocialHistoryPane2 pane = new BiopsychosocialHistoryPane2();
             Assert.True(_mainForm.ShowPane(pane));
             Application.DoEvents();
+            return pane;
+        }
+
+        [Fact]
+        public void FamilyMembersAndHospitalizationsAddedShowAgainAndOneOfEachIsDeleted()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
             BindingSource members = MainWindow.Field<BindingSource>(pane, "familyMembersInHouseholdBindingSource");
             BindingSource hospitalizations = MainWindow.Field<BindingSource>(pane, "hospitalizationsBindingSource");
+            foreach (string name in new[] { "Joe Lee", "Amy Lee" })
+            {
+                MainWindow.Click(MainWindow.Field<GridContainer>(pane, "familyInHouseholdGridContainer").addButton);
+                ((BiopsychosocialFamilyMember)members[members.Count - 1]).Name = name;
+            }
+            foreach (string reason in new[] { "Fall", "Flu" })
+            {
+                MainWindow.Click(MainWindow.Field<GridContainer>(pane, "gridContainer2").addButton);
+                ((BiopsychosocialHospitalization)hospitalizations[hospitalizations.Count - 1]).Reason = reason;
+            }
+            Assert.Empty(MainWindow.Field<BindingSource>(pane, "labTestsBindingSource").List);
+            Assert.True(pane.CanChange());
+
+            pane = OpenHistory();
+            members = MainWindow.Field<BindingSource>(pane, "familyMembersInHouseholdBindingSource");
+            hospitalizations = MainWindow.Field<BindingSource>(pane, "hospitalizationsBindingSource");
             Assert.Equal(new[] { "Joe Lee", "Amy Lee" }, members.List.Cast<BiopsychosocialFamilyMember>().Select(m => m.Name));
             Assert.Equal(new[] { "Fall", "Flu" }, hospitalizations.List.Cast<BiopsychosocialHospitalization>().Select(h => h.Reason));
-            Assert.Empty(MainWindow.Field<BindingSource>(pane, "labTestsBindingSource").List);
-
             members.Position = 0;
             MainWindow.Click(MainWindow.Field<GridContainer>(pane, "familyInHouseholdGridContainer").deleteButton);
             hospitalizations.Position = 1;

@@ -34,8 +34,8 @@ namespace PeldaRix.Panes
             // shows the row.
             history.Type = "Inpatient";
             _history.PriorHistories.Add(history);
-            // Refreshes the bound item so the grids pick up the row added to the child list.
-            this.biopsychosocialHistoryBindingSource.ResetCurrentItem();
+            // Refreshes the bindings so the grids pick up the row added to the child list.
+            this.biopsychosocialHistoryBindingSource.ResetBindings(false);
         }
 
         private void priorOutpatientAddButton_Click(object sender, EventArgs e)
@@ -43,7 +43,7 @@ namespace PeldaRix.Panes
             BLL.BiopsychosocialPriorHistory history = new BLL.BiopsychosocialPriorHistory();
             history.Type = "Outpatient";
             _history.PriorHistories.Add(history);
-            this.biopsychosocialHistoryBindingSource.ResetCurrentItem();
+            this.biopsychosocialHistoryBindingSource.ResetBindings(false);
         }
 
         private void familyInHouseholdAddButton_Click(object sender, EventArgs e)
@@ -52,7 +52,7 @@ namespace PeldaRix.Panes
             // In-household and out-of-household members share FamilyMembers; Type separates them.
             member.Type = "InHousehold";
             _history.FamilyMembers.Add(member);
-            this.biopsychosocialHistoryBindingSource.ResetCurrentItem();
+            this.biopsychosocialHistoryBindingSource.ResetBindings(false);
         }
 
         private void familyOutOfHouseholdAddButton_Click(object sender, EventArgs e)
@@ -60,7 +60,7 @@ namespace PeldaRix.Panes
             BLL.BiopsychosocialFamilyMember member = new BLL.BiopsychosocialFamilyMember();
             member.Type = "OutOfHousehold";
             _history.FamilyMembers.Add(member);
-            this.biopsychosocialHistoryBindingSource.ResetCurrentItem();
+            this.biopsychosocialHistoryBindingSource.ResetBindings(false);
         }
 
         protected override void _subject_DataChanged(object sender, EventArgs e)
