@@ -1132,7 +1132,7 @@ namespace PeldaRix
         }
       }
 
-      if (DatabaseBackup.TimeForAutomaticBackup)
+      if (!e.Cancel && DatabaseBackup.TimeForAutomaticBackup)
       {
         BackingUp dialog = new BackingUp();
         BackgroundWorker worker = new BackgroundWorker();
@@ -1180,7 +1180,7 @@ namespace PeldaRix
       }
       else
       {
-        allowedUser = BLL.Common.CurrentProvider.Password == passwordText.Text;
+        allowedUser = (string.IsNullOrEmpty(BLL.Common.CurrentProvider.Password) && string.IsNullOrEmpty(passwordText.Text)) || BLL.Common.CurrentProvider.Password == passwordText.Text;
       }
 
       if (allowedUser)

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PeldaRix.BLL;
+using PeldaRix.Common.Controls;
+using PeldaRix.Panes;
+using Xunit;
+
+namespace PeldaRix.Tests.Clinical
+{
+    /// <summary>
+    /// The history's grids and the session notes' lock, in the main window on a new database with
+    /// one patient's episode open.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class HistoryGridAndLockedNotesTests : OpenEpisodeTests
+    {
+        private BiopsychosocialHistoryPane2 OpenHistory()
+        {
+            BiopsychosocialHistoryPane2 pane = new BiopsychosocialHistoryPane2();
+            Assert.True(_mainForm.ShowPane(pane));
+            Application.DoEvents();
+            return pane;
+        }
+
+        [Fact]
+        public void FamilyMembersAndHospitalizationsAddedShowAgainAndOneOfEachIsDeleted()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            BindingSource members = MainWindow.Field<BindingSource>(pane, "familyMembersInHouseholdBindingSource");
+            BindingSource hospitalizations = MainWindow.Field<BindingSource>(pane, "hospitalizationsBindingSource");
+            foreach (string name in new[] { "Joe Lee", "Amy Lee" })
+            {
+                MainWindow.Click(MainWindow.Field<GridContainer>(pane, "familyInHouseholdGridContainer").addButton);
+                ((BiopsychosocialFamilyMember)members[members.Count - 1]).Name = name;
+            }
+            foreach (string reason in new[] { "Fall", "Flu" })
+            {
+                MainWindow.Click(MainWindow.Field<GridContainer>(pane, "gridContainer2").addButton);
+                ((BiopsychosocialHospitalization)hospitalizations[hospitalizations.Count - 1]).Reason = reason;
+            }
+            Assert.Empty(MainWindow.Field<BindingSource>(pane, "labTestsBindingSource").List);
+            Assert.True(pane.CanChange());
+
+            pane = OpenHistory();
+            members = MainWindow.Field<BindingSource>(pane, "familyMembersInHouseholdBindingSource");
+            hospitalizations = MainWindow.Field<BindingSource>(pane, "hospitalizationsBindingSource");
+            Assert.Equal(new[] { "Joe Lee", "Amy Lee" }, members.List.Cast<BiopsychosocialFamilyMember>().Select(m => m.Name));
+            Assert.Equal(new[] { "Fall", "Flu" }, hospitalizations.List.Cast<BiopsychosocialHospitalization>().Select(h => h.Reason));
+            members.Position = 0;
+            MainWindow.Click(MainWindow.Field<GridContainer>(pane, "familyInHouseholdGridContainer").deleteButton);
+            hospitalizations.Position = 1;
+            MainWindow.Click(MainWindow.Field<GridContainer>(pane, "gridContainer2").deleteButton);
+            Assert.True(pane.CanChange());
+
+            BiopsychosocialHistory saved = BiopsychosocialHistory.GetByEpisodeID(_episodeID);
+            Assert.Equal("Amy Lee", saved.FamilyMembers.Single().Name);
+            Assert.Equal("Fall", saved.Hospitalizations.Single().Reason);
+        }
+
+        [Fact]
+        public void LockedSessionsNotesAreReadOnlyOnSessionDetails()
+        {
+            _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, AppointmentNote, LockDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10), "Kept as written.", DateTime.Today);
+            _mainForm.RefreshCurrentEpisode();
+
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            Assert.True(MainWindow.Field<TextBox>(pane, "appointmentNoteText").ReadOnly);
+            Assert.True(MainWindow.Field<TextBox>(pane, "psychotherapyNotesText").ReadOnly);
+        }
+    }
+}
