@@ -1368,6 +1368,11 @@ INSERT INTO [Provider] ([ProviderID], [ProviderGUID], [FirstName], [LastName], [
 INSERT INTO [InstrumentGroup] ([InstrumentGroupID], [Description], [ShortDescription], [IsCustom], [InstrumentGroupGUID]) VALUES (-1, 'Custom Instruments', 'Custom', True, {guid {222C4274-8200-47DE-9804-5C44F8E40DDD}});
 INSERT INTO [InstrumentGroup] ([InstrumentGroupID], [Description], [ShortDescription], [IsCustom], [InstrumentGroupGUID]) VALUES (1, 'Standard Instruments', 'Standard', False, {guid {05128CD3-F0EB-46FA-B820-35729563A89F}});
 
+-- The default custom-field categories of episodes and sessions (FieldCategory.GetEpisodeDefault,
+-- GetSessionDefault); they cannot be deleted.
+INSERT INTO [FieldCategory] ([FieldCategoryID], [CategoryClassID], [Name], [Description], [FieldCategoryGUID]) VALUES (1, 1, 'General', 'Patient fields', {guid {EBADDCE1-7EEF-4928-8252-17E612C09317}});
+INSERT INTO [FieldCategory] ([FieldCategoryID], [CategoryClassID], [Name], [Description], [FieldCategoryGUID]) VALUES (2, 2, 'General', 'Session fields', {guid {045382F8-2BC0-49CA-95E0-016274BE7013}});
+
 -- Pick lists named by the code. IDs 1, 2, 3, 10, 12, 13, 39 and 41 are used literally in SQL.
 -- Type 1 is a drop-down list whose fields store the ValueID (the SQL joins on ValueID), type 3
 -- is a list of descriptions, as the code's own upgrade steps insert it.

@@ -27,12 +27,12 @@ namespace PeldaRix.BLL
         }
 
         /// <summary>
-        /// Only the filtered cache is dropped; the unfiltered property list in _propCache is kept
-        /// and goes on being returned.
+        /// Drops both cached property lists, so the next query reads the custom fields anew.
         /// </summary>
         public void ClearCache()
         {
             _filterCache = null;
+            _propCache = null;
         }
 
         class FilterCache

@@ -367,7 +367,7 @@ namespace PeldaRix.Panes
                 // OnPropertyChanged with formatting enabled writes every edit to the binding
                 // source at once. Rich text binds Rtf, all other editors bind EditValue.
                 control.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-                control.DataBindings.Add(new Binding(property, PaneBindingSource, field.Name, true));
+                control.DataBindings.Add(property, PaneBindingSource, field.Name, true);
                 count++;
             }
         }
@@ -598,7 +598,7 @@ namespace PeldaRix.Panes
                             }
 
                             control.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-                            control.DataBindings.Add(new Binding(controlProperty, PaneBindingSource, property, true));
+                            control.DataBindings.Add(controlProperty, PaneBindingSource, property, true);
                         }
                     }
                 }
