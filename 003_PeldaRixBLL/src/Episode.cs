@@ -3489,9 +3489,10 @@ namespace PeldaRix.BLL
 
     public void LoadCustomFields()
     {
+			// Jet binds the parameters by position in each statement, so both name the class first.
 			string sql = @"SELECT * FROM Field WHERE FieldCategoryID IN (SELECT FieldCategoryID FROM FieldCategory WHERE CategoryClassID = @CategoryClassID);
-        SELECT * FROM FieldValue WHERE ObjectID = @ObjectID AND 
-        FieldID IN (SELECT Field.FieldID FROM Field INNER JOIN FieldCategory ON Field.FieldCategoryID = FieldCategory.FieldCategoryID WHERE FieldCategory.CategoryClassID = @CategoryClassID)";
+        SELECT * FROM FieldValue WHERE 
+        FieldID IN (SELECT Field.FieldID FROM Field INNER JOIN FieldCategory ON Field.FieldCategoryID = FieldCategory.FieldCategoryID WHERE FieldCategory.CategoryClassID = @CategoryClassID) AND ObjectID = @ObjectID";
 			DbParameter[] dbParameters = new DbParameter[]{
 				Common.CurrentDataProvider.CreateParameter("@CategoryClassID", Convert.ToInt32(Enum.Format(typeof(CategoryClass), CategoryClass.Episode, "d"))),
 				Common.CurrentDataProvider.CreateParameter("@ObjectID", this._episodeID)

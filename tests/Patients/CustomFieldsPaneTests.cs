@@ -14,9 +14,17 @@ namespace PeldaRix.Tests.Patients
     [Collection("CurrentDataProvider")]
     public class CustomFieldsPaneTests : OpenEpisodeTests
     {
+        /// <summary>
+        /// The field is filled for a second patient, whose episode's ID differs from the class's
+        /// number, and read back as the program loads an episode.
+        /// </summary>
         [Fact]
         public void FieldDefinedInToolsIsFilledAndKeptForThePatient()
         {
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
+            int episodeID = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                patientID, 1, "Bob", "Brown", System.DateTime.Today, false);
+            Assert.True(_mainForm.GotoEpisode(episodeID));
             Assert.True(_mainForm.RunNavigationItem("Custom Fields"));
             CustomFieldsPane tools = Assert.IsType<CustomFieldsPane>(_mainForm.PanePanel.Controls[0]);
             MainWindow.Click(MainWindow.Field<GridContainer>(tools, "fieldGridContainer").addButton);
@@ -34,7 +42,7 @@ namespace PeldaRix.Tests.Patients
             combo.EditValue = "Self";
             Assert.True(pane.CanChange());
 
-            Assert.Equal("Self", FieldValue.GetByObject(_episodeID, CategoryClass.Episode).FindByName("Referred By").EditValue);
+            Assert.Equal("Self", Episode.GetByID(episodeID).FieldValues.FindByName("Referred By").EditValue);
         }
     }
 }

@@ -123,6 +123,12 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemMemoEdit();
         }
 
+        /// <summary>Typed lines end in "\r\n", as on Windows; Mono's text box ends them in "\n".</summary>
+        protected override object ParseEditText(string text)
+        {
+            return text.Replace("\r\n", "\n").Replace("\n", "\r\n");
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemMemoEdit Properties
         {

@@ -278,6 +278,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (lookUp != null)
             {
                 DataGridViewComboBoxColumn comboColumn = new DataGridViewComboBoxColumn();
+                comboColumn.CellTemplate = new LookUpCell();
                 comboColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
                 DataTable entries = new DataTable();
                 entries.Columns.Add("Value", typeof(object));
@@ -314,6 +315,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (edit is RepositoryItemMemoEdit)
                 textColumn.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             return textColumn;
+        }
+
+        /// <summary>
+        /// A lookup cell stores the value of the entry whose text was chosen; Mono's combo cell
+        /// would convert the text itself to the value's type.
+        /// </summary>
+        private class LookUpCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                DataTable entries = DataSource as DataTable;
+                if (entries != null)
+                {
+                    foreach (DataRow entry in entries.Rows)
+                    {
+                        if (object.Equals(entry["Display"], formattedValue))
+                            return entry["Value"];
+                    }
+                }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
 
         private void Repository_PropertiesChanged(object sender, EventArgs e)
