@@ -49,6 +49,8 @@ namespace PeldaRix.Panes
         private void classRadioGroup_EditValueChanged(object sender, EventArgs e)
         {
             SaveFields();
+            // Mono's grid fails when the list under it is replaced while a later row is current.
+            categoriesBindingSource.Position = 0;
             _categories = FieldCategory.GetAllByClass((CategoryClass)classRadioGroup.EditValue);
             categoriesBindingSource.DataSource = _categories;
         }
@@ -110,6 +112,7 @@ namespace PeldaRix.Panes
         private void categoriesBindingSource_CurrentChanged(object sender, EventArgs e)
         {
             FieldCategory category = categoriesBindingSource.Current as FieldCategory;
+            fieldsBindingSource.Position = 0;
             fieldsBindingSource.DataSource = category == null ? null : category.Fields;
             categoryGridContainer.deleteButton.Enabled = category == null || category.CanDelete();
         }
