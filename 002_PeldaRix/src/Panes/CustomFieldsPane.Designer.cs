@@ -103,7 +103,7 @@ namespace PeldaRix.Panes
             this.classRadioGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(PeldaRix.BLL.CategoryClass.Episode, "Patients"),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(PeldaRix.BLL.CategoryClass.Session, "Sessions")});
-            this.classRadioGroup.Location = new System.Drawing.Point(127, 7);
+            this.classRadioGroup.Location = new System.Drawing.Point(7, 27);
             this.classRadioGroup.Name = "classRadioGroup";
             this.classRadioGroup.Size = new System.Drawing.Size(250, 24);
             this.classRadioGroup.StyleController = this.layoutControl;
@@ -115,7 +115,7 @@ namespace PeldaRix.Panes
             this.categoryGridContainer.AutoAdd = true;
             this.categoryGridContainer.Controls.Add(this.categoryGrid);
             this.categoryGridContainer.Grid = this.categoryGrid;
-            this.categoryGridContainer.Location = new System.Drawing.Point(7, 61);
+            this.categoryGridContainer.Location = new System.Drawing.Point(7, 81);
             this.categoryGridContainer.Name = "categoryGridContainer";
             this.categoryGridContainer.Size = new System.Drawing.Size(736, 120);
             this.categoryGridContainer.TabIndex = 2;
@@ -171,7 +171,7 @@ namespace PeldaRix.Panes
             this.fieldGridContainer.AutoAdd = true;
             this.fieldGridContainer.Controls.Add(this.fieldGrid);
             this.fieldGridContainer.Grid = this.fieldGrid;
-            this.fieldGridContainer.Location = new System.Drawing.Point(7, 211);
+            this.fieldGridContainer.Location = new System.Drawing.Point(7, 231);
             this.fieldGridContainer.Name = "fieldGridContainer";
             this.fieldGridContainer.Size = new System.Drawing.Size(736, 170);
             this.fieldGridContainer.TabIndex = 4;
@@ -234,9 +234,9 @@ namespace PeldaRix.Panes
             // pickListItemsMemo
             // 
             this.pickListItemsMemo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.fieldsBindingSource, "PickListItems", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pickListItemsMemo.Location = new System.Drawing.Point(7, 411);
+            this.pickListItemsMemo.Location = new System.Drawing.Point(7, 431);
             this.pickListItemsMemo.Name = "pickListItemsMemo";
-            this.pickListItemsMemo.Size = new System.Drawing.Size(736, 72);
+            this.pickListItemsMemo.Size = new System.Drawing.Size(736, 52);
             this.pickListItemsMemo.StyleController = this.layoutControl;
             this.pickListItemsMemo.TabIndex = 6;
             // 
@@ -259,14 +259,15 @@ namespace PeldaRix.Panes
             this.classLayoutItem.Control = this.classRadioGroup;
             this.classLayoutItem.Location = new System.Drawing.Point(0, 0);
             this.classLayoutItem.Name = "classLayoutItem";
-            this.classLayoutItem.Size = new System.Drawing.Size(750, 38);
+            this.classLayoutItem.Size = new System.Drawing.Size(750, 58);
             this.classLayoutItem.Text = "Custom fields of";
+            this.classLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
             this.classLayoutItem.TextSize = new System.Drawing.Size(110, 13);
             // 
             // categoryLayoutItem
             // 
             this.categoryLayoutItem.Control = this.categoryGridContainer;
-            this.categoryLayoutItem.Location = new System.Drawing.Point(0, 38);
+            this.categoryLayoutItem.Location = new System.Drawing.Point(0, 58);
             this.categoryLayoutItem.Name = "categoryLayoutItem";
             this.categoryLayoutItem.Size = new System.Drawing.Size(750, 150);
             this.categoryLayoutItem.Text = "Categories";
@@ -276,7 +277,7 @@ namespace PeldaRix.Panes
             // fieldLayoutItem
             // 
             this.fieldLayoutItem.Control = this.fieldGridContainer;
-            this.fieldLayoutItem.Location = new System.Drawing.Point(0, 188);
+            this.fieldLayoutItem.Location = new System.Drawing.Point(0, 208);
             this.fieldLayoutItem.Name = "fieldLayoutItem";
             this.fieldLayoutItem.Size = new System.Drawing.Size(750, 200);
             this.fieldLayoutItem.Text = "Fields of the category";
@@ -286,9 +287,9 @@ namespace PeldaRix.Panes
             // pickListItemsLayoutItem
             // 
             this.pickListItemsLayoutItem.Control = this.pickListItemsMemo;
-            this.pickListItemsLayoutItem.Location = new System.Drawing.Point(0, 388);
+            this.pickListItemsLayoutItem.Location = new System.Drawing.Point(0, 408);
             this.pickListItemsLayoutItem.Name = "pickListItemsLayoutItem";
-            this.pickListItemsLayoutItem.Size = new System.Drawing.Size(750, 102);
+            this.pickListItemsLayoutItem.Size = new System.Drawing.Size(750, 82);
             this.pickListItemsLayoutItem.Text = "List values of the field (Drop-down List), one a line";
             this.pickListItemsLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
             this.pickListItemsLayoutItem.TextSize = new System.Drawing.Size(300, 13);
