@@ -25,6 +25,7 @@ namespace PeldaRix.Dialogs
             this.colInterventionNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colInterventionNoteNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemMemoEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
+            this.videoButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.noteGridContainer.ButtonPanel)).BeginInit();
             this.noteGridContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.noteGrid)).BeginInit();
@@ -52,6 +53,7 @@ namespace PeldaRix.Dialogs
             // 
             this.noteGridContainer.ButtonPanel.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.noteGridContainer.ButtonPanel.Appearance.Options.UseBackColor = true;
+            this.noteGridContainer.ButtonPanel.Controls.Add(this.videoButton);
             this.noteGridContainer.ButtonPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.noteGridContainer.ButtonPanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.noteGridContainer.ButtonPanel.Location = new System.Drawing.Point(517, 0);
@@ -65,6 +67,16 @@ namespace PeldaRix.Dialogs
             this.noteGridContainer.Size = new System.Drawing.Size(602, 315);
             this.noteGridContainer.TabIndex = 6;
             this.noteGridContainer.ValidateData = true;
+            // 
+            // videoButton
+            // 
+            this.videoButton.Enabled = false;
+            this.videoButton.Location = new System.Drawing.Point(4, 58);
+            this.videoButton.Name = "videoButton";
+            this.videoButton.Size = new System.Drawing.Size(77, 23);
+            this.videoButton.TabIndex = 3;
+            this.videoButton.Text = "Video";
+            this.videoButton.Click += new System.EventHandler(this.videoButton_Click);
             // 
             // noteGrid
             // 
@@ -83,6 +95,7 @@ namespace PeldaRix.Dialogs
             // noteBindingSource
             // 
             this.noteBindingSource.DataSource = typeof(PeldaRix.BLL.PlannerLibrary.InterventionNoteDataTable);
+            this.noteBindingSource.CurrentChanged += new System.EventHandler(this.noteBindingSource_CurrentChanged);
             // 
             // noteGridView
             // 
@@ -165,5 +178,6 @@ namespace PeldaRix.Dialogs
         private DevExpress.XtraGrid.Columns.GridColumn colInterventionNumber;
         private DevExpress.XtraGrid.Columns.GridColumn colInterventionNoteNumber;
         private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit1;
+        private DevExpress.XtraEditors.SimpleButton videoButton;
     }
 }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
+using PeldaRix.BLL;
 using Dc=DevExpress.XtraGrid.Columns;
 using De=DevExpress.XtraEditors;
 using Dg=DevExpress.XtraGrid;
@@ -53,6 +54,13 @@ namespace PeldaRix.Dialogs
 
         private void _okButton_Click(object sender, EventArgs e)
         {
+            // The row still being typed is posted first, so ValidateRow has run on every row read
+            // below; a rejected row keeps the dialog open.
+            if (!noteGridContainer.IsCurrentRowValid())
+            {
+                DialogResult = DialogResult.None;
+                return;
+            }
             foreach (BLL.PlannerLibrary.InterventionNoteRow note in _notes.Rows)
             {
                 // First throws without a session problem for this group and problem number.
@@ -151,6 +159,40 @@ namespace PeldaRix.Dialogs
             reader.Dispose(); 
 
             return retValue; 
+        }
+
+        /// <summary>
+        /// Video is enabled while the focused note's intervention has a video.
+        /// </summary>
+        private void noteBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            BLL.PlannerLibrary.InterventionRow intervention = CurrentIntervention();
+            videoButton.Enabled = intervention != null && intervention.HasVideo();
+        }
+
+        private void videoButton_Click(object sender, EventArgs e)
+        {
+            BLL.PlannerLibrary.InterventionRow intervention = CurrentIntervention();
+            MainForm.Instance.RunExternal(BLL.Library.Video.VideoManager.GetInterventionVideoUrl(intervention.GroupID, intervention.ProblemNumber, intervention.InterventionNumber));
+        }
+
+        /// <summary>
+        /// The intervention of the focused note, or null until its group, problem and intervention
+        /// numbers are entered.
+        /// </summary>
+        private BLL.PlannerLibrary.InterventionRow CurrentIntervention()
+        {
+            DataRowView current = noteBindingSource.Current as DataRowView;
+            if (current == null || current.Row.IsNull("GroupID") || current.Row.IsNull("ProblemNumber") || current.Row.IsNull("InterventionNumber"))
+            {
+                return null;
+            }
+            BLL.PlannerLibrary.InterventionNoteRow note = (BLL.PlannerLibrary.InterventionNoteRow)current.Row;
+            BLL.PlannerLibrary.InterventionRow intervention = (BLL.PlannerLibrary.InterventionRow)new BLL.PlannerLibrary.InterventionDataTable().NewRow();
+            intervention.GroupID = note.GroupID;
+            intervention.ProblemNumber = note.ProblemNumber;
+            intervention.InterventionNumber = note.InterventionNumber;
+            return intervention;
         }
 
         private bool IsSessionProblem(BLL.PlannerLibrary.InterventionNoteRow row)

@@ -21,6 +21,18 @@ namespace PeldaRix.Panes
         private System.Windows.Forms.CheckBox countAsAuthorizedCheck;
         private System.Windows.Forms.TextBox appointmentNoteText;
         private System.Windows.Forms.TextBox psychotherapyNotesText;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+        private System.Windows.Forms.BindingSource sessionProblemsBindingSource;
+        private System.Windows.Forms.BindingSource interventionNotesBindingSource;
+        private PeldaRix.Common.Controls.GridContainer sessionProblemGridContainer;
+        private DevExpress.XtraGrid.GridControl sessionProblemGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView sessionProblemGridView;
+        private DevExpress.XtraGrid.Columns.GridColumn colProblemDescription;
+        private PeldaRix.Common.Controls.GridContainer interventionNoteGridContainer;
+        private DevExpress.XtraGrid.GridControl interventionNoteGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView interventionNoteGridView;
+        private DevExpress.XtraGrid.Columns.GridColumn colInterventionNoteDescription;
 
         protected override void Dispose(bool disposing)
         {
@@ -35,6 +47,7 @@ namespace PeldaRix.Panes
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.layoutControl = new DevExpress.XtraLayout.LayoutControl();
             this.sessionDate = new System.Windows.Forms.DateTimePicker();
             this.startTime = new System.Windows.Forms.DateTimePicker();
@@ -44,6 +57,16 @@ namespace PeldaRix.Panes
             this.countAsAuthorizedCheck = new System.Windows.Forms.CheckBox();
             this.appointmentNoteText = new System.Windows.Forms.TextBox();
             this.psychotherapyNotesText = new System.Windows.Forms.TextBox();
+            this.sessionProblemsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.interventionNotesBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.sessionProblemGridContainer = new PeldaRix.Common.Controls.GridContainer();
+            this.sessionProblemGrid = new DevExpress.XtraGrid.GridControl();
+            this.sessionProblemGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colProblemDescription = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.interventionNoteGridContainer = new PeldaRix.Common.Controls.GridContainer();
+            this.interventionNoteGrid = new DevExpress.XtraGrid.GridControl();
+            this.interventionNoteGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colInterventionNoteDescription = new DevExpress.XtraGrid.Columns.GridColumn();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -53,6 +76,8 @@ namespace PeldaRix.Panes
             this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
             this.detailPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.sessionsBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).BeginInit();
@@ -66,6 +91,14 @@ namespace PeldaRix.Panes
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionProblemsBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.interventionNotesBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionProblemGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionProblemGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.interventionNoteGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.interventionNoteGridView)).BeginInit();
             this.SuspendLayout();
             // 
             // detailPanel
@@ -82,6 +115,8 @@ namespace PeldaRix.Panes
             this.layoutControl.Controls.Add(this.countAsAuthorizedCheck);
             this.layoutControl.Controls.Add(this.appointmentNoteText);
             this.layoutControl.Controls.Add(this.psychotherapyNotesText);
+            this.layoutControl.Controls.Add(this.sessionProblemGridContainer);
+            this.layoutControl.Controls.Add(this.interventionNoteGridContainer);
             this.layoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl.Location = new System.Drawing.Point(0, 8);
             this.layoutControl.Name = "layoutControl";
@@ -248,6 +283,106 @@ namespace PeldaRix.Panes
             this.layoutControlItem8.TextLocation = DevExpress.Utils.Locations.Top;
             this.layoutControlItem8.TextSize = new System.Drawing.Size(110, 13);
             // 
+            // sessionProblemsBindingSource
+            // 
+            this.sessionProblemsBindingSource.DataSource = typeof(PeldaRix.BLL.SessionProblem);
+            this.sessionProblemsBindingSource.CurrentChanged += new System.EventHandler(this.sessionProblemsBindingSource_CurrentChanged);
+            // 
+            // interventionNotesBindingSource
+            // 
+            this.interventionNotesBindingSource.DataSource = typeof(PeldaRix.BLL.SessionInterventionNote);
+            // 
+            // sessionProblemGridContainer
+            // 
+            this.sessionProblemGridContainer.Controls.Add(this.sessionProblemGrid);
+            this.sessionProblemGridContainer.Grid = this.sessionProblemGrid;
+            this.sessionProblemGridContainer.Location = new System.Drawing.Point(5, 478);
+            this.sessionProblemGridContainer.Name = "sessionProblemGridContainer";
+            this.sessionProblemGridContainer.Size = new System.Drawing.Size(375, 100);
+            this.sessionProblemGridContainer.TabIndex = 8;
+            this.sessionProblemGridContainer.addButton.Click += new System.EventHandler(this.interventionNoteAddButton_Click);
+            // 
+            // sessionProblemGrid
+            // 
+            this.sessionProblemGrid.DataSource = this.sessionProblemsBindingSource;
+            this.sessionProblemGrid.MainView = this.sessionProblemGridView;
+            this.sessionProblemGrid.Name = "sessionProblemGrid";
+            this.sessionProblemGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.sessionProblemGridView});
+            // 
+            // sessionProblemGridView
+            // 
+            this.sessionProblemGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colProblemDescription});
+            this.sessionProblemGridView.GridControl = this.sessionProblemGrid;
+            this.sessionProblemGridView.Name = "sessionProblemGridView";
+            this.sessionProblemGridView.OptionsView.ShowGroupPanel = false;
+            // 
+            // colProblemDescription
+            // 
+            this.colProblemDescription.Caption = "Problem";
+            this.colProblemDescription.FieldName = "ProblemDescription";
+            this.colProblemDescription.Name = "colProblemDescription";
+            this.colProblemDescription.OptionsColumn.AllowEdit = false;
+            this.colProblemDescription.Visible = true;
+            this.colProblemDescription.VisibleIndex = 0;
+            // 
+            // layoutControlItem9
+            // 
+            this.layoutControlItem9.Control = this.sessionProblemGridContainer;
+            this.layoutControlItem9.Location = new System.Drawing.Point(0, 462);
+            this.layoutControlItem9.Name = "layoutControlItem9";
+            this.layoutControlItem9.Padding = new DevExpress.XtraLayout.Utils.Padding(5, 5, 5, 5);
+            this.layoutControlItem9.Size = new System.Drawing.Size(385, 121);
+            this.layoutControlItem9.Text = "Session Problems";
+            this.layoutControlItem9.TextLocation = DevExpress.Utils.Locations.Top;
+            this.layoutControlItem9.TextSize = new System.Drawing.Size(110, 13);
+            // 
+            // interventionNoteGridContainer
+            // 
+            this.interventionNoteGridContainer.Controls.Add(this.interventionNoteGrid);
+            this.interventionNoteGridContainer.Grid = this.interventionNoteGrid;
+            this.interventionNoteGridContainer.Location = new System.Drawing.Point(390, 478);
+            this.interventionNoteGridContainer.Name = "interventionNoteGridContainer";
+            this.interventionNoteGridContainer.Size = new System.Drawing.Size(375, 100);
+            this.interventionNoteGridContainer.TabIndex = 9;
+            this.interventionNoteGridContainer.addButton.Click += new System.EventHandler(this.interventionNoteAddButton_Click);
+            // 
+            // interventionNoteGrid
+            // 
+            this.interventionNoteGrid.DataSource = this.interventionNotesBindingSource;
+            this.interventionNoteGrid.MainView = this.interventionNoteGridView;
+            this.interventionNoteGrid.Name = "interventionNoteGrid";
+            this.interventionNoteGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.interventionNoteGridView});
+            // 
+            // interventionNoteGridView
+            // 
+            this.interventionNoteGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colInterventionNoteDescription});
+            this.interventionNoteGridView.GridControl = this.interventionNoteGrid;
+            this.interventionNoteGridView.Name = "interventionNoteGridView";
+            this.interventionNoteGridView.OptionsView.ShowGroupPanel = false;
+            // 
+            // colInterventionNoteDescription
+            // 
+            this.colInterventionNoteDescription.Caption = "Intervention Note";
+            this.colInterventionNoteDescription.FieldName = "Description";
+            this.colInterventionNoteDescription.Name = "colInterventionNoteDescription";
+            this.colInterventionNoteDescription.Visible = true;
+            this.colInterventionNoteDescription.VisibleIndex = 0;
+            // 
+            // layoutControlItem10
+            // 
+            this.layoutControlItem10.Control = this.interventionNoteGridContainer;
+            this.layoutControlItem10.Location = new System.Drawing.Point(385, 462);
+            this.layoutControlItem10.Name = "layoutControlItem10";
+            this.layoutControlItem10.Padding = new DevExpress.XtraLayout.Utils.Padding(5, 5, 5, 5);
+            this.layoutControlItem10.Size = new System.Drawing.Size(385, 121);
+            this.layoutControlItem10.Text = "Intervention Notes";
+            this.layoutControlItem10.TextLocation = DevExpress.Utils.Locations.Top;
+            this.layoutControlItem10.TextSize = new System.Drawing.Size(110, 13);
+            // 
             // layoutControlGroup1
             // 
             this.layoutControlGroup1.GroupBordersVisible = false;
@@ -259,7 +394,9 @@ namespace PeldaRix.Panes
             this.layoutControlItem5,
             this.layoutControlItem6,
             this.layoutControlItem7,
-            this.layoutControlItem8});
+            this.layoutControlItem8,
+            this.layoutControlItem9,
+            this.layoutControlItem10});
             this.layoutControlGroup1.Name = "Root";
             this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
             this.layoutControlGroup1.Size = new System.Drawing.Size(784, 587);
@@ -284,6 +421,14 @@ namespace PeldaRix.Panes
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionProblemsBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.interventionNotesBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionProblemGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionProblemGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.interventionNoteGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.interventionNoteGridView)).EndInit();
             this.ResumeLayout(false);
         }
 

@@ -1,15 +1,21 @@
+using System;
+using PeldaRix.BLL;
+using PeldaRix.Dialogs;
+
 namespace PeldaRix.Panes
 {
     /// <summary>
     /// The "Session Details" screen: the selected session's date and times, billing and
-    /// attendance flags and its notes, bound through sessionsBindingSource and read-only when the
-    /// current provider may not edit the session.
+    /// attendance flags, its notes, and the problems it treated with their intervention notes,
+    /// bound through sessionsBindingSource and read-only when the current provider may not edit
+    /// the session.
     /// </summary>
     public partial class SessionDetailsPane : BaseSessionPane
     {
         public SessionDetailsPane()
         {
             InitializeComponent();
+            sessionsBindingSource.CurrentChanged += sessionsBindingSource_CurrentChanged;
         }
 
         protected override void ChangeEditableState(bool canEdit)
@@ -22,6 +28,36 @@ namespace PeldaRix.Panes
             countAsAuthorizedCheck.Enabled = canEdit;
             appointmentNoteText.ReadOnly = !canEdit;
             psychotherapyNotesText.ReadOnly = !canEdit;
+            sessionProblemGridContainer.Enabled = canEdit;
+            interventionNoteGridContainer.Enabled = canEdit;
+        }
+
+        /// <summary>
+        /// The problems grid lists the selected session's problems, and the notes grid the
+        /// selected problem's intervention notes.
+        /// </summary>
+        private void sessionsBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            sessionProblemsBindingSource.DataSource = CurrentSession == null ? (object)typeof(SessionProblem) : CurrentSession.SessionProblems;
+        }
+
+        private void sessionProblemsBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            SessionProblem problem = sessionProblemsBindingSource.Current as SessionProblem;
+            interventionNotesBindingSource.DataSource = problem == null ? (object)typeof(SessionInterventionNote) : problem.SessionInterventionNotes;
+        }
+
+        /// <summary>
+        /// Both Add buttons open the intervention note entry on the selected session's problems;
+        /// the notes it adds are saved with the episode.
+        /// </summary>
+        private void interventionNoteAddButton_Click(object sender, EventArgs e)
+        {
+            if (CurrentSession == null)
+            {
+                return;
+            }
+            new InterventionEntrySelect(CurrentSession.SessionProblems, _subject.CurrentEpisode).ShowDialog(this);
         }
     }
 }

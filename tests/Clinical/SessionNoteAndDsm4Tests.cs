@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PeldaRix.BLL;
+using PeldaRix.Dialogs;
+using PeldaRix.Panes;
+using Xunit;
+
+namespace PeldaRix.Tests.Clinical
+{
+    /// <summary>
+    /// An intervention note entered on a session, and a DSM-IV diagnosis from the seeded list, in
+    /// the main window on a new database with one patient's episode open.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class SessionNoteAndDsm4Tests : OpenEpisodeTests
+    {
+        private void AddPlanProblem()
+        {
+            _db.Execute("INSERT INTO ProblemGroup (GroupID, Description) VALUES (@p0, @p1)", 1, "Adult Psychotherapy");
+            _db.Execute("INSERT INTO Problem (GroupID, ProblemNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3)", 1, 1, "Anxiety", true);
+            _db.Execute("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 1, 1, "Anxiety");
+            _mainForm.RefreshCurrentEpisode();
+        }
+
+        [Fact]
+        public void InterventionNoteEnteredIsKeptWithTheSession()
+        {
+            AddPlanProblem();
+            _db.Execute("INSERT INTO Intervention (GroupID, ProblemNumber, InterventionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 1, "Teach relaxation.", true);
+            _db.Execute("INSERT INTO InterventionNote (GroupID, ProblemNumber, InterventionNumber, InterventionNoteNumber, Description) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 1, 1, "Taught relaxation skills.");
+            _db.Execute("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+
+            // The note's numbers are typed into the entry once it is up, and OK pressed; the
+            // question whether to add the plan's problem to the session is answered OK.
+            bool entered = false;
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    InterventionEntrySelect entry = open as InterventionEntrySelect;
+                    if (entry != null && entry.Visible && !entered)
+                    {
+                        entered = true;
+                        MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(entry, "noteGridContainer").addButton);
+                        DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "noteGridView");
+                        foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
+                        {
+                            view.SetRowCellValue(view.FocusedRowHandle, column, (short)1);
+                        }
+                        entry.BeginInvoke((Action)(() => MainWindow.Find<Button>(entry, "_okButton").PerformClick()));
+                    }
+                    else if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        open.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            answer.Start();
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "interventionNoteGridContainer").addButton);
+            answer.Stop();
+            Assert.True(entered);
+            Assert.True(pane.CanChange());
+
+            SessionProblem problem = Episode.GetByID(_episodeID).Sessions.Cast<Session>().Single().SessionProblems.Single();
+            Assert.Equal("Anxiety", problem.ProblemDescription);
+            Assert.Equal("Taught relaxation skills.", problem.SessionInterventionNotes.Single().Description);
+        }
+
+        [Fact]
+        public void Dsm4DiagnosisFromTheCompleteListIsKeptOnTheEpisode()
+        {
+            AddPlanProblem();
+            _db.Execute("UPDATE Episode SET DSM = @p0 WHERE EpisodeID = @p1", 4, _episodeID);
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Diagnosis"));
+            DiagnosisPane pane = Assert.IsType<DiagnosisPane>(_mainForm.PanePanel.Controls[0]);
+
+            // Once the selection is up, the complete Axis I list is shown and its PTSD row ticked.
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                DiagnosisSelect dialog = Application.OpenForms.OfType<DiagnosisSelect>().FirstOrDefault(form => form.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                Application.Idle -= idle;
+                dialog.selectCheck.Checked = true;
+                for (int row = 0; row < dialog.selectView.DataRowCount; row++)
+                {
+                    if ((string)dialog.selectView.GetRowCellValue(row, "ICD9Code") == "309.81")
+                    {
+                        dialog.selectView.SetRowCellValue(row, dialog.selectView.Columns[0], true);
+                    }
+                }
+                dialog.DialogResult = DialogResult.OK;
+            };
+            Application.Idle += idle;
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "axis1GridContainer").addButton);
+            Assert.True(pane.CanChange());
+
+            PlanDiagnosis diagnosis = Episode.GetByID(_episodeID).PlanAxis1Diagnoses.Single();
+            Assert.Equal("Posttraumatic Stress Disorder", diagnosis.Description);
+            Assert.Equal("F43.10", diagnosis.LegalCode);
+        }
+    }
+}
