@@ -65,6 +65,8 @@ namespace PeldaRix.Tests.Clinical
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "interventionNoteGridContainer").addButton);
             answer.Stop();
             Assert.True(entered);
+            // The pane lists the note under the problem the entry added to the session.
+            Assert.Equal(1, MainWindow.Field<BindingSource>(pane, "interventionNotesBindingSource").Count);
             Assert.True(pane.CanChange());
 
             SessionProblem problem = Episode.GetByID(_episodeID).Sessions.Cast<Session>().Single().SessionProblems.Single();

@@ -39,6 +39,7 @@ namespace PeldaRix.Panes
         private void sessionsBindingSource_CurrentChanged(object sender, EventArgs e)
         {
             sessionProblemsBindingSource.DataSource = CurrentSession == null ? (object)typeof(SessionProblem) : CurrentSession.SessionProblems;
+            sessionProblemsBindingSource_CurrentChanged(sender, e);
         }
 
         private void sessionProblemsBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -58,6 +59,8 @@ namespace PeldaRix.Panes
                 return;
             }
             new InterventionEntrySelect(CurrentSession.SessionProblems, _subject.CurrentEpisode).ShowDialog(this);
+            // The first problem added becomes the current one without a CurrentChanged.
+            sessionProblemsBindingSource_CurrentChanged(sender, e);
         }
     }
 }

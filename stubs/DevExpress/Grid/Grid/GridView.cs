@@ -141,11 +141,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (DataGridViewRow row in _grid.Rows)
                 {
-                    if (row.Height != _rowHeight)
-                        row.Height = _rowHeight;
+                    if (row.Height != ShownRowHeight)
+                        row.Height = ShownRowHeight;
                 }
             }
             FitColumns();
+        }
+
+        /// <summary>
+        /// RowHeight, but no lower than the DataGridView's default (the font's height and 9): Mono's
+        /// DataGridView draws no text in a lower row, where the vendor's grid still shows one line.
+        /// </summary>
+        private int ShownRowHeight
+        {
+            get { return Math.Max(_rowHeight, _grid.Font.Height + 9); }
         }
 
         private bool CanBuild
@@ -334,9 +343,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : DataGridViewCellBorderStyle.None;
             if (_rowHeight > 0)
             {
-                _grid.RowTemplate.Height = _rowHeight;
+                _grid.RowTemplate.Height = ShownRowHeight;
                 foreach (DataGridViewRow row in _grid.Rows)
-                    row.Height = _rowHeight;
+                    row.Height = ShownRowHeight;
             }
             FitColumns();
         }
