@@ -29,14 +29,16 @@ namespace PeldaRix.Tests.Clinical
             AddPlanProblem();
             _db.Execute("INSERT INTO Intervention (GroupID, ProblemNumber, InterventionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 1, "Teach relaxation.", true);
             _db.Execute("INSERT INTO InterventionNote (GroupID, ProblemNumber, InterventionNumber, InterventionNoteNumber, Description) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 1, 1, "Taught relaxation skills.");
+            _db.Execute("INSERT INTO InterventionNote (GroupID, ProblemNumber, InterventionNumber, InterventionNoteNumber, Description) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 1, 2, "Reviewed relaxation at home.");
             _db.Execute("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
                 1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
             _mainForm.RefreshCurrentEpisode();
             Assert.True(_mainForm.RunNavigationItem("Session Details"));
             SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
 
-            // The note's numbers are typed into the entry once it is up, and OK pressed; the
-            // question whether to add the plan's problem to the session is answered OK.
+            // Two notes' numbers are typed into the entry once it is up, each row after Add, and
+            // OK pressed; the question whether to add the plan's problem to the session is
+            // answered OK.
             bool entered = false;
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += (sender, e) =>
@@ -47,13 +49,20 @@ namespace PeldaRix.Tests.Clinical
                     if (entry != null && entry.Visible && !entered)
                     {
                         entered = true;
-                        MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(entry, "noteGridContainer").addButton);
-                        DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "noteGridView");
-                        foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
+                        // Typed after the tick returns, so the timer can answer the question.
+                        entry.BeginInvoke((Action)(() =>
                         {
-                            view.SetRowCellValue(view.FocusedRowHandle, column, (short)1);
-                        }
-                        entry.BeginInvoke((Action)(() => MainWindow.Find<Button>(entry, "_okButton").PerformClick()));
+                            DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "noteGridView");
+                            for (short noteNumber = 1; noteNumber <= 2; noteNumber++)
+                            {
+                                MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(entry, "noteGridContainer").addButton);
+                                foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
+                                {
+                                    view.SetRowCellValue(view.FocusedRowHandle, column, column.FieldName == "InterventionNoteNumber" ? noteNumber : (short)1);
+                                }
+                            }
+                            MainWindow.Find<Button>(entry, "_okButton").PerformClick();
+                        }));
                     }
                     else if (open.GetType().Name == "MessageBoxForm")
                     {
@@ -65,13 +74,13 @@ namespace PeldaRix.Tests.Clinical
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "interventionNoteGridContainer").addButton);
             answer.Stop();
             Assert.True(entered);
-            // The pane lists the note under the problem the entry added to the session.
-            Assert.Equal(1, MainWindow.Field<BindingSource>(pane, "interventionNotesBindingSource").Count);
+            // The pane lists the notes under the problem the entry added to the session.
+            Assert.Equal(2, MainWindow.Field<BindingSource>(pane, "interventionNotesBindingSource").Count);
             Assert.True(pane.CanChange());
 
             SessionProblem problem = Episode.GetByID(_episodeID).Sessions.Cast<Session>().Single().SessionProblems.Single();
             Assert.Equal("Anxiety", problem.ProblemDescription);
-            Assert.Equal("Taught relaxation skills.", problem.SessionInterventionNotes.Single().Description);
+            Assert.Equal(new[] { "Taught relaxation skills.", "Reviewed relaxation at home." }, problem.SessionInterventionNotes.Cast<SessionInterventionNote>().Select(note => note.Description));
         }
 
         [Fact]

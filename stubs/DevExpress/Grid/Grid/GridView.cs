@@ -726,13 +726,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _grid.Invalidate();
         }
 
-        /// <summary>Adds a row to the data source, focuses it and raises InitNewRow for it.</summary>
+        /// <summary>
+        /// Posts the focused row through ValidateRow, as the vendor's grid does, then adds a row to
+        /// the data source, focuses it and raises InitNewRow for it. No row is added while the
+        /// focused one is refused.
+        /// </summary>
         public void AddNewRow()
         {
             CurrencyManager manager = GetCurrencyManager();
             if (manager == null)
                 return;
             _grid.EndEdit();
+            int focused = FocusedRowHandle;
+            if ((_grid.IsCurrentRowDirty || focused == _newRowHandle) && focused >= 0 && !RaiseValidateRow(focused))
+                return;
             manager.AddNew();
             int rowHandle = manager.Position;
             _newRowHandle = rowHandle;
