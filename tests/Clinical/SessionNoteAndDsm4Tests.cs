@@ -36,9 +36,8 @@ namespace PeldaRix.Tests.Clinical
             Assert.True(_mainForm.RunNavigationItem("Session Details"));
             SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
 
-            // Two notes' numbers are typed into the entry once it is up, each row after Add, and
-            // OK pressed; the question whether to add the plan's problem to the session is
-            // answered OK.
+            // Two notes' numbers are typed into the entry once it is up, each row after Add; the
+            // question whether to add the plan's problem to the session is answered OK.
             bool entered = false;
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += (sender, e) =>
@@ -61,6 +60,8 @@ namespace PeldaRix.Tests.Clinical
                                     view.SetRowCellValue(view.FocusedRowHandle, column, column.FieldName == "InterventionNoteNumber" ? noteNumber : (short)1);
                                 }
                             }
+                            // The second row is left for the first before OK, as a click on it does.
+                            view.FocusedRowHandle = 0;
                             MainWindow.Find<Button>(entry, "_okButton").PerformClick();
                         }));
                     }

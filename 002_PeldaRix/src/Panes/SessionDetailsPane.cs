@@ -59,8 +59,12 @@ namespace PeldaRix.Panes
                 return;
             }
             new InterventionEntrySelect(CurrentSession.SessionProblems, _subject.CurrentEpisode).ShowDialog(this);
-            // The first problem added becomes the current one without a CurrentChanged.
+            // The first problem added becomes the current one without a CurrentChanged, and the
+            // entry gives problems and notes their text after adding them, so both lists are
+            // read again.
+            sessionProblemsBindingSource.ResetBindings(false);
             sessionProblemsBindingSource_CurrentChanged(sender, e);
+            interventionNotesBindingSource.ResetBindings(false);
         }
     }
 }

@@ -109,6 +109,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellFormatting += Grid_CellFormatting;
             grid.RowValidating += Grid_RowValidating;
             grid.RowValidated += Grid_RowValidated;
+            grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.DataError += Grid_DataError;
             grid.Resize += Grid_Resize;
             grid.RowsAdded += Grid_RowsChanged;
@@ -124,6 +125,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellFormatting -= Grid_CellFormatting;
             grid.RowValidating -= Grid_RowValidating;
             grid.RowValidated -= Grid_RowValidated;
+            grid.CurrentCellChanged -= Grid_CurrentCellChanged;
             grid.DataError -= Grid_DataError;
             grid.Resize -= Grid_Resize;
             grid.RowsAdded -= Grid_RowsChanged;
@@ -529,6 +531,28 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             if (!RaiseValidateRow(e.RowIndex))
                 e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Mono's DataGridView raises no RowValidating when another row becomes current, so the
+        /// added row is validated here once it is left. A refused row is focused again and stays
+        /// the added row, so the next post validates it again.
+        /// </summary>
+        private void Grid_CurrentCellChanged(object sender, EventArgs e)
+        {
+            int left = _newRowHandle;
+            int row = FocusedRowHandle;
+            if (left < 0 || row < 0 || row == left || ValidateRow == null || GetRow(left) == null)
+                return;
+            ValidateRowEventArgs args = new ValidateRowEventArgs(left, GetRow(left));
+            ValidateRow(this, args);
+            if (args.Valid)
+            {
+                _newRowHandle = GridControl.InvalidRowHandle;
+                return;
+            }
+            MessageBox.Show(args.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            _grid.BeginInvoke(new MethodInvoker(() => FocusedRowHandle = left));
         }
 
         private bool RaiseValidateRow(int rowHandle)
