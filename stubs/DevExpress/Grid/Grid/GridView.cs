@@ -109,6 +109,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellFormatting += Grid_CellFormatting;
             grid.RowValidating += Grid_RowValidating;
             grid.RowValidated += Grid_RowValidated;
+            grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.DataError += Grid_DataError;
             grid.Resize += Grid_Resize;
             grid.RowsAdded += Grid_RowsChanged;
@@ -124,6 +125,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellFormatting -= Grid_CellFormatting;
             grid.RowValidating -= Grid_RowValidating;
             grid.RowValidated -= Grid_RowValidated;
+            grid.CurrentCellChanged -= Grid_CurrentCellChanged;
             grid.DataError -= Grid_DataError;
             grid.Resize -= Grid_Resize;
             grid.RowsAdded -= Grid_RowsChanged;
@@ -141,11 +143,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (DataGridViewRow row in _grid.Rows)
                 {
-                    if (row.Height != _rowHeight)
-                        row.Height = _rowHeight;
+                    if (row.Height != ShownRowHeight)
+                        row.Height = ShownRowHeight;
                 }
             }
             FitColumns();
+        }
+
+        /// <summary>
+        /// RowHeight, but no lower than the DataGridView's default (the font's height and 9): Mono's
+        /// DataGridView draws no text in a lower row, where the vendor's grid still shows one line.
+        /// </summary>
+        private int ShownRowHeight
+        {
+            get { return Math.Max(_rowHeight, _grid.Font.Height + 9); }
         }
 
         private bool CanBuild
@@ -356,9 +367,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : DataGridViewCellBorderStyle.None;
             if (_rowHeight > 0)
             {
-                _grid.RowTemplate.Height = _rowHeight;
+                _grid.RowTemplate.Height = ShownRowHeight;
                 foreach (DataGridViewRow row in _grid.Rows)
-                    row.Height = _rowHeight;
+                    row.Height = ShownRowHeight;
             }
             FitColumns();
         }
@@ -542,6 +553,28 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             if (!RaiseValidateRow(e.RowIndex))
                 e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Mono's DataGridView raises no RowValidating when another row becomes current, so the
+        /// added row is validated here once it is left. A refused row is focused again and stays
+        /// the added row, so the next post validates it again.
+        /// </summary>
+        private void Grid_CurrentCellChanged(object sender, EventArgs e)
+        {
+            int left = _newRowHandle;
+            int row = FocusedRowHandle;
+            if (left < 0 || row < 0 || row == left || ValidateRow == null || GetRow(left) == null)
+                return;
+            ValidateRowEventArgs args = new ValidateRowEventArgs(left, GetRow(left));
+            ValidateRow(this, args);
+            if (args.Valid)
+            {
+                _newRowHandle = GridControl.InvalidRowHandle;
+                return;
+            }
+            MessageBox.Show(args.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            _grid.BeginInvoke(new MethodInvoker(() => FocusedRowHandle = left));
         }
 
         private bool RaiseValidateRow(int rowHandle)
@@ -739,13 +772,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _grid.Invalidate();
         }
 
-        /// <summary>Adds a row to the data source, focuses it and raises InitNewRow for it.</summary>
+        /// <summary>
+        /// Posts the focused row through ValidateRow, as the vendor's grid does, then adds a row to
+        /// the data source, focuses it and raises InitNewRow for it. No row is added while the
+        /// focused one is refused.
+        /// </summary>
         public void AddNewRow()
         {
             CurrencyManager manager = GetCurrencyManager();
             if (manager == null)
                 return;
             _grid.EndEdit();
+            int focused = FocusedRowHandle;
+            if ((_grid.IsCurrentRowDirty || focused == _newRowHandle) && focused >= 0 && !RaiseValidateRow(focused))
+                return;
             manager.AddNew();
             int rowHandle = manager.Position;
             _newRowHandle = rowHandle;
