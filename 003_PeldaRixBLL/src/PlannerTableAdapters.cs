@@ -83,4 +83,17 @@ namespace PeldaRix.BLL
             return table;
         }
     }
+
+    /// <summary>
+    /// Reads the library's Intervention rows of a problem.
+    /// </summary>
+    public class InterventionTableAdapter : PlannerTableAdapter
+    {
+        public PlannerLibrary.InterventionDataTable GetByProblem(short groupID, short problemNumber)
+        {
+            PlannerLibrary.InterventionDataTable table = new PlannerLibrary.InterventionDataTable();
+            Fill(table, "InterventionNumber", groupID, problemNumber);
+            return table;
+        }
+    }
 }

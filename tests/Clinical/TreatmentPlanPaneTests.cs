@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PeldaRix.BLL;
+using PeldaRix.Dialogs;
+using PeldaRix.Panes;
+using Xunit;
+
+namespace PeldaRix.Tests.Clinical
+{
+    /// <summary>
+    /// The treatment-plan panes of the Assessment menu, on a new database with one patient's
+    /// episode open and one problem in its plan.
+    /// </summary>
+    [Collection("CurrentDataProvider")]
+    public class TreatmentPlanPaneTests : OpenEpisodeTests
+    {
+        /// <summary>
+        /// Runs the menu item, presses Add in the pane's grid container and ticks the first row
+        /// of the pick list that opens; then leaves the pane, which saves the episode.
+        /// </summary>
+        private void PickFirstRow(string menuItem, string gridContainer)
+        {
+            Assert.True(_mainForm.RunNavigationItem(menuItem));
+            BasePlanPane pane = Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]);
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                ListSelect dialog = Application.OpenForms.OfType<ListSelect>().FirstOrDefault(form => form.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                Application.Idle -= idle;
+                dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
+                dialog.DialogResult = DialogResult.OK;
+            };
+            Application.Idle += idle;
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, gridContainer).addButton);
+            Assert.True(pane.CanChange());
+        }
+
+        [Fact]
+        public void LibraryItemsPickedIntoTheProblemAreKept()
+        {
+            _db.Execute("INSERT INTO ProblemGroup (GroupID, Description) VALUES (@p0, @p1)", 1, "Adult Psychotherapy");
+            _db.Execute("INSERT INTO Problem (GroupID, ProblemNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3)", 1, 2, "Anxiety", true);
+            _db.Execute("INSERT INTO BehavioralDefinition (GroupID, ProblemNumber, DefinitionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 2, 1, "Worries too much.", true);
+            _db.Execute("INSERT INTO Goal (GroupID, ProblemNumber, GoalNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 2, 1, "Worry less.", true);
+            _db.Execute("INSERT INTO Objective (GroupID, ProblemNumber, ObjectiveNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 2, 1, "Name the worries.", true);
+            _db.Execute("INSERT INTO Intervention (GroupID, ProblemNumber, InterventionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 2, 3, "Teach relaxation.", true);
+            _db.Execute("INSERT INTO Planner (PlannerNumber, Type, GroupID, Description) VALUES (@p0, @p1, @p2, @p3)", 5, "hmw", 1, "Adult Homework");
+            _db.Execute("INSERT INTO Homework (PlannerNumber, HomeworkNumber, Title) VALUES (@p0, @p1, @p2)", 5, 4, "Worry diary");
+            _db.Execute("INSERT INTO HomeworkProblem (GroupID, HomeworkNumber, ProblemNumber, PlannerNumber) VALUES (@p0, @p1, @p2, @p3)", 1, 4, 2, 5);
+            _db.Execute("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 2, 1, "Anxiety");
+            _mainForm.RefreshCurrentEpisode();
+
+            PickFirstRow("Definitions", "definitionGridContainer");
+            PickFirstRow("Goals", "goalGridContainer");
+            PickFirstRow("Objectives / Interventions", "objectiveGridContainer");
+            PickFirstRow("Objectives / Interventions", "interventionGridContainer");
+            PickFirstRow("Homework", "homeworkGridContainer");
+
+            PlanProblem problem = Episode.GetByID(_episodeID).PlanProblems.Single();
+            Assert.Equal("Worries too much.", problem.PlanDefinitions.Single().DefinitionDescription);
+            Assert.Equal("Worry less.", problem.PlanGoals.Single().GoalDescription);
+            PlanObjective objective = problem.PlanObjectives.Single();
+            Assert.Equal("Name the worries.", objective.ObjectiveDescription);
+            PlanIntervention intervention = objective.Interventions.Single();
+            Assert.Equal("Teach relaxation.", intervention.InterventionDescription);
+            Assert.Equal((short)3, intervention.InterventionNumber);
+            PlanHomework homework = objective.Homework.Single();
+            Assert.Equal("Worry diary", homework.Title);
+            Assert.Equal((short)5, homework.PlannerNumber);
+            Assert.Equal((short)4, homework.HomeworkNumber);
+        }
+    }
+}
