@@ -19,12 +19,17 @@ namespace PeldaRix.Panes
             planProblemsBindingSource.CurrentChanged += delegate
             {
                 planObjectivesBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanObjective) : CurrentProblem.PlanObjectives;
+                // Under Mono the current objective changes without a CurrentChanged when the list
+                // becomes another problem's.
+                ShowHomework();
             };
-            planObjectivesBindingSource.CurrentChanged += delegate
-            {
-                PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
-                homeworkBindingSource.DataSource = objective == null ? (object)typeof(PlanHomework) : objective.Homework;
-            };
+            planObjectivesBindingSource.CurrentChanged += delegate { ShowHomework(); };
+        }
+
+        private void ShowHomework()
+        {
+            PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
+            homeworkBindingSource.DataSource = objective == null ? (object)typeof(PlanHomework) : objective.Homework;
         }
 
         public override bool CanChange()

@@ -22,12 +22,9 @@ namespace PeldaRix.Panes
             planProblemsBindingSource.CurrentChanged += delegate
             {
                 planObjectivesBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanObjective) : CurrentProblem.PlanObjectives;
+                ShowInterventions();
             };
-            planObjectivesBindingSource.CurrentChanged += delegate
-            {
-                PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
-                interventionsBindingSource.DataSource = objective == null ? (object)typeof(PlanIntervention) : objective.Interventions;
-            };
+            planObjectivesBindingSource.CurrentChanged += delegate { ShowInterventions(); };
         }
 
         public override bool CanChange()
@@ -56,6 +53,15 @@ namespace PeldaRix.Panes
                 objective.EntryDate = DateTime.Now;
                 CurrentProblem.PlanObjectives.Add(objective);
             }
+            // Under Mono the current objective changes without a CurrentChanged when the list goes
+            // from empty to one objective, or to another problem's list.
+            ShowInterventions();
+        }
+
+        private void ShowInterventions()
+        {
+            PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
+            interventionsBindingSource.DataSource = objective == null ? (object)typeof(PlanIntervention) : objective.Interventions;
         }
 
         private void interventionAddButton_Click(object sender, EventArgs e)
