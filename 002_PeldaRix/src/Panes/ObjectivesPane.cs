@@ -25,6 +25,8 @@ namespace PeldaRix.Panes
                 ShowInterventions();
             };
             planObjectivesBindingSource.CurrentChanged += delegate { ShowInterventions(); };
+            // Runs after the container's own Delete, for the objective current then.
+            objectiveGridContainer.deleteButton.Click += delegate { ShowInterventions(); };
         }
 
         public override bool CanChange()
@@ -54,7 +56,7 @@ namespace PeldaRix.Panes
                 CurrentProblem.PlanObjectives.Add(objective);
             }
             // Under Mono the current objective changes without a CurrentChanged when the list goes
-            // from empty to one objective, or to another problem's list.
+            // from empty to one objective, loses its last, or becomes another problem's.
             ShowInterventions();
         }
 
