@@ -39,6 +39,17 @@ namespace PeldaRix.Tests.Reports
                     MainWindow.Click(mainForm, "Run Report");
                     DataTable shown = (DataTable)MainWindow.PaneField<DevExpress.XtraGrid.GridControl>(mainForm, "reportGrid").DataSource;
                     Assert.Equal("Byron, Ada", shown.Rows.Cast<DataRow>().Single()["PatientName"]);
+
+                    // Every administrative report runs its data source, asked dates given.
+                    foreach (Report report in reports.Items)
+                    {
+                        report.HasParameters(mainForm.CurrentEpisode);
+                        foreach (var parameter in report.Parameters.Where(p => p.ParameterName != "@CurrentEpisodeID"))
+                        {
+                            parameter.Value = parameter.ParameterName == "@StartDate" ? new DateTime(2026, 1, 1) : new DateTime(2026, 12, 31);
+                        }
+                        Assert.NotNull(report.GetReportDataSet(null).Tables[0]);
+                    }
                 }
                 Common.CurrentProvider = null;
             }
