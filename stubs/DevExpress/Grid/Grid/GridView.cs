@@ -110,6 +110,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.RowValidating += Grid_RowValidating;
             grid.RowValidated += Grid_RowValidated;
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
+            grid.MouseClick += Grid_MouseClick;
             grid.DataError += Grid_DataError;
             grid.Resize += Grid_Resize;
             grid.RowsAdded += Grid_RowsChanged;
@@ -126,6 +127,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.RowValidating -= Grid_RowValidating;
             grid.RowValidated -= Grid_RowValidated;
             grid.CurrentCellChanged -= Grid_CurrentCellChanged;
+            grid.MouseClick -= Grid_MouseClick;
             grid.DataError -= Grid_DataError;
             grid.Resize -= Grid_Resize;
             grid.RowsAdded -= Grid_RowsChanged;
@@ -799,6 +801,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_grid != null)
                 _grid.Focus();
+        }
+
+        /// <summary>A click on a row's indicator focuses that row, as a click on one of its cells does.</summary>
+        private void Grid_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = _grid.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
+                FocusedRowHandle = hit.RowIndex;
         }
 
         /// <summary>The row and column under a point given in the grid control's coordinates.</summary>
