@@ -14,30 +14,6 @@ namespace PeldaRix.Tests
     [Collection("CurrentDataProvider")]
     public class LockAndExitTests : OpenEpisodeTests
     {
-        /// <summary>
-        /// Answers every message box with the given result while the action runs.
-        /// </summary>
-        private static void AnsweringMessageBoxes(DialogResult result, Action action)
-        {
-            Timer answer = new Timer { Interval = 200 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    open.DialogResult = result;
-                }
-            };
-            answer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                answer.Stop();
-            }
-        }
-
         [Fact]
         public void InactivityLockOpensWithTheEmptyPassword()
         {
@@ -55,7 +31,7 @@ namespace PeldaRix.Tests
             Assert.True(timeoutPanel.Visible);
 
             MainWindow.Field<TextBox>(_mainForm, "passwordText").Text = "";
-            AnsweringMessageBoxes(DialogResult.OK, () => MainWindow.Click(MainWindow.Field<Control>(_mainForm, "timeoutButton")));
+            MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => MainWindow.Click(MainWindow.Field<Control>(_mainForm, "timeoutButton")));
 
             Assert.False(timeoutPanel.Visible);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENRERA.Windows.Forms;
@@ -68,6 +69,30 @@ namespace PeldaRix.Tests
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Answers every message box with the given result while the action runs.
+        /// </summary>
+        public static void AnsweringMessageBoxes(DialogResult result, Action action)
+        {
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    open.DialogResult = result;
+                }
+            };
+            answer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                answer.Stop();
+            }
         }
 
         /// <summary>

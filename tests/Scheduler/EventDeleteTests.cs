@@ -27,17 +27,7 @@ namespace PeldaRix.Tests.Scheduler
             Appointment appointment = pane.schedulerStorage.Appointments.Items.Cast<Appointment>().Single(a => a.Subject == "Supervision");
 
             // "Are you sure you want to delete this event?" is answered Yes.
-            Timer answer = new Timer { Interval = 200 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    open.DialogResult = DialogResult.Yes;
-                }
-            };
-            answer.Start();
-            appointment.Delete();
-            answer.Stop();
+            MainWindow.AnsweringMessageBoxes(DialogResult.Yes, appointment.Delete);
             Assert.True(pane.CanChange());
 
             Assert.Empty(Event.GetByDateRange(DateTime.Today, DateTime.Today.AddDays(1), new ProviderCollection { Provider.GetByID(1) }));
