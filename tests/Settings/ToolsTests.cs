@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using FENRERA.Configuration;
 using Infragistics.Win.UltraWinExplorerBar;
 using PeldaRix.BLL;
@@ -16,8 +17,8 @@ namespace PeldaRix.Tests.Settings
     using SecurityLevel = PeldaRix.BLL.Security.SecurityLevel;
 
     /// <summary>
-    /// Tools > Providers, Teams / Groups and Shortcut Bar, and the Amendments item, from the
-    /// main window's menu on a new database.
+    /// Tools > Providers, Teams / Groups, Shortcut Bar and Default Settings, and the Amendments
+    /// item, from the main window's menu on a new database.
     /// </summary>
     [Collection("CurrentDataProvider")]
     public class ToolsTests : OpenEpisodeTests
@@ -126,6 +127,35 @@ namespace PeldaRix.Tests.Settings
             Team team = Assert.Single(Team.GetAll());
             Assert.Equal("North Clinic", team.Description);
             Assert.Equal(1, Assert.Single(team.Providers).ProviderID);
+        }
+
+        [Fact]
+        public void NewPatientTakesTheDefaultsSavedOnThePane()
+        {
+            Team team = new Team { Description = "North Clinic" };
+            team.Save();
+            int modalityID = Modality.GetAll().First(m => m.CPTCode == "90834").ModalityID;
+            Assert.True(_mainForm.RunNavigationItem("Default Settings"));
+            DefaultSettingsPane pane = Assert.IsType<DefaultSettingsPane>(_mainForm.PanePanel.Controls[0]);
+            MainWindow.Field<TextEdit>(pane, "cityText").EditValue = "Springfield";
+            MainWindow.Field<LookUpEdit>(pane, "teamLookup").ItemIndex = 0;
+            MainWindow.Field<LookUpEdit>(pane, "modalityLookup").EditValue = modalityID;
+            MainWindow.Field<SpinEdit>(pane, "frequencySpin").EditValue = 2m;
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+
+            NewPatient newPatient = new NewPatient();
+            Assert.Equal(DialogResult.OK, MainWindow.Run(newPatient, form =>
+            {
+                MainWindow.Find<TextEdit>(form, "lastNameText").EditValue = "Ray";
+                MainWindow.Find<TextEdit>(form, "firstNameText").EditValue = "Bob";
+            }, "_okButton"));
+
+            Episode episode = Episode.GetByID(newPatient.NewEpisodeID);
+            Assert.Equal("Springfield", episode.City);
+            Assert.Equal(team.TeamID, episode.Team.TeamID);
+            EpisodeModality modality = Assert.Single(episode.Modalities);
+            Assert.Equal("Individual Therapy 45 min.", modality.Modality);
+            Assert.Equal((short)2, modality.Frequency);
         }
 
         [Fact]
