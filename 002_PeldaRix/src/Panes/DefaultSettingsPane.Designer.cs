@@ -257,11 +257,8 @@ namespace PeldaRix.Panes
             // 
             this.frequencySpin.Location = new System.Drawing.Point(165, 218);
             this.frequencySpin.Name = "frequencySpin";
-            this.frequencySpin.Properties.MaxValue = new decimal(new int[] {
-            999,
-            0,
-            0,
-            0});
+            this.frequencySpin.Properties.IsFloatValue = false;
+            this.frequencySpin.Properties.MaxValue = new decimal(new int[] {999, 0, 0, 0});
             this.frequencySpin.Size = new System.Drawing.Size(203, 20);
             this.frequencySpin.StyleController = this.layoutControl;
             this.frequencySpin.TabIndex = 10;
