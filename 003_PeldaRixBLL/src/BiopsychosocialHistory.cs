@@ -1828,8 +1828,7 @@ namespace PeldaRix.BLL
                 {
                     // The match is exact and case-sensitive. A member whose Type is neither
                     // "InHousehold" nor "OutOfHousehold" shows up in neither filtered list.
-                    // Members flagged as deleted are not filtered out here.
-                    if (member.Type == "InHousehold")
+                    if (member.Type == "InHousehold" && !member.IsDeleted)
                     {
                         members.Add(member);
                     }
@@ -1849,7 +1848,7 @@ namespace PeldaRix.BLL
                                                   new BiopsychosocialFamilyMemberCollection();
                 foreach (BiopsychosocialFamilyMember member in _familyMembers)
                 {
-                    if (member.Type == "OutOfHousehold")
+                    if (member.Type == "OutOfHousehold" && !member.IsDeleted)
                     {
                         members.Add(member);
                     }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PeldaRix.BLL;
 using PeldaRix.Common.Controls;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaRix.Panes;
 using Xunit;
 
@@ -56,6 +57,47 @@ namespace PeldaRix.Tests.Clinical
             BiopsychosocialHistory saved = BiopsychosocialHistory.GetByEpisodeID(_episodeID);
             Assert.Equal("Amy Lee", saved.FamilyMembers.Single().Name);
             Assert.Equal("Fall", saved.Hospitalizations.Single().Reason);
+        }
+
+        [Fact]
+        public void DeletedHouseholdMemberStaysGoneWhenAChildIsAdded()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            GridContainer household = MainWindow.Field<GridContainer>(pane, "familyInHouseholdGridContainer");
+            MainWindow.Click(household.addButton);
+            MainWindow.Click(household.deleteButton);
+            MainWindow.Click(MainWindow.Field<GridContainer>(pane, "familyOutOfHouseholdGridContainer").addButton);
+
+            Assert.Empty(MainWindow.Field<BindingSource>(pane, "familyMembersInHouseholdBindingSource").List);
+        }
+
+        /// <summary>
+        /// A relationship is chosen in each family grid's drop-down, as the user picks it, and
+        /// Add pressed again.
+        /// </summary>
+        [Fact]
+        public void RelationshipsChosenInTheFamilyGridsAreKept()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(pane, "xtraTabControl1").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(pane, "familyTabPage");
+            foreach (string grid in new[] { "familyInHousehold", "familyOutOfHousehold" })
+            {
+                GridContainer container = MainWindow.Field<GridContainer>(pane, grid + "GridContainer");
+                MainWindow.Click(container.addButton);
+                GridView view = MainWindow.Field<GridView>(pane, grid + "GridView");
+                view.FocusedColumn = view.Columns["Relationship"];
+                DataGridView cells = MainWindow.Field<DevExpress.XtraGrid.GridControl>(pane, grid + "GridControl").Controls.OfType<DataGridView>().Single();
+                Assert.True(cells.BeginEdit(false));
+                ((ComboBox)cells.EditingControl).SelectedIndex = 2;
+                MainWindow.Click(container.addButton);
+            }
+            Assert.True(pane.CanChange());
+
+            Assert.Equal(new[] { "Son", null, "Adopted Son", null },
+                BiopsychosocialHistory.GetByEpisodeID(_episodeID).FamilyMembers.Select(m => m.Relationship));
+            pane = OpenHistory();
+            DataGridView shown = MainWindow.Field<DevExpress.XtraGrid.GridControl>(pane, "familyInHouseholdGridControl").Controls.OfType<DataGridView>().Single();
+            Assert.Equal("Son", shown.Rows[0].Cells[MainWindow.Field<GridView>(pane, "familyInHouseholdGridView").Columns["Relationship"].VisibleIndex].FormattedValue);
         }
 
         [Fact]

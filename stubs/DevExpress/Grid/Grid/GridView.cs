@@ -302,7 +302,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     foreach (object row in list)
                     {
                         object display = lookUp.GetRowDisplayValue(row);
-                        entries.Rows.Add(lookUp.GetRowKeyValue(row), display == null ? "" : display.ToString());
+                        object key = lookUp.GetRowKeyValue(row);
+                        // A string column stores the entry's text, also where the key is the entry
+                        // itself (no ValueMember), as the vendor's grid converts the value to the
+                        // column's type.
+                        if (key != null && column.ColumnType == typeof(string))
+                            key = key.ToString();
+                        entries.Rows.Add(key, display == null ? "" : display.ToString());
                     }
                 }
                 comboColumn.DataSource = entries;
@@ -535,7 +541,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             if (column.ColumnEdit is RepositoryItemLookUpEditBase)
             {
-                e.Value = column.ColumnEdit.GetDisplayText(e.Value);
+                object shown = column.ColumnEdit.GetDisplayText(e.Value);
+                // A string cell holds an entry's text (see CreateGridColumn), shown as that entry.
+                foreach (DataRow entry in ((DataTable)((DataGridViewComboBoxColumn)_grid.Columns[e.ColumnIndex]).DataSource).Rows)
+                {
+                    if (e.Value is string && object.Equals(entry["Value"], e.Value))
+                        shown = entry["Display"];
+                }
+                e.Value = shown;
                 e.FormattingApplied = true;
                 return;
             }
