@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaRix.BLL;
 using PeldaRix.Common.Controls;
-using DevExpress.XtraGrid.Views.Grid;
 using PeldaRix.Panes;
 using Xunit;
 
@@ -79,7 +79,6 @@ namespace PeldaRix.Tests.Clinical
         public void RelationshipsChosenInTheFamilyGridsAreKept()
         {
             BiopsychosocialHistoryPane2 pane = OpenHistory();
-            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(pane, "xtraTabControl1").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(pane, "familyTabPage");
             foreach (string grid in new[] { "familyInHousehold", "familyOutOfHousehold" })
             {
                 GridContainer container = MainWindow.Field<GridContainer>(pane, grid + "GridContainer");
