@@ -116,7 +116,7 @@ namespace PeldaRix.Tests.Reports
             using (NewDatabase db = new NewDatabase())
             {
                 int episodeID = AddEpisode(db);
-                foreach (int day in new[] { 20, 27 })
+                foreach (int day in new[] { 20, 27, 28 })
                 {
                     DateTime start = new DateTime(2026, 1, day, 9, 0, 0);
                     db.Insert("INSERT INTO [Session] (EpisodeID, StartDateTime, EndDateTime, SoapSubjective, SoapObjective, SoapAssessment, SoapPlan) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
@@ -124,7 +124,11 @@ namespace PeldaRix.Tests.Reports
                         @"{\rtf1\ansi Insomnia " + day + @"\par}", @"{\rtf1\ansi Sleep diary " + day + @"\par}");
                 }
                 string text = CreateClinicalRecord(episodeID, mainForm =>
-                    Assert.Equal("Clinical SOAP", ((Report)MainWindow.PaneField<ListBox>(mainForm, "reportList").SelectedItem).Name));
+                {
+                    Assert.Equal("Clinical SOAP", ((Report)MainWindow.PaneField<ListBox>(mainForm, "reportList").SelectedItem).Name);
+                    MainWindow.PaneField<DevExpress.XtraEditors.DateEdit>(mainForm, "fromDate").EditValue = new DateTime(2026, 1, 1);
+                    MainWindow.PaneField<DevExpress.XtraEditors.DateEdit>(mainForm, "toDate").EditValue = new DateTime(2026, 1, 27);
+                });
 
                 Assert.Contains("Client: Ada Byron", text);
                 foreach (int day in new[] { 20, 27 })
@@ -135,6 +139,7 @@ namespace PeldaRix.Tests.Reports
                     Assert.Contains("Assessment: Insomnia " + day, text);
                     Assert.Contains("Plan: Sleep diary " + day, text);
                 }
+                Assert.DoesNotContain("Sleeps badly 28", text);
             }
         }
 
