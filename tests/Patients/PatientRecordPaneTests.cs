@@ -85,6 +85,27 @@ namespace PeldaRix.Tests.Patients
         }
 
         [Fact]
+        public void BoldAddedToSavedNotesIsKept()
+        {
+            Episode episode = Episode.GetByID(_episodeID);
+            episode.GeneralNotes = "Prefers morning appointments.";
+            episode.Save();
+            Assert.True(_mainForm.GotoEpisode(_episodeID));
+            Assert.True(_mainForm.RunNavigationItem("General Notes"));
+            GeneralNotesPane pane = Assert.IsType<GeneralNotesPane>(_mainForm.PanePanel.Controls[0]);
+
+            // A word selected and the toolbar's B pressed, nothing typed.
+            RichTextBoxExtended editor = MainWindow.Field<RichTextBoxExtended>(pane, "generalNotesText");
+            System.Windows.Forms.RichTextBox notes = editor.Controls.OfType<System.Windows.Forms.RichTextBox>().Single();
+            notes.Focus();
+            notes.Select(0, "Prefers".Length);
+            editor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(item => item.Text == "B").PerformClick();
+            Assert.True(pane.CanChange());
+
+            Assert.Contains(@"\b Prefers\b0", Episode.GetByID(_episodeID).GeneralNotes);
+        }
+
+        [Fact]
         public void FileAttachedIsReadBackAndDeleted()
         {
             string file = Path.Combine(Path.GetTempPath(), "Intake Form " + Guid.NewGuid().ToString("N") + ".txt");

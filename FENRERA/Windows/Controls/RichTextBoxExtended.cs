@@ -7,7 +7,7 @@ namespace FENRERA.Windows.Controls
 {
     /// <summary>
     /// A rich-text editor with a formatting toolbar (bold, italic, underline, bullets) above it.
-    /// Rtf is bindable: RtfChanged tells a Binding that the text changed. New text uses the
+    /// Rtf is bindable: RtfChanged tells a Binding that the text or its style changed. New text uses the
     /// default font: the application-wide DefaultFontNameStatic / DefaultFontSizeStatic when set,
     /// else the control's own DefaultFontName / DefaultFontSize.
     /// </summary>
@@ -163,6 +163,7 @@ namespace FENRERA.Windows.Controls
         {
             Font current = _richTextBox.SelectionFont ?? _richTextBox.Font;
             _richTextBox.SelectionFont = new Font(current, current.Style ^ style);
+            OnRtfChanged();
             _richTextBox.Focus();
         }
     }
