@@ -104,7 +104,8 @@ namespace PeldaRix.Tests.Patients
         {
             if (_form != null && !_form.IsDisposed)
             {
-                _form.Close();
+                // A pane left invalid by a failed test refuses the close with a message.
+                MainWindow.AnsweringMessageBoxes(DialogResult.OK, _form.Close);
                 _form.Dispose();
             }
             DatabaseBackup.BackupEnabled = false;
@@ -209,6 +210,38 @@ namespace PeldaRix.Tests.Patients
             Assert.True(pane.CanChange());
 
             Assert.Equal(signed, (byte[])FieldValue.GetByObject(_episodeID, CategoryClass.Episode).FindByName("Client Signature").EditValue);
+        }
+
+        [Fact]
+        public void RenamePathwayCancelledKeepsTheName()
+        {
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, true);
+            int pathwayID = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                patientID, 1, "Anxiety Pathway", DateTime.Today, false);
+            OpenMainForm();
+            Assert.True(_form.GotoEpisode(pathwayID));
+
+            // The name asked for is cancelled.
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) =>
+            {
+                InputBox input = Application.OpenForms.OfType<InputBox>().FirstOrDefault(form => form.Visible);
+                if (input != null)
+                {
+                    input.DialogResult = DialogResult.Cancel;
+                }
+            };
+            answer.Start();
+            try
+            {
+                _form.RunNavigationItem("Rename Pathway");
+            }
+            finally
+            {
+                answer.Stop();
+            }
+
+            Assert.Equal("Anxiety Pathway", _form.CurrentEpisode.LastName);
         }
 
         private static void Mouse(Control control, string handler, int x, int y)

@@ -13,13 +13,12 @@ namespace PeldaRix.Dialogs
         }
 
         /// <summary>
-        /// Shows the prompt and returns the text entered, or null when it is cancelled.
+        /// Shows the prompt and returns the text entered, or defaultValue when it is cancelled.
         /// </summary>
         public static string Display(string message, string caption, string defaultValue)
         {
             string value;
-            Display(message, caption, defaultValue, out value, false);
-            return value;
+            return Display(message, caption, defaultValue, out value, false) ? value : defaultValue;
         }
 
         /// <summary>

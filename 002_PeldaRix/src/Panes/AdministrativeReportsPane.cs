@@ -39,7 +39,7 @@ namespace PeldaRix.Panes
                 {
                     if (parameter.ParameterName == "@CurrentEpisodeID") { continue; }
 
-                    string value = InputBox.Display(parameter.ParameterName.TrimStart('@'), report.Name, "");
+                    string value = InputBox.Display(parameter.ParameterName.TrimStart('@'), report.Name, null);
                     if (value == null) { return; }
 
                     DateTime date;

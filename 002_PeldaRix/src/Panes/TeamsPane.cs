@@ -63,7 +63,7 @@ namespace PeldaRix.Panes
 
         private void addButton_Click(object sender, EventArgs e)
         {
-            string name = InputBox.Display("Name of the new team:", "Add Team", "");
+            string name = InputBox.Display("Name of the new team:", "Add Team", null);
             if (name == null)
             {
                 return;
