@@ -53,8 +53,7 @@ namespace PeldaRix.Tests.TheraSync
             }
         }
 
-        [Fact]
-        public void EpisodeSyncedToTheBillingProgramAndAChangeSyncedBack()
+        private static Episode AddEpisode()
         {
             Episode episode = Episode.CreateNew();
             episode.Patient = new Patient();
@@ -64,6 +63,13 @@ namespace PeldaRix.Tests.TheraSync
             episode.Provider = Common.CurrentProvider;
             episode.ApplyDefaultValues();
             episode.Save();
+            return episode;
+        }
+
+        [Fact]
+        public void EpisodeSyncedToTheBillingProgramAndAChangeSyncedBack()
+        {
+            Episode episode = AddEpisode();
 
             Sync();
 
@@ -86,6 +92,21 @@ namespace PeldaRix.Tests.TheraSync
             Assert.Equal("555-0100", Episode.GetByID(episode.EpisodeID).HomePhone);
             Assert.Equal((string)patient.Attribute("ExternalID"), Episode.GetByID(episode.EpisodeID).ExternalID);
             Assert.Single(XElement.Load(recordsFile).Elements("Patient").Single().Elements("Session"));
+        }
+
+        [Fact]
+        public void UpdateBeforeAnalyzeSyncs()
+        {
+            AddEpisode();
+
+            using (MainForm mainForm = MainWindow.Open())
+            {
+                Assert.True(mainForm.RunNavigationItem("TheraSync"));
+                MainWindow.Click(mainForm, "Update");
+            }
+
+            XElement records = XElement.Load(Path.Combine(_dataHome, "TherapistHelper", "Records.xml"));
+            Assert.Equal("Ann", (string)records.Elements("Patient").Single(p => (string)p.Attribute("LastName") == "Lee").Attribute("FirstName"));
         }
     }
 }

@@ -36,6 +36,7 @@ namespace PeldaRix.Panes
 
         private void UpdateClick(object sender, EventArgs e)
         {
+            if (_process == null) { AnalyzeClick(sender, e); }
             _process.UpdateData();
             summaryMemo.Text = "The update is complete.";
         }
