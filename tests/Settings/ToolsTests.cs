@@ -110,6 +110,23 @@ namespace PeldaRix.Tests.Settings
         }
 
         [Fact]
+        public void BasicProviderCannotTakeAnotherProvidersLoginName()
+        {
+            string insert = "INSERT INTO Provider (IsActive, FirstName, LastName, UserID, Password, SecurityLevelID) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)";
+            _db.Insert(insert, true, "Ann", "Reed", "areed", "x", SecurityLevel.Advanced.Code);
+            Common.CurrentProvider = Provider.GetByID(_db.Insert(insert, true, "Bob", "Kent", "bkent", "x", SecurityLevel.Basic.Code));
+            Assert.True(_mainForm.RunNavigationItem("Providers"));
+            ProvidersPane pane = Assert.IsType<ProvidersPane>(_mainForm.PanePanel.Controls[0]);
+
+            Enter(pane, "userIDText", "areed");
+            List<string> messages = new List<string>();
+            Answering<ChangePassword>(dialog => { }, messages, () => Assert.False(pane.CanChange()));
+
+            Assert.Equal("The Login Name must be unique", Assert.Single(messages));
+            Assert.Equal("bkent", Provider.GetByID(Common.CurrentProvider.ProviderID).UserID);
+        }
+
+        [Fact]
         public void TeamIsSavedWithAMember()
         {
             Assert.True(_mainForm.RunNavigationItem("Teams / Groups"));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using FENRERA.Windows.Panes;
 using PeldaRix.BLL;
@@ -29,17 +30,18 @@ namespace PeldaRix.Panes
             base.LoadPane();
             securityLevelCombo.DataSource = SecurityLevel.SecurityLevels;
             // Without the Administrator permission a provider sees and changes only their own
-            // record, and not its security level or active state.
+            // record, and not its security level or active state; it stays among all providers,
+            // whose login names its own is checked against.
+            _providers = Provider.GetAll(false);
             if (Common.HasPermission(Permission.Administrator))
             {
-                _providers = Provider.GetAll(false);
+                providerBindingSource.DataSource = _providers;
             }
             else
             {
-                _providers = new ProviderCollection() { Provider.GetByID(Common.CurrentProvider.ProviderID) };
+                providerBindingSource.DataSource = new List<Provider> { _providers.FindBy("ProviderID", Common.CurrentProvider.ProviderID) };
                 addButton.Enabled = securityLevelCombo.Enabled = activeCheck.Enabled = resetLoginsButton.Enabled = false;
             }
-            providerBindingSource.DataSource = _providers;
         }
 
         private Provider CurrentProvider
@@ -106,7 +108,7 @@ namespace PeldaRix.Panes
             {
                 if ((provider.IsNew || provider.IsDirty) && !provider.IsValid)
                 {
-                    providerBindingSource.Position = _providers.IndexOf(provider);
+                    providerBindingSource.Position = providerBindingSource.IndexOf(provider);
                     MessageBox.Show(provider.BrokenRules.ToString(), Application.ProductName);
                     return false;
                 }
