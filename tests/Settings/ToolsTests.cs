@@ -146,6 +146,23 @@ namespace PeldaRix.Tests.Settings
         }
 
         [Fact]
+        public void TeamRenamedInTheListIsSaved()
+        {
+            new Team { Description = "North Clinic" }.Save();
+            Assert.True(_mainForm.RunNavigationItem("Teams / Groups"));
+            TeamsPane pane = Assert.IsType<TeamsPane>(_mainForm.PanePanel.Controls[0]);
+
+            Answering<InputBox>(dialog =>
+            {
+                MainWindow.Find<TextBox>(dialog, "valueText").Text = "North Clinic East";
+                dialog.DialogResult = DialogResult.OK;
+            }, new List<string>(), () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(MainWindow.Field<ListBox>(pane, "teamList"), new object[] { EventArgs.Empty }));
+
+            Assert.Equal("North Clinic East", Assert.Single(Team.GetAll()).Description);
+        }
+
+        [Fact]
         public void ShortcutChosenIsSavedAndTheBarIsRebuiltFromIt()
         {
             Profile local = ConfigurationManager.LocalSettingsProfile;

@@ -45,6 +45,7 @@ namespace PeldaRix.Panes
             this.teamList.Size = new System.Drawing.Size(240, 290);
             this.teamList.TabIndex = 1;
             this.teamList.SelectedIndexChanged += new System.EventHandler(this.teamList_SelectedIndexChanged);
+            this.teamList.DoubleClick += new System.EventHandler(this.teamList_DoubleClick);
             // 
             // addButton
             // 

@@ -8,7 +8,8 @@ namespace PeldaRix.Panes
 {
     /// <summary>
     /// Tools > Teams / Groups: the provider teams, and the active providers checked as members
-    /// of the selected team. A new team and each change of its members are saved at once.
+    /// of the selected team. A new team, a team renamed by a double-click in the list and each
+    /// change of its members are saved at once.
     /// </summary>
     public partial class TeamsPane : BasePane
     {
@@ -78,6 +79,28 @@ namespace PeldaRix.Panes
             team.Save();
             _teams.Add(team);
             teamList.SelectedItem = team;
+        }
+
+        private void teamList_DoubleClick(object sender, EventArgs e)
+        {
+            Team team = teamList.SelectedItem as Team;
+            if (team == null)
+            {
+                return;
+            }
+            string oldName = team.Description;
+            team.Description = InputBox.Display("Name of the team:", "Rename Team", oldName).Trim();
+            if (team.IsValid)
+            {
+                team.Save();
+            }
+            else
+            {
+                MessageBox.Show(team.BrokenRules.ToString(), Application.ProductName);
+                team.Description = oldName;
+            }
+            // Mono's list box does not repaint an item whose text changed.
+            teamList.Refresh();
         }
 
         private void memberList_ItemCheck(object sender, ItemCheckEventArgs e)
