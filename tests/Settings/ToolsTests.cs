@@ -111,6 +111,23 @@ namespace PeldaRix.Tests.Settings
         }
 
         [Fact]
+        public void BasicProviderCannotTakeAnotherProvidersLoginName()
+        {
+            string insert = "INSERT INTO Provider (IsActive, FirstName, LastName, UserID, Password, SecurityLevelID) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)";
+            _db.Insert(insert, true, "Ann", "Reed", "areed", "x", SecurityLevel.Advanced.Code);
+            Common.CurrentProvider = Provider.GetByID(_db.Insert(insert, true, "Bob", "Kent", "bkent", "x", SecurityLevel.Basic.Code));
+            Assert.True(_mainForm.RunNavigationItem("Providers"));
+            ProvidersPane pane = Assert.IsType<ProvidersPane>(_mainForm.PanePanel.Controls[0]);
+
+            Enter(pane, "userIDText", "areed");
+            List<string> messages = new List<string>();
+            Answering<ChangePassword>(dialog => { }, messages, () => Assert.False(pane.CanChange()));
+
+            Assert.Equal("The Login Name must be unique", Assert.Single(messages));
+            Assert.Equal("bkent", Provider.GetByID(Common.CurrentProvider.ProviderID).UserID);
+        }
+
+        [Fact]
         public void TeamIsSavedWithAMember()
         {
             Assert.True(_mainForm.RunNavigationItem("Teams / Groups"));
@@ -156,6 +173,23 @@ namespace PeldaRix.Tests.Settings
             EpisodeModality modality = Assert.Single(episode.Modalities);
             Assert.Equal("Individual Therapy 45 min.", modality.Modality);
             Assert.Equal((short)2, modality.Frequency);
+        }
+
+        [Fact]
+        public void TeamRenamedInTheListIsSaved()
+        {
+            new Team { Description = "North Clinic" }.Save();
+            Assert.True(_mainForm.RunNavigationItem("Teams / Groups"));
+            TeamsPane pane = Assert.IsType<TeamsPane>(_mainForm.PanePanel.Controls[0]);
+
+            Answering<InputBox>(dialog =>
+            {
+                MainWindow.Find<TextBox>(dialog, "valueText").Text = "North Clinic East";
+                dialog.DialogResult = DialogResult.OK;
+            }, new List<string>(), () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(MainWindow.Field<ListBox>(pane, "teamList"), new object[] { EventArgs.Empty }));
+
+            Assert.Equal("North Clinic East", Assert.Single(Team.GetAll()).Description);
         }
 
         [Fact]
