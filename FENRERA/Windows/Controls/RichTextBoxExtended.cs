@@ -32,7 +32,7 @@ namespace FENRERA.Windows.Controls
             AddStyleButton("U", FontStyle.Underline);
             ToolStripButton bullets = new ToolStripButton("\u2022");
             bullets.ToolTipText = "Bullets";
-            bullets.Click += (sender, e) => _richTextBox.SelectionBullet = !_richTextBox.SelectionBullet;
+            bullets.Click += (sender, e) => { _richTextBox.SelectionBullet = !_richTextBox.SelectionBullet; OnRtfChanged(); };
             _toolbar.Items.Add(bullets);
 
             _richTextBox.Dock = DockStyle.Fill;
