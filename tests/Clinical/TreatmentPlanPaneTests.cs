@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
 using PeldaRix.Panes;
@@ -73,6 +74,43 @@ namespace PeldaRix.Tests.Clinical
             Assert.Equal("Worry diary", homework.Title);
             Assert.Equal((short)5, homework.PlannerNumber);
             Assert.Equal((short)4, homework.HomeworkNumber);
+        }
+
+        [Theory]
+        [InlineData("Definitions", null, "definitionGridView", "planDefinitionsBindingSource")]
+        [InlineData("Goals", null, "goalGridView", "planGoalsBindingSource")]
+        [InlineData("Objectives / Interventions", "objectiveGridView", "interventionGridView", "interventionsBindingSource")]
+        [InlineData("Homework", "objectiveGridView", "homeworkGridView", "homeworkBindingSource")]
+        public void SwitchingToAProblemWithShorterListsShowsItsLists(string menuItem, string objectiveView, string itemView, string itemBindingSource)
+        {
+            // Depression has two definitions, goals and objectives, and two interventions and homework
+            // under each objective; Anxiety one of each.
+            int depression = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 1, 1, "Depression");
+            int anxiety = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 2, 1, "Anxiety");
+            foreach (int problem in new[] { depression, depression, anxiety })
+            {
+                _db.Execute("INSERT INTO PlanDefinition (PlanProblemID, DefinitionNumber, DefinitionDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Feels low.");
+                _db.Execute("INSERT INTO PlanGoal (PlanProblemID, GoalDescription) VALUES (@p0, @p1)", problem, "Feel better.");
+                int objective = _db.Insert("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Walk daily.");
+                for (int item = problem == depression ? 0 : 1; item < 2; item++)
+                {
+                    _db.Execute("INSERT INTO PlanIntervention (PlanObjectiveID, ProviderID, InterventionNumber, InterventionDescription) VALUES (@p0, @p1, @p2, @p3)", objective, 1, 1, "Plan walks.");
+                    _db.Execute("INSERT INTO PlanHomework (PlanObjectiveID, ProviderID, PlannerNumber, HomeworkNumber, Title) VALUES (@p0, @p1, @p2, @p3, @p4)", objective, 1, 5, 1, "Walk diary");
+                }
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem(menuItem));
+            BasePlanPane pane = Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]);
+
+            // Depression's second objective and its second item are clicked, then Anxiety.
+            if (objectiveView != null)
+            {
+                MainWindow.Field<GridView>(pane, objectiveView).FocusedRowHandle = 1;
+            }
+            MainWindow.Field<GridView>(pane, itemView).FocusedRowHandle = 1;
+            ((GridView)MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").Grid.MainView).FocusedRowHandle = 1;
+            Assert.Equal(1, MainWindow.Field<BindingSource>(pane, itemBindingSource).Count);
+            Assert.True(pane.CanChange());
         }
     }
 }

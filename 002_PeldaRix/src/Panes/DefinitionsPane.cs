@@ -16,6 +16,9 @@ namespace PeldaRix.Panes
             definitionGridContainer.addButton.Click += new EventHandler(definitionAddButton_Click);
             planProblemsBindingSource.CurrentChanged += delegate
             {
+                // A list is shown from its first row: under Mono a BindingSource keeps the position
+                // of the list it had, past the end of a shorter one.
+                planDefinitionsBindingSource.Position = 0;
                 planDefinitionsBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanDefinition) : CurrentProblem.PlanDefinitions;
             };
         }

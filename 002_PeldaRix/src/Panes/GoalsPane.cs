@@ -16,6 +16,9 @@ namespace PeldaRix.Panes
             goalGridContainer.addButton.Click += new EventHandler(goalAddButton_Click);
             planProblemsBindingSource.CurrentChanged += delegate
             {
+                // A list is shown from its first row: under Mono a BindingSource keeps the position
+                // of the list it had, past the end of a shorter one.
+                planGoalsBindingSource.Position = 0;
                 planGoalsBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanGoal) : CurrentProblem.PlanGoals;
             };
         }

@@ -18,6 +18,9 @@ namespace PeldaRix.Panes
             homeworkGridContainer.addButton.Click += new EventHandler(homeworkAddButton_Click);
             planProblemsBindingSource.CurrentChanged += delegate
             {
+                // A list is shown from its first row: under Mono a BindingSource keeps the position
+                // of the list it had, past the end of a shorter one.
+                planObjectivesBindingSource.Position = 0;
                 planObjectivesBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanObjective) : CurrentProblem.PlanObjectives;
                 // Under Mono the current objective changes without a CurrentChanged when the list
                 // becomes another problem's.
@@ -29,6 +32,7 @@ namespace PeldaRix.Panes
         private void ShowHomework()
         {
             PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
+            homeworkBindingSource.Position = 0;
             homeworkBindingSource.DataSource = objective == null ? (object)typeof(PlanHomework) : objective.Homework;
         }
 

@@ -21,6 +21,9 @@ namespace PeldaRix.Panes
             interventionGridContainer.addButton.Click += new EventHandler(interventionAddButton_Click);
             planProblemsBindingSource.CurrentChanged += delegate
             {
+                // A list is shown from its first row: under Mono a BindingSource keeps the position
+                // of the list it had, past the end of a shorter one.
+                planObjectivesBindingSource.Position = 0;
                 planObjectivesBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanObjective) : CurrentProblem.PlanObjectives;
                 ShowInterventions();
             };
@@ -63,6 +66,7 @@ namespace PeldaRix.Panes
         private void ShowInterventions()
         {
             PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
+            interventionsBindingSource.Position = 0;
             interventionsBindingSource.DataSource = objective == null ? (object)typeof(PlanIntervention) : objective.Interventions;
         }
 
