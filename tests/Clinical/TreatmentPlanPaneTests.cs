@@ -112,5 +112,22 @@ namespace PeldaRix.Tests.Clinical
             Assert.Equal(1, MainWindow.Field<BindingSource>(pane, itemBindingSource).Count);
             Assert.True(pane.CanChange());
         }
+
+        [Fact]
+        public void HomeworkIsDeletedInThePaneShownAgain()
+        {
+            int problem = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 2, 1, "Anxiety");
+            int objective = _db.Insert("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Name the worries.");
+            _db.Execute("INSERT INTO PlanHomework (PlanObjectiveID, ProviderID, PlannerNumber, HomeworkNumber, Title) VALUES (@p0, @p1, @p2, @p3, @p4)", objective, 1, 5, 4, "Worry diary");
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Homework"));
+            Assert.True(_mainForm.RunNavigationItem("Goals"));
+            Assert.True(_mainForm.RunNavigationItem("Homework"));
+
+            MainWindow.Click(MainWindow.PaneField<PeldaRix.Common.Controls.GridContainer>(_mainForm, "homeworkGridContainer").deleteButton);
+            Assert.Equal(0, MainWindow.PaneField<GridView>(_mainForm, "homeworkGridView").DataRowCount);
+            Assert.True(Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]).CanChange());
+            Assert.Empty(Episode.GetByID(_episodeID).PlanProblems.Single().PlanObjectives.Single().Homework);
+        }
     }
 }

@@ -79,6 +79,17 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>
+        /// Lets go of the data source, as the vendor's grid does when disposed: under Mono a disposed
+        /// BindingSource still hears its list, and the DataGridView's rows are gone.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                DataSource = null;
+            base.Dispose(disposing);
+        }
+
         public BaseView MainView
         {
             get { return _mainView; }
