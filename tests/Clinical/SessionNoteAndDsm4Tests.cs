@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
 using PeldaRix.Panes;
+using PeldaRix.Tests.Registration;
 using Xunit;
 
 namespace PeldaRix.Tests.Clinical
@@ -82,6 +84,24 @@ namespace PeldaRix.Tests.Clinical
             SessionProblem problem = Episode.GetByID(_episodeID).Sessions.Cast<Session>().Single().SessionProblems.Single();
             Assert.Equal("Anxiety", problem.ProblemDescription);
             Assert.Equal(new[] { "Taught relaxation skills.", "Reviewed relaxation at home." }, problem.SessionInterventionNotes.Cast<SessionInterventionNote>().Select(note => note.Description));
+        }
+
+        [Fact]
+        public void VideoIsOfferedOnceANotesInterventionIsTyped()
+        {
+            _db.Execute("INSERT INTO Intervention (GroupID, ProblemNumber, InterventionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 4, 1, 1, "Explain the stages of grief.", true);
+            using (RegistrationServerFixture server = new RegistrationServerFixture("21.2.0.0"))
+            using (InterventionEntrySelect entry = new InterventionEntrySelect(new SessionProblemCollection(), Episode.GetByID(_episodeID)))
+            {
+                File.WriteAllText(Path.Combine(server.Folder, "videos.json"), "[{ \"GroupId\": 4, \"ProblemNumber\": 1, \"InterventionNumber\": 1, \"Url\": \"https://videos.example/4/1/1\" }]");
+                entry.Show();
+                MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(entry, "noteGridContainer").addButton);
+                DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "noteGridView");
+                view.SetRowCellValue(0, view.Columns["GroupID"], (short)4);
+                view.SetRowCellValue(0, view.Columns["ProblemNumber"], (short)1);
+                view.SetRowCellValue(0, view.Columns["InterventionNumber"], (short)1);
+                Assert.True(MainWindow.Field<DevExpress.XtraEditors.SimpleButton>(entry, "videoButton").Enabled);
+            }
         }
 
         [Fact]

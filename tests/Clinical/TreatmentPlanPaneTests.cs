@@ -1,10 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
 using PeldaRix.Panes;
+using PeldaRix.Tests.Registration;
 using Xunit;
 
 namespace PeldaRix.Tests.Clinical
@@ -128,6 +131,28 @@ namespace PeldaRix.Tests.Clinical
             Assert.Equal(0, MainWindow.PaneField<GridView>(_mainForm, "homeworkGridView").DataRowCount);
             Assert.True(Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]).CanChange());
             Assert.Empty(Episode.GetByID(_episodeID).PlanProblems.Single().PlanObjectives.Single().Homework);
+        }
+
+        [Fact]
+        public void VideoFollowsTheFocusedIntervention()
+        {
+            _db.Execute("INSERT INTO Intervention (GroupID, ProblemNumber, InterventionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 4, 1, 1, "Explain the stages of grief.", true);
+            int problem = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 4, 1, 1, "Grief");
+            _db.Execute("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Name the loss.");
+            _db.Execute("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 2, "Keep a journal.");
+            _mainForm.RefreshCurrentEpisode();
+            using (RegistrationServerFixture server = new RegistrationServerFixture("21.2.0.0"))
+            {
+                // The service knows a video for the library's intervention.
+                File.WriteAllText(Path.Combine(server.Folder, "videos.json"), "[{ \"GroupId\": 4, \"ProblemNumber\": 1, \"InterventionNumber\": 1, \"Url\": \"https://videos.example/4/1/1\" }]");
+                // The intervention is added to the first objective; the second has none.
+                PickFirstRow("Objectives / Interventions", "interventionGridContainer");
+                SimpleButton video = MainWindow.PaneField<SimpleButton>(_mainForm, "videoButton");
+                Assert.True(video.Enabled);
+
+                MainWindow.PaneField<GridView>(_mainForm, "objectiveGridView").FocusedRowHandle = 1;
+                Assert.False(video.Enabled);
+            }
         }
     }
 }

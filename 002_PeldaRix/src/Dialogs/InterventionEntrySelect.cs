@@ -30,6 +30,7 @@ namespace PeldaRix.Dialogs
             _sessionProblems = sessionProblems;
             _episode = episode; 
             noteBindingSource.DataSource = _notes;
+            _notes.ColumnChanged += new DataColumnChangeEventHandler(noteBindingSource_CurrentChanged);
             noteGridContainer.addButton.Click += new EventHandler(addButton_Click);
         }
 
@@ -162,7 +163,8 @@ namespace PeldaRix.Dialogs
         }
 
         /// <summary>
-        /// Video is enabled while the focused note's intervention has a video.
+        /// Video is enabled while the focused note's intervention has a video, also once its
+        /// numbers are typed.
         /// </summary>
         private void noteBindingSource_CurrentChanged(object sender, EventArgs e)
         {

@@ -68,6 +68,9 @@ namespace PeldaRix.Panes
             PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
             interventionsBindingSource.Position = 0;
             interventionsBindingSource.DataSource = objective == null ? (object)typeof(PlanIntervention) : objective.Interventions;
+            // Under Mono the current intervention changes without a CurrentChanged when the list
+            // becomes another objective's.
+            interventionsBindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
         private void interventionAddButton_Click(object sender, EventArgs e)
@@ -115,6 +118,8 @@ namespace PeldaRix.Panes
                 intervention.Provider = BLL.Common.CurrentProvider;
                 objective.Interventions.Add(intervention);
             }
+            // Under Mono the first intervention added becomes current without a CurrentChanged.
+            interventionsBindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
         private static PlannerLibrary.InterventionDataTable GetLibraryInterventions(PlanProblem problem)
