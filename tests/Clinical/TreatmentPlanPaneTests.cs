@@ -1,9 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
 using PeldaRix.Panes;
+using PeldaRix.Tests.Registration;
 using Xunit;
 
 namespace PeldaRix.Tests.Clinical
@@ -73,6 +77,82 @@ namespace PeldaRix.Tests.Clinical
             Assert.Equal("Worry diary", homework.Title);
             Assert.Equal((short)5, homework.PlannerNumber);
             Assert.Equal((short)4, homework.HomeworkNumber);
+        }
+
+        [Theory]
+        [InlineData("Definitions", null, "definitionGridView", "planDefinitionsBindingSource")]
+        [InlineData("Goals", null, "goalGridView", "planGoalsBindingSource")]
+        [InlineData("Objectives / Interventions", "objectiveGridView", "interventionGridView", "interventionsBindingSource")]
+        [InlineData("Homework", "objectiveGridView", "homeworkGridView", "homeworkBindingSource")]
+        public void SwitchingToAProblemWithShorterListsShowsItsLists(string menuItem, string objectiveView, string itemView, string itemBindingSource)
+        {
+            // Depression has two definitions, goals and objectives, and two interventions and homework
+            // under each objective; Anxiety one of each.
+            int depression = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 1, 1, "Depression");
+            int anxiety = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 2, 1, "Anxiety");
+            foreach (int problem in new[] { depression, depression, anxiety })
+            {
+                _db.Execute("INSERT INTO PlanDefinition (PlanProblemID, DefinitionNumber, DefinitionDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Feels low.");
+                _db.Execute("INSERT INTO PlanGoal (PlanProblemID, GoalDescription) VALUES (@p0, @p1)", problem, "Feel better.");
+                int objective = _db.Insert("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Walk daily.");
+                for (int item = problem == depression ? 0 : 1; item < 2; item++)
+                {
+                    _db.Execute("INSERT INTO PlanIntervention (PlanObjectiveID, ProviderID, InterventionNumber, InterventionDescription) VALUES (@p0, @p1, @p2, @p3)", objective, 1, 1, "Plan walks.");
+                    _db.Execute("INSERT INTO PlanHomework (PlanObjectiveID, ProviderID, PlannerNumber, HomeworkNumber, Title) VALUES (@p0, @p1, @p2, @p3, @p4)", objective, 1, 5, 1, "Walk diary");
+                }
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem(menuItem));
+            BasePlanPane pane = Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]);
+
+            // Depression's second objective and its second item are clicked, then Anxiety.
+            if (objectiveView != null)
+            {
+                MainWindow.Field<GridView>(pane, objectiveView).FocusedRowHandle = 1;
+            }
+            MainWindow.Field<GridView>(pane, itemView).FocusedRowHandle = 1;
+            ((GridView)MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").Grid.MainView).FocusedRowHandle = 1;
+            Assert.Equal(1, MainWindow.Field<BindingSource>(pane, itemBindingSource).Count);
+            Assert.True(pane.CanChange());
+        }
+
+        [Fact]
+        public void HomeworkIsDeletedInThePaneShownAgain()
+        {
+            int problem = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 1, 2, 1, "Anxiety");
+            int objective = _db.Insert("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Name the worries.");
+            _db.Execute("INSERT INTO PlanHomework (PlanObjectiveID, ProviderID, PlannerNumber, HomeworkNumber, Title) VALUES (@p0, @p1, @p2, @p3, @p4)", objective, 1, 5, 4, "Worry diary");
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Homework"));
+            Assert.True(_mainForm.RunNavigationItem("Goals"));
+            Assert.True(_mainForm.RunNavigationItem("Homework"));
+
+            MainWindow.Click(MainWindow.PaneField<PeldaRix.Common.Controls.GridContainer>(_mainForm, "homeworkGridContainer").deleteButton);
+            Assert.Equal(0, MainWindow.PaneField<GridView>(_mainForm, "homeworkGridView").DataRowCount);
+            Assert.True(Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]).CanChange());
+            Assert.Empty(Episode.GetByID(_episodeID).PlanProblems.Single().PlanObjectives.Single().Homework);
+        }
+
+        [Fact]
+        public void VideoFollowsTheFocusedIntervention()
+        {
+            _db.Execute("INSERT INTO Intervention (GroupID, ProblemNumber, InterventionNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4)", 4, 1, 1, "Explain the stages of grief.", true);
+            int problem = _db.Insert("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 4, 1, 1, "Grief");
+            _db.Execute("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 1, "Name the loss.");
+            _db.Execute("INSERT INTO PlanObjective (PlanProblemID, ObjectiveNumber, ObjectiveDescription) VALUES (@p0, @p1, @p2)", problem, 2, "Keep a journal.");
+            _mainForm.RefreshCurrentEpisode();
+            using (RegistrationServerFixture server = new RegistrationServerFixture("21.2.0.0"))
+            {
+                // The service knows a video for the library's intervention.
+                File.WriteAllText(Path.Combine(server.Folder, "videos.json"), "[{ \"GroupId\": 4, \"ProblemNumber\": 1, \"InterventionNumber\": 1, \"Url\": \"https://videos.example/4/1/1\" }]");
+                // The intervention is added to the first objective; the second has none.
+                PickFirstRow("Objectives / Interventions", "interventionGridContainer");
+                SimpleButton video = MainWindow.PaneField<SimpleButton>(_mainForm, "videoButton");
+                Assert.True(video.Enabled);
+
+                MainWindow.PaneField<GridView>(_mainForm, "objectiveGridView").FocusedRowHandle = 1;
+                Assert.False(video.Enabled);
+            }
         }
     }
 }

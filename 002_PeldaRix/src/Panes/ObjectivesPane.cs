@@ -21,6 +21,9 @@ namespace PeldaRix.Panes
             interventionGridContainer.addButton.Click += new EventHandler(interventionAddButton_Click);
             planProblemsBindingSource.CurrentChanged += delegate
             {
+                // A list is shown from its first row: under Mono a BindingSource keeps the position
+                // of the list it had, past the end of a shorter one.
+                planObjectivesBindingSource.Position = 0;
                 planObjectivesBindingSource.DataSource = CurrentProblem == null ? (object)typeof(PlanObjective) : CurrentProblem.PlanObjectives;
                 ShowInterventions();
             };
@@ -63,7 +66,11 @@ namespace PeldaRix.Panes
         private void ShowInterventions()
         {
             PlanObjective objective = planObjectivesBindingSource.Current as PlanObjective;
+            interventionsBindingSource.Position = 0;
             interventionsBindingSource.DataSource = objective == null ? (object)typeof(PlanIntervention) : objective.Interventions;
+            // Under Mono the current intervention changes without a CurrentChanged when the list
+            // becomes another objective's.
+            interventionsBindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
         private void interventionAddButton_Click(object sender, EventArgs e)
@@ -111,6 +118,8 @@ namespace PeldaRix.Panes
                 intervention.Provider = BLL.Common.CurrentProvider;
                 objective.Interventions.Add(intervention);
             }
+            // Under Mono the first intervention added becomes current without a CurrentChanged.
+            interventionsBindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
         private static PlannerLibrary.InterventionDataTable GetLibraryInterventions(PlanProblem problem)
