@@ -21,6 +21,9 @@ namespace PeldaRix.Dialogs
             this.hiddenLabel = new System.Windows.Forms.Label();
             this.hiddenList = new System.Windows.Forms.ListBox();
             this.showButton = new System.Windows.Forms.Button();
+            this.fieldLabel = new System.Windows.Forms.Label();
+            this.fieldList = new System.Windows.Forms.ListBox();
+            this.addFieldButton = new System.Windows.Forms.Button();
             this.saveButton = new System.Windows.Forms.Button();
             this.resetButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
@@ -89,36 +92,68 @@ namespace PeldaRix.Dialogs
             this.showButton.Text = "Add to Screen";
             this.showButton.Click += new System.EventHandler(this.showButton_Click);
             // 
+            // fieldLabel
+            // 
+            this.fieldLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.fieldLabel.AutoSize = true;
+            this.fieldLabel.Location = new System.Drawing.Point(12, 435);
+            this.fieldLabel.Name = "fieldLabel";
+            this.fieldLabel.Size = new System.Drawing.Size(100, 13);
+            this.fieldLabel.TabIndex = 6;
+            this.fieldLabel.Text = "Fields you can add:";
+            // 
+            // fieldList
+            // 
+            this.fieldList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.fieldList.IntegralHeight = false;
+            this.fieldList.Location = new System.Drawing.Point(12, 451);
+            this.fieldList.Name = "fieldList";
+            this.fieldList.Size = new System.Drawing.Size(236, 120);
+            this.fieldList.TabIndex = 7;
+            this.fieldList.DoubleClick += new System.EventHandler(this.addFieldButton_Click);
+            // 
+            // addFieldButton
+            // 
+            this.addFieldButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.addFieldButton.Location = new System.Drawing.Point(148, 577);
+            this.addFieldButton.Name = "addFieldButton";
+            this.addFieldButton.Size = new System.Drawing.Size(100, 23);
+            this.addFieldButton.UseVisualStyleBackColor = true;
+            this.addFieldButton.TabIndex = 8;
+            this.addFieldButton.Text = "Add Field";
+            this.addFieldButton.Click += new System.EventHandler(this.addFieldButton_Click);
+            // 
             // saveButton
             // 
             this.saveButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.saveButton.Location = new System.Drawing.Point(12, 446);
+            this.saveButton.Location = new System.Drawing.Point(12, 619);
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(75, 23);
             this.saveButton.UseVisualStyleBackColor = true;
-            this.saveButton.TabIndex = 6;
+            this.saveButton.TabIndex = 9;
             this.saveButton.Text = "Save";
             this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
             // resetButton
             // 
             this.resetButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.resetButton.Location = new System.Drawing.Point(93, 446);
+            this.resetButton.Location = new System.Drawing.Point(93, 619);
             this.resetButton.Name = "resetButton";
             this.resetButton.Size = new System.Drawing.Size(75, 23);
             this.resetButton.UseVisualStyleBackColor = true;
-            this.resetButton.TabIndex = 7;
+            this.resetButton.TabIndex = 10;
             this.resetButton.Text = "Reset";
             this.resetButton.Click += new System.EventHandler(this.resetButton_Click);
             // 
             // cancelButton
             // 
             this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.cancelButton.Location = new System.Drawing.Point(173, 446);
+            this.cancelButton.Location = new System.Drawing.Point(173, 619);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
             this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.TabIndex = 8;
+            this.cancelButton.TabIndex = 11;
             this.cancelButton.Text = "Cancel";
             this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
@@ -126,18 +161,21 @@ namespace PeldaRix.Dialogs
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(260, 481);
+            this.ClientSize = new System.Drawing.Size(260, 654);
             this.Controls.Add(this.shownLabel);
             this.Controls.Add(this.shownList);
             this.Controls.Add(this.hideButton);
             this.Controls.Add(this.hiddenLabel);
             this.Controls.Add(this.hiddenList);
             this.Controls.Add(this.showButton);
+            this.Controls.Add(this.fieldLabel);
+            this.Controls.Add(this.fieldList);
+            this.Controls.Add(this.addFieldButton);
             this.Controls.Add(this.saveButton);
             this.Controls.Add(this.resetButton);
             this.Controls.Add(this.cancelButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
-            this.MinimumSize = new System.Drawing.Size(276, 400);
+            this.MinimumSize = new System.Drawing.Size(276, 573);
             this.Name = "LayoutCustomization";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
@@ -152,6 +190,9 @@ namespace PeldaRix.Dialogs
         private System.Windows.Forms.Label hiddenLabel;
         private System.Windows.Forms.ListBox hiddenList;
         private System.Windows.Forms.Button showButton;
+        private System.Windows.Forms.Label fieldLabel;
+        private System.Windows.Forms.ListBox fieldList;
+        private System.Windows.Forms.Button addFieldButton;
         private System.Windows.Forms.Button saveButton;
         private System.Windows.Forms.Button resetButton;
         private System.Windows.Forms.Button cancelButton;

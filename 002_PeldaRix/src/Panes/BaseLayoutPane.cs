@@ -283,11 +283,13 @@ namespace PeldaRix.Panes
             }
             else if (closeAction == CloseAction.Reset)
             {
-                // Reset only acts when a record exists. It clears the stored bytes, so later loads
-                // keep the default, and restores the default layout on screen right away.
+                // Reset only acts when a record exists. It clears the stored bytes and the chosen
+                // fields, so later loads keep the default, and restores the default layout on
+                // screen right away.
                 if (_screenLayout != null)
                 {
                     _screenLayout.Layout = null;
+                    _screenLayout.SelectedFields = new LayoutFieldCollection();
                     _screenLayout.Save();
                     _layoutControl.RestoreDefaultLayout();
                 }
