@@ -69,6 +69,48 @@ namespace PeldaRix.Tests.Patients
             Assert.Equal(address, MainWindow.Field<TextEdit>(again, "address1Text").Bounds);
         }
 
+        /// <summary>
+        /// Reset takes a field chosen in Edit Layout off the pane and offers it again.
+        /// </summary>
+        [Fact]
+        public void DetailsLayoutResetOffersTheChosenFieldAgain()
+        {
+            FieldCategory category = FieldCategory.CreateNew();
+            category.Name = "Referral";
+            Field field = Field.CreateNew();
+            field.Name = "Referred By";
+            field.FieldType = FieldType.Text;
+            field.DisplayOrder = 1;
+            category.Fields.Add(field);
+            category.Save();
+            _mainForm.ResetCustomFieldsCache();
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+            PatientDetailsPane pane = Assert.IsType<PatientDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            pane.EditLayout(new LayoutCustomization());
+            LayoutCustomization editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
+            ListBox fields = MainWindow.Find<ListBox>(editor, "fieldList");
+            fields.SelectedIndex = fields.FindStringExact("Referred By");
+            MainWindow.Find<Button>(editor, "addFieldButton").PerformClick();
+            MainWindow.Find<Button>(editor, "saveButton").PerformClick();
+            Application.DoEvents();
+
+            pane.EditLayout(new LayoutCustomization());
+            editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
+            Assert.Equal(-1, MainWindow.Find<ListBox>(editor, "fieldList").FindStringExact("Referred By"));
+            MainWindow.AnsweringMessageBoxes(DialogResult.Yes, () => MainWindow.Find<Button>(editor, "resetButton").PerformClick());
+            Application.DoEvents();
+
+            Assert.True(_mainForm.RunNavigationItem("General Notes"));
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+            PatientDetailsPane again = Assert.IsType<PatientDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            Assert.Null(again.LayoutControl.Items.FindByName("layoutItemF" + field.FieldID));
+            again.EditLayout(new LayoutCustomization());
+            editor = (LayoutCustomization)again.LayoutControl.CustomizationForm;
+            Assert.NotEqual(-1, MainWindow.Find<ListBox>(editor, "fieldList").FindStringExact("Referred By"));
+            editor.Close();
+        }
+
         [Fact]
         public void GeneralNotesAreKept()
         {
