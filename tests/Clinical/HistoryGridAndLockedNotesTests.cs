@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using FENRERA.Configuration;
 using PeldaRix.BLL;
 using PeldaRix.Common.Controls;
 using PeldaRix.Panes;
@@ -69,6 +70,29 @@ namespace PeldaRix.Tests.Clinical
             SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
             Assert.True(MainWindow.Field<TextBox>(pane, "appointmentNoteText").ReadOnly);
             Assert.True(MainWindow.Field<TextBox>(pane, "psychotherapyNotesText").ReadOnly);
+        }
+
+        [Fact]
+        public void AnotherProvidersSessionNotesAreHiddenUnderTheAccessLimit()
+        {
+            new Setting("Setting").SetValue("HIPAA", "Limit Progress Note Access", true);
+            int providerID = _db.Insert("INSERT INTO Provider (FirstName, LastName, UserID, SecurityLevelID, IsActive) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                "Bo", "Kim", "bkim", PeldaRix.BLL.Security.SecurityLevel.Advanced.Code, true);
+            _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, PsychotherapyNotes) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10), "Private.");
+            PeldaRix.BLL.Common.CurrentProvider = Provider.GetByID(providerID);
+            _mainForm.RefreshCurrentEpisode();
+
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            Assert.Equal(1, MainWindow.Field<BindingSource>(pane, "sessionsBindingSource").Count);
+            Assert.False(MainWindow.Field<TextBox>(pane, "psychotherapyNotesText").Visible);
+
+            // The session's own provider still reads them.
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+            PeldaRix.BLL.Common.CurrentProvider = Provider.GetByID(1);
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            Assert.True(MainWindow.PaneField<TextBox>(_mainForm, "psychotherapyNotesText").Visible);
         }
     }
 }

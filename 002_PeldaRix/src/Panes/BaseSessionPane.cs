@@ -159,6 +159,9 @@ namespace PeldaRix.Panes
         private bool CanEditCurrent()
         {
             Session session = CurrentSession;
+            // Under the progress note access limit another provider's session stays in the list,
+            // but its details are hidden.
+            detailPanel.Visible = session == null || session.ProviderCanSeeDetails(Common.CurrentProvider);
             return session != null && session.ProviderCanEditNotes(Common.CurrentProvider);
         }
 
