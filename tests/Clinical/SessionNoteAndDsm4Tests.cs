@@ -85,6 +85,39 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void FirstSessionAddedListsItsProblems()
+        {
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "sessionGridContainer").addButton);
+
+            Session session = _mainForm.CurrentEpisode.Sessions.Cast<Session>().Single();
+            Assert.Same(session.SessionProblems, MainWindow.Field<BindingSource>(pane, "sessionProblemsBindingSource").DataSource);
+        }
+
+        [Fact]
+        public void SessionDateChangedIsKept()
+        {
+            int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+
+            // Yesterday is picked in the date box, Tab goes on to the start time, and the pane is
+            // left, answering the lock question Yes.
+            DateTimePicker sessionDate = MainWindow.Field<DateTimePicker>(pane, "sessionDate");
+            sessionDate.Focus();
+            sessionDate.Value = DateTime.Today.AddDays(-1);
+            MainWindow.Field<DateTimePicker>(pane, "startTime").Focus();
+            MainWindow.AnsweringMessageBoxes(DialogResult.Yes, () => Assert.True(_mainForm.RunNavigationItem("Patient Details")));
+
+            Session saved = Session.GetByID(sessionID);
+            Assert.Equal(DateTime.Today.AddDays(-1).AddHours(9), saved.StartDateTime);
+            Assert.Equal(DateTime.Today.AddDays(-1).AddHours(10), saved.EndDateTime);
+        }
+
+        [Fact]
         public void Dsm4DiagnosisFromTheCompleteListIsKeptOnTheEpisode()
         {
             AddPlanProblem();

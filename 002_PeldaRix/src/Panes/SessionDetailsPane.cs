@@ -16,6 +16,15 @@ namespace PeldaRix.Panes
         {
             InitializeComponent();
             sessionsBindingSource.CurrentChanged += sessionsBindingSource_CurrentChanged;
+            // Under Mono the first session added becomes the current one without a CurrentChanged.
+            sessionGridContainer.addButton.Click += sessionsBindingSource_CurrentChanged;
+            // Mono's bindings do not show the times that a new date moved, so they are read again
+            // before the time boxes can write their old day back.
+            sessionDate.Validated += delegate
+            {
+                startTime.DataBindings[0].ReadValue();
+                endTime.DataBindings[0].ReadValue();
+            };
         }
 
         protected override void ChangeEditableState(bool canEdit)
