@@ -114,6 +114,30 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void AmendmentsOfASessionWithFewerAreShownFromTheFirst()
+        {
+            new Setting("Setting").SetValue("HIPAA", "Note Locking Option", 1);
+            for (int day = 2; day >= 1; day--)
+            {
+                int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, LockDate) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                    1, _episodeID, DateTime.Today.AddDays(-day).AddHours(9), DateTime.Today.AddDays(-day).AddHours(10), DateTime.Today);
+                for (int amendment = 0; amendment < 3 - day; amendment++)
+                {
+                    _db.Insert("INSERT INTO SessionAmendment (SessionID, DateEntered, Amendment) VALUES (@p0, @p1, @p2)", sessionID, DateTime.Today, "Corrected.");
+                }
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Amendments"));
+            SessionAmendmentPane pane = Assert.IsType<SessionAmendmentPane>(_mainForm.PanePanel.Controls[0]);
+            BindingSource amendments = MainWindow.Field<BindingSource>(pane, "amendmentsBindingSource");
+            amendments.Position = 1;
+
+            MainWindow.Field<BindingSource>(pane, "sessionsBindingSource").Position = 0;
+            Application.DoEvents();
+            Assert.Equal(0, amendments.Position);
+        }
+
+        [Fact]
         public void AnotherProvidersSessionNotesAreHiddenUnderTheAccessLimit()
         {
             new Setting("Setting").SetValue("HIPAA", "Limit Progress Note Access", true);

@@ -24,6 +24,9 @@ namespace PeldaRix.Panes
         protected override void ChangeEditableState(bool canEdit)
         {
             Session session = CurrentSession;
+            // A list is shown from its first row: under Mono a BindingSource keeps the position
+            // of the list it had, past the end of a shorter one.
+            amendmentsBindingSource.Position = 0;
             amendmentsBindingSource.DataSource = session == null ? (object)typeof(SessionAmendment) : session.SessionAmendments;
             addAmendmentButton.Enabled = session != null && !session.IsNew;
         }
