@@ -116,6 +116,27 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void InterventionNoteWithoutNumbersIsRefused()
+        {
+            _db.Execute("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            Session session = Episode.GetByID(_episodeID).Sessions.Cast<Session>().Single();
+
+            // A row is added and OK pressed with its numbers still empty; the refusal is answered.
+            InterventionEntrySelect entry = new InterventionEntrySelect(session.SessionProblems, Episode.GetByID(_episodeID));
+            DialogResult pressed = DialogResult.OK;
+            entry.Shown += delegate
+            {
+                MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(entry, "noteGridContainer").addButton);
+                MainWindow.Find<Button>(entry, "_okButton").PerformClick();
+                pressed = entry.DialogResult;
+                entry.DialogResult = DialogResult.Cancel;
+            };
+            MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => entry.ShowDialog());
+            Assert.Equal(DialogResult.None, pressed);
+        }
+
+        [Fact]
         public void SessionDateChangedIsKept()
         {
             int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",

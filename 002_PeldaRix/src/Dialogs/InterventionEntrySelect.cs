@@ -134,11 +134,16 @@ namespace PeldaRix.Dialogs
         }
 
         /// <summary>
-        /// Returns false when no library note matches all four numbers. On a match, writes the
-        /// gender-converted text into row.Description. Only the first result is read.
+        /// Returns false when a number is empty or no library note matches all four. On a match,
+        /// writes the gender-converted text into row.Description. Only the first result is read.
         /// </summary>
         private bool GetDescription(BLL.PlannerLibrary.InterventionNoteRow row)
         {
+            // A row whose numbers are not all typed points to no note.
+            if (row.IsNull("GroupID") || row.IsNull("ProblemNumber") || row.IsNull("InterventionNumber") || row.IsNull("InterventionNoteNumber"))
+            {
+                return false;
+            }
             string commandText = "SELECT Description FROM InterventionNote WHERE GroupID = @GI AND ProblemNumber = @PN AND InterventionNumber = @IN AND InterventionNoteNumber = @INN";
             FENRERA.Data.DataProviders.DataProvider dataProvider = BLL.Common.CurrentDataProvider;
             DbParameter[] parameters = new DbParameter[] { dataProvider.CreateParameter("@GI", row.GroupID),
