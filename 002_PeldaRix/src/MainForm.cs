@@ -552,7 +552,9 @@ namespace PeldaRix
           item.EventHandler = (sender, e) => { e.Cancel = !ShowPane(((NavigationItem)sender).LinkCode, item.Name); };
           item.LinkCode = "SessionAmendmentPane";
 
-          _navigationItems.Add(item);
+          // The menu adds the item on start when locking is already on.
+          if (FindNavigationItemByLinkCode(item.LinkCode) == null)
+            _navigationItems.Add(item);
           if (!_mainExplorerBar.Groups["Progress"].Items.Exists("Amendments"))
             AddExplorerBarItem("Progress", "Amendments", item.ImageName, item, 4, null);
           else

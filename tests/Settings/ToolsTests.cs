@@ -235,5 +235,18 @@ namespace PeldaRix.Tests.Settings
                 Assert.False(MainWindow.Field<UltraExplorerBar>(mainForm, "_mainExplorerBar").Groups["Progress"].Items.Exists("Amendments"));
             }
         }
+
+        [Fact]
+        public void SavingSystemSettingsWithLockingOnKeepsOneAmendmentsItem()
+        {
+            new Setting("Setting").SetValue("HIPAA", "Note Locking Option", 1);
+            _mainForm.Dispose();
+            using (MainForm mainForm = MainWindow.Open())
+            {
+                Assert.True(mainForm.RunNavigationItem("System Settings"));
+                MainWindow.AnsweringMessageBoxes(DialogResult.Yes, () => Assert.True(mainForm.RunNavigationItem("Home")));
+                Assert.Single(mainForm.NavigationItems, item => item.Name == "Amendments");
+            }
+        }
     }
 }
