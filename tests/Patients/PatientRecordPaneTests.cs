@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using FENRERA.Windows.Controls;
 using PeldaRix.BLL;
@@ -12,8 +13,8 @@ using Xunit;
 namespace PeldaRix.Tests.Patients
 {
     /// <summary>
-    /// The patient's details, general notes and attachments in the main window, with one
-    /// patient's episode open.
+    /// The patient's details, general notes, attachments and insurances in the main window,
+    /// with one patient's episode open.
     /// </summary>
     [Collection("CurrentDataProvider")]
     public class PatientRecordPaneTests : OpenEpisodeTests
@@ -145,6 +146,53 @@ namespace PeldaRix.Tests.Patients
             Assert.True(pane.CanChange());
 
             Assert.Contains(@"\b Prefers\b0", Episode.GetByID(_episodeID).GeneralNotes);
+        }
+
+        /// <summary>
+        /// A carrier picked with Add becomes the episode's insurance; an authorization added below
+        /// it shows the sessions counted as authorized that it has used, and both are saved.
+        /// </summary>
+        [Fact]
+        public void InsurancePickedWithAnAuthorizationIsKept()
+        {
+            _db.Execute("INSERT INTO Insurance (Name, DefaultGatekeeper, DefaultPhone) VALUES (@p0, @p1, @p2)", "Acme Health", "Dr. Bell", "555-0199");
+            foreach (int day in new[] { 2, 1 })
+            {
+                _db.Execute("INSERT INTO [Session] (EpisodeID, StartDateTime, EndDateTime, CountAsAuthorized) VALUES (@p0, @p1, @p2, True)", _episodeID, DateTime.Today.AddDays(-day), DateTime.Today.AddDays(-day).AddHours(1));
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Insurance"));
+            InsurancePane pane = Assert.IsType<InsurancePane>(_mainForm.PanePanel.Controls[0]);
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                ListSelect dialog = Application.OpenForms.OfType<ListSelect>().FirstOrDefault(form => form.Visible);
+                if (dialog != null)
+                {
+                    Application.Idle -= idle;
+                    dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            Application.Idle += idle;
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "insuranceGridContainer").addButton);
+
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "authorizationGridContainer").addButton);
+            GridView authorizations = MainWindow.Field<GridView>(pane, "authorizationGridView");
+            authorizations.SetRowCellValue(0, authorizations.Columns["StartDate"], DateTime.Today.AddDays(-10));
+            authorizations.SetRowCellValue(0, authorizations.Columns["EndDate"], DateTime.Today.AddDays(3));
+            authorizations.SetRowCellValue(0, authorizations.Columns["NumberSessionsAuthorized"], 3);
+            Assert.Equal(2, authorizations.GetRowCellValue(0, "SessionsUsed"));
+            Assert.Equal(1, authorizations.GetRowCellValue(0, "SessionsRemaining"));
+            Assert.True(pane.CanChange());
+
+            EpisodeInsurance insurance = Episode.GetByID(_episodeID).Insurances.Single();
+            Assert.Equal("Acme Health", insurance.Name);
+            Assert.Equal("Dr. Bell", insurance.Gatekeeper);
+            Assert.Equal("555-0199", insurance.Phone);
+            InsuranceAuthorization authorization = insurance.InsuranceAuthorizations.Single();
+            Assert.Equal(DateTime.Today.AddDays(3), authorization.EndDate);
+            Assert.Equal(3, authorization.NumberSessionsAuthorized);
         }
 
         [Fact]
