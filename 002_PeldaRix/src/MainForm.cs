@@ -1500,7 +1500,9 @@ namespace PeldaRix
       }
       ConfigurationManager.LocalSettingsProfile.SetValue("Application", "LastEpisodesSelected", episodeString);
 
-      // Set up check for insurance and sessions remaining
+      // Set up check for insurance and sessions remaining, after the sessions counted as
+      // authorized are spread over the authorizations
+      episode.RedistributeSessions();
       Setting profileSetting = new Setting("Setting");
       string sessionsRemainingNum = profileSetting.GetValue("Default", "Sessions Remaining", "");
       int convertedNumberToCheck = -1;

@@ -4,6 +4,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
+using FENRERA.Configuration;
 using FENRERA.Windows.Controls;
 using PeldaRix.BLL;
 using PeldaRix.Dialogs;
@@ -193,6 +194,24 @@ namespace PeldaRix.Tests.Patients
             InsuranceAuthorization authorization = insurance.InsuranceAuthorizations.Single();
             Assert.Equal(DateTime.Today.AddDays(3), authorization.EndDate);
             Assert.Equal(3, authorization.NumberSessionsAuthorized);
+        }
+
+        /// <summary>
+        /// Opening the patient warns when fewer authorized sessions are left than System Settings
+        /// names, once the sessions counted as authorized are taken off.
+        /// </summary>
+        [Fact]
+        public void OpeningThePatientWarnsOfTheAuthorizedSessionsLeft()
+        {
+            new Setting("Setting").SetValue("Default", "Sessions Remaining", "2");
+            int insuranceID = _db.Insert("INSERT INTO EpisodeInsurance (EpisodeID, Name, IsActive) VALUES (@p0, @p1, @p2)", _episodeID, "Acme Health", true);
+            _db.Execute("INSERT INTO InsuranceAuthorization (EpisodeInsuranceID, StartDate, EndDate, NumberSessionsAuthorized) VALUES (@p0, @p1, @p2, @p3)", insuranceID, DateTime.Today.AddDays(-10), DateTime.Today.AddDays(10), 3);
+            foreach (int day in new[] { 2, 1 })
+            {
+                _db.Execute("INSERT INTO [Session] (EpisodeID, StartDateTime, EndDateTime, CountAsAuthorized) VALUES (@p0, @p1, @p2, True)", _episodeID, DateTime.Today.AddDays(-day), DateTime.Today.AddDays(-day).AddHours(1));
+            }
+
+            Assert.Equal(1, MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => Assert.True(_mainForm.GotoEpisode(_episodeID))));
         }
 
         [Fact]

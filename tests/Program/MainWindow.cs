@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -72,16 +73,19 @@ namespace PeldaRix.Tests
         }
 
         /// <summary>
-        /// Answers every message box with the given result while the action runs.
+        /// Answers every message box with the given result while the action runs; returns how
+        /// many it answered.
         /// </summary>
-        public static void AnsweringMessageBoxes(DialogResult result, Action action)
+        public static int AnsweringMessageBoxes(DialogResult result, Action action)
         {
+            HashSet<Form> answered = new HashSet<Form>();
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += (sender, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
                 {
                     open.DialogResult = result;
+                    answered.Add(open);
                 }
             };
             answer.Start();
@@ -93,6 +97,7 @@ namespace PeldaRix.Tests
             {
                 answer.Stop();
             }
+            return answered.Count;
         }
 
         /// <summary>
