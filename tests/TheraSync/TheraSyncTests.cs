@@ -108,5 +108,23 @@ namespace PeldaRix.Tests.TheraSync
             XElement records = XElement.Load(Path.Combine(_dataHome, "TherapistHelper", "Records.xml"));
             Assert.Equal("Ann", (string)records.Elements("Patient").Single(p => (string)p.Attribute("LastName") == "Lee").Attribute("FirstName"));
         }
+
+        [Fact]
+        public void SecondUpdateSendsEachSessionOnce()
+        {
+            Episode episode = AddEpisode();
+            Event session = new Event { EventType = EventType.Session, Provider = Common.CurrentProvider, Start = DateTime.Today.AddHours(9), End = DateTime.Today.AddHours(10) };
+            session.Episode = EpisodeInfo.GetByID(episode.EpisodeID);
+            session.Save();
+
+            using (MainForm mainForm = MainWindow.Open())
+            {
+                Assert.True(mainForm.RunNavigationItem("TheraSync"));
+                MainWindow.Click(mainForm, "Update");
+                MainWindow.Click(mainForm, "Update");
+            }
+
+            Assert.Single(XElement.Load(Path.Combine(_dataHome, "TherapistHelper", "Records.xml")).Elements("Patient").Single().Elements("Session"));
+        }
     }
 }

@@ -38,6 +38,7 @@ namespace PeldaRix.Panes
         {
             if (_process == null) { AnalyzeClick(sender, e); }
             _process.UpdateData();
+            _process = null;
             summaryMemo.Text = "The update is complete.";
         }
     }
