@@ -70,10 +70,11 @@ namespace PeldaRix.Tests.Patients
         }
 
         /// <summary>
-        /// Reset takes a field chosen in Edit Layout off the pane and offers it again.
+        /// Reset takes a field chosen in Edit Layout and put on the screen off the pane at once,
+        /// and offers it again.
         /// </summary>
         [Fact]
-        public void DetailsLayoutResetOffersTheChosenFieldAgain()
+        public void DetailsLayoutResetTakesTheChosenFieldOffAndOffersItAgain()
         {
             FieldCategory category = FieldCategory.CreateNew();
             category.Name = "Referral";
@@ -92,6 +93,7 @@ namespace PeldaRix.Tests.Patients
             ListBox fields = MainWindow.Find<ListBox>(editor, "fieldList");
             fields.SelectedIndex = fields.FindStringExact("Referred By");
             MainWindow.Find<Button>(editor, "addFieldButton").PerformClick();
+            MainWindow.Find<Button>(editor, "showButton").PerformClick();
             MainWindow.Find<Button>(editor, "saveButton").PerformClick();
             Application.DoEvents();
 
@@ -100,6 +102,7 @@ namespace PeldaRix.Tests.Patients
             Assert.Equal(-1, MainWindow.Find<ListBox>(editor, "fieldList").FindStringExact("Referred By"));
             MainWindow.AnsweringMessageBoxes(DialogResult.Yes, () => MainWindow.Find<Button>(editor, "resetButton").PerformClick());
             Application.DoEvents();
+            Assert.True(pane.LayoutControl.Items.FindByName("layoutItemF" + field.FieldID).IsHidden);
 
             Assert.True(_mainForm.RunNavigationItem("General Notes"));
             Assert.True(_mainForm.RunNavigationItem("Patient Details"));

@@ -667,8 +667,9 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>
-        /// Applies a layout written by SaveLayoutToStream to the items of the same names. Layouts in
-        /// any other format (such as those the vendor's control stored) are left unapplied.
+        /// Applies a layout written by SaveLayoutToStream to the items of the same names; the items it
+        /// does not name (added since it was written) go to the hidden list. Layouts in any other
+        /// format (such as those the vendor's control stored) are left unapplied.
         /// </summary>
         public void RestoreLayoutFromStream(Stream stream)
         {
@@ -684,6 +685,11 @@ namespace DevExpress.XtraLayout
             if (document.DocumentElement == null || document.DocumentElement.Name != "LayoutControlLayout")
                 return;
             BaseItemCollection items = Items;
+            foreach (BaseLayoutItem item in items)
+            {
+                if (!string.IsNullOrEmpty(item.Name) && document.DocumentElement.SelectSingleNode("Item[@Name='" + item.Name + "']") == null)
+                    item.IsHidden = true;
+            }
             foreach (XmlElement element in document.DocumentElement.SelectNodes("Item"))
             {
                 BaseLayoutItem item = items.FindByName(element.GetAttribute("Name"));
