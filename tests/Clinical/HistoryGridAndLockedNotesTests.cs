@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FENRERA.Configuration;
 using PeldaRix.BLL;
 using PeldaRix.Common.Controls;
+using PeldaRix.Dialogs;
 using PeldaRix.Panes;
 using Xunit;
 
@@ -135,6 +136,34 @@ namespace PeldaRix.Tests.Clinical
             MainWindow.Field<BindingSource>(pane, "sessionsBindingSource").Position = 0;
             Application.DoEvents();
             Assert.Equal(0, amendments.Position);
+        }
+
+        /// <summary>
+        /// An amendment typed after a click into the entry box, below its empty first line, gets a
+        /// row that holds each of its lines.
+        /// </summary>
+        [Fact]
+        public void AmendmentTypedBelowTheEmptyFirstLineIsShownWhole()
+        {
+            new Setting("Setting").SetValue("HIPAA", "Note Locking Option", 1);
+            int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, LockDate) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10), DateTime.Today);
+            using (AmendmentEntry entry = new AmendmentEntry())
+            {
+                RichTextBox box = entry.AmendmentControl.Controls.OfType<RichTextBox>().Single();
+                box.Select(box.TextLength, 0);
+                box.SelectedText = "Corrected the date.";
+                _db.Insert("INSERT INTO SessionAmendment (SessionID, DateEntered, Amendment) VALUES (@p0, @p1, @p2)", sessionID, DateTime.Today, entry.AmendmentRtf);
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Amendments"));
+            SessionAmendmentPane pane = Assert.IsType<SessionAmendmentPane>(_mainForm.PanePanel.Controls[0]);
+            Application.DoEvents();
+
+            DataGridView cells = MainWindow.Field<DevExpress.XtraGrid.GridControl>(pane, "amendmentGrid").Controls.OfType<DataGridView>().Single();
+            string text = (string)cells.Rows[0].Cells[MainWindow.Field<GridView>(pane, "amendmentGridView").Columns["AmendmentText"].VisibleIndex].FormattedValue;
+            Assert.Contains("Corrected the date.", text);
+            Assert.True(cells.Rows[0].Height >= TextRenderer.MeasureText(text, cells.Font).Height);
         }
 
         [Fact]

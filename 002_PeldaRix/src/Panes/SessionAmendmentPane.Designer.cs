@@ -12,6 +12,7 @@ namespace PeldaRix.Panes
         private DevExpress.XtraGrid.Views.Grid.GridView amendmentGridView;
         private DevExpress.XtraGrid.Columns.GridColumn colDateEntered;
         private DevExpress.XtraGrid.Columns.GridColumn colAmendmentText;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit amendmentTextMemoEdit;
         private System.Windows.Forms.Button addAmendmentButton;
 
         protected override void Dispose(bool disposing)
@@ -34,6 +35,7 @@ namespace PeldaRix.Panes
             this.amendmentGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colDateEntered = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAmendmentText = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.amendmentTextMemoEdit = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
             this.addAmendmentButton = new System.Windows.Forms.Button();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -76,6 +78,8 @@ namespace PeldaRix.Panes
             this.amendmentGrid.Location = new System.Drawing.Point(5, 21);
             this.amendmentGrid.MainView = this.amendmentGridView;
             this.amendmentGrid.Name = "amendmentGrid";
+            this.amendmentGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.amendmentTextMemoEdit});
             this.amendmentGrid.Size = new System.Drawing.Size(774, 380);
             this.amendmentGrid.TabIndex = 0;
             this.amendmentGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -88,6 +92,7 @@ namespace PeldaRix.Panes
             this.colAmendmentText});
             this.amendmentGridView.GridControl = this.amendmentGrid;
             this.amendmentGridView.Name = "amendmentGridView";
+            this.amendmentGridView.OptionsView.RowAutoHeight = true;
             this.amendmentGridView.OptionsView.ShowGroupPanel = false;
             // 
             // colDateEntered
@@ -103,6 +108,7 @@ namespace PeldaRix.Panes
             // colAmendmentText
             // 
             this.colAmendmentText.Caption = "Amendment";
+            this.colAmendmentText.ColumnEdit = this.amendmentTextMemoEdit;
             this.colAmendmentText.FieldName = "AmendmentText";
             this.colAmendmentText.Name = "colAmendmentText";
             this.colAmendmentText.OptionsColumn.AllowEdit = false;

@@ -115,6 +115,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Resize += Grid_Resize;
             grid.RowsAdded += Grid_RowsChanged;
             grid.RowsRemoved += Grid_RowsChanged;
+            grid.CellPainting += Grid_CellPainting;
         }
 
         private void Unhook(DataGridView grid)
@@ -132,11 +133,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Resize -= Grid_Resize;
             grid.RowsAdded -= Grid_RowsChanged;
             grid.RowsRemoved -= Grid_RowsChanged;
+            grid.CellPainting -= Grid_CellPainting;
         }
 
         private void Grid_Resize(object sender, EventArgs e)
         {
             FitColumns();
+            FitRowHeights();
         }
 
         private void Grid_RowsChanged(object sender, EventArgs e)
@@ -150,6 +153,45 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             }
             FitColumns();
+        }
+
+        /// <summary>With RowAutoHeight, a row grows to hold each line of its memo cells' text.</summary>
+        private void FitRowHeights()
+        {
+            if (!_optionsView.RowAutoHeight)
+                return;
+            foreach (DataGridViewRow row in _grid.Rows)
+            {
+                int height = _grid.RowTemplate.Height;
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    string text = cell.FormattedValue as string;
+                    if (text != null && IsMemo(cell.OwningColumn))
+                        height = Math.Max(height, TextRenderer.MeasureText(text, _grid.Font, new Size(cell.OwningColumn.Width - 4, 0), TextFormatFlags.WordBreak).Height + 6);
+                }
+                row.Height = height;
+            }
+        }
+
+        /// <summary>
+        /// With RowAutoHeight, a memo cell shows each line of its text, wrapped at the column's
+        /// width; Mono's DataGridView draws only the first line.
+        /// </summary>
+        private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            string text = e.FormattedValue as string;
+            if (!_optionsView.RowAutoHeight || e.RowIndex < 0 || e.ColumnIndex < 0 || text == null || !IsMemo(_grid.Columns[e.ColumnIndex]))
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            Color color = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, -3), color, TextFormatFlags.WordBreak);
+            e.Handled = true;
+        }
+
+        private static bool IsMemo(DataGridViewColumn gridColumn)
+        {
+            GridColumn column = gridColumn.Tag as GridColumn;
+            return column != null && column.ColumnEdit is RepositoryItemMemoEdit;
         }
 
         /// <summary>
@@ -204,6 +246,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged
                 || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
                 OnColumnsChanged();
+            FitRowHeights();
         }
 
         internal void OnColumnsChanged()

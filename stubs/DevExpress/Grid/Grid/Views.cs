@@ -126,6 +126,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _showIndicator = true;
         private DefaultBoolean _showHorizontalLines = DefaultBoolean.Default;
         private DefaultBoolean _showVerticalLines = DefaultBoolean.Default;
+        private bool _rowAutoHeight;
 
         public bool ShowDetailButtons { get; set; }
 
@@ -149,6 +150,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             get { return _showVerticalLines; }
             set { _showVerticalLines = value; OnChanged(); }
+        }
+
+        /// <summary>Rows grow to hold each line of their cells' text.</summary>
+        public bool RowAutoHeight
+        {
+            get { return _rowAutoHeight; }
+            set { _rowAutoHeight = value; OnChanged(); }
         }
 
         private void OnChanged()
