@@ -65,6 +65,25 @@ namespace PeldaRix.Tests.Patients
             Assert.Null(Episode.GetByID(deleted));
         }
 
+        [Fact]
+        public void ShorterListIsShownAfterALaterRowWasCurrent()
+        {
+            int active = AddEpisode("Bob", "Ray");
+            int inactive = AddEpisode("Cal", "Fox");
+            _db.Execute("UPDATE Patient SET IsActive = @p0 WHERE PatientID = @p1", false, Episode.GetByID(inactive).Patient.PatientID);
+
+            // All Patients lists both with its second row current; Active Patients lists one.
+            using (EpisodeSelect select = new EpisodeSelect())
+            {
+                select.Show();
+                ComboBoxEdit selectCombo = MainWindow.Find<ComboBoxEdit>(select, "selectCombo");
+                selectCombo.EditValue = "All Patients";
+                MainWindow.Field<BindingSource>(select, "episodeBindingSource").Position = 1;
+                selectCombo.EditValue = "Active Patients";
+                Assert.Equal(active, select.SelectedEpisode.EpisodeID);
+            }
+        }
+
         private int AddEpisode(string firstName, string lastName)
         {
             int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);

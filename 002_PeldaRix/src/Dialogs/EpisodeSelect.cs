@@ -91,6 +91,9 @@ namespace PeldaRix.Dialogs
                 episodes = EpisodeInfo.GetAll(true, true, provider);
             }
 
+            // A list is shown from its first row: under Mono a BindingSource keeps the position
+            // of the list it had, past the end of a shorter one.
+            episodeBindingSource.Position = 0;
             episodeBindingSource.DataSource = episodes;
 
             if (_selectedEpisodeID != null)
