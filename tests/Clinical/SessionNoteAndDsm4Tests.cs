@@ -159,6 +159,24 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void SessionEndBeforeItsStartIsRefused()
+        {
+            int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                1, _episodeID, DateTime.Today.AddHours(2).AddMinutes(10), DateTime.Today.AddHours(3));
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            SessionDetailsPane pane = Assert.IsType<SessionDetailsPane>(_mainForm.PanePanel.Controls[0]);
+
+            // End 01:00 is typed, Tab goes on, and the pane is left; the rule's message is answered.
+            DateTimePicker endTime = MainWindow.Field<DateTimePicker>(pane, "endTime");
+            endTime.Focus();
+            endTime.Value = DateTime.Today.AddHours(1);
+            MainWindow.Field<DateTimePicker>(pane, "sessionDate").Focus();
+            MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => Assert.False(_mainForm.RunNavigationItem("Patient Details")));
+            Assert.Equal(DateTime.Today.AddHours(3), Session.GetByID(sessionID).EndDateTime);
+        }
+
+        [Fact]
         public void Dsm4DiagnosisFromTheCompleteListIsKeptOnTheEpisode()
         {
             AddPlanProblem();

@@ -41,6 +41,15 @@ namespace PeldaRix.Panes
         public override bool CanChange()
         {
             sessionsBindingSource.EndEdit();
+            // The episode's rules leave out its sessions' own, such as an end before the start.
+            foreach (Session session in sessionsBindingSource)
+            {
+                if (!session.IsValid)
+                {
+                    MessageBox.Show(session.BrokenRules.ToString(), Application.ProductName);
+                    return false;
+                }
+            }
             return base.CanChange();
         }
 
