@@ -192,7 +192,8 @@ namespace PeldaRix.Panes
             DateTime now = DateTime.Now;
             session.Provider = Common.CurrentProvider;
             session.StartDateTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
-            session.EndDateTime = session.StartDateTime.AddMinutes(50);
+            // The end stays on the start's day (Session keeps it there): late in the evening, 23:59.
+            session.EndDateTime = session.StartDateTime.AddMinutes(50).Date == now.Date ? session.StartDateTime.AddMinutes(50) : now.Date.AddMinutes(24 * 60 - 1);
             session.IsBillableContact = true;
             _subject.CurrentEpisode.Sessions.Add(session);
             sessionsBindingSource.Position = sessionsBindingSource.IndexOf(session);
