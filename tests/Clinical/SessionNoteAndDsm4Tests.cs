@@ -177,6 +177,74 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void EpisodeWithFewerSessionsIsShownFromTheFirst()
+        {
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
+            int other = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                patientID, 1, "Bob", "Ray", DateTime.Today, false);
+            foreach (int episodeID in new[] { _episodeID, _episodeID, other })
+            {
+                _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                    1, episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+
+            // The open episode's second session is current when the episode with one is chosen.
+            MainWindow.AnsweringMessageBoxes(DialogResult.Yes, () => Assert.True(_mainForm.SelectEpisode(other)));
+            Assert.Equal(0, MainWindow.PaneField<BindingSource>(_mainForm, "sessionsBindingSource").Position);
+        }
+
+        [Fact]
+        public void SessionWithFewerProblemsIsShownFromTheFirst()
+        {
+            for (int count = 2; count >= 1; count--)
+            {
+                int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                    1, _episodeID, DateTime.Today.AddDays(-count).AddHours(9), DateTime.Today.AddDays(-count).AddHours(10));
+                for (int number = 1; number <= count; number++)
+                {
+                    _db.Insert("INSERT INTO SessionProblem (SessionID, GroupID, ProblemNumber, ProblemDescription) VALUES (@p0, @p1, @p2, @p3)", sessionID, 1, number, "Anxiety");
+                }
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+
+            // The first session's second problem is current when the next session, with one, is chosen.
+            BindingSource sessions = MainWindow.PaneField<BindingSource>(_mainForm, "sessionsBindingSource");
+            BindingSource problems = MainWindow.PaneField<BindingSource>(_mainForm, "sessionProblemsBindingSource");
+            sessions.Position = 0;
+            problems.Position = 1;
+            sessions.Position = 1;
+            Assert.Equal(0, problems.Position);
+        }
+
+        [Fact]
+        public void ProblemWithFewerNotesIsShownFromTheFirst()
+        {
+            int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            for (int count = 2; count >= 1; count--)
+            {
+                int problemID = _db.Insert("INSERT INTO SessionProblem (SessionID, GroupID, ProblemNumber, ProblemDescription) VALUES (@p0, @p1, @p2, @p3)", sessionID, 1, 3 - count, "Anxiety");
+                for (int note = 0; note < count; note++)
+                {
+                    _db.Insert("INSERT INTO SessionInterventionNote (SessionProblemID, Description) VALUES (@p0, @p1)", problemID, "Relaxation.");
+                }
+            }
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+
+            // The first problem's second note is current when the next problem, with one, is chosen.
+            BindingSource problems = MainWindow.PaneField<BindingSource>(_mainForm, "sessionProblemsBindingSource");
+            BindingSource notes = MainWindow.PaneField<BindingSource>(_mainForm, "interventionNotesBindingSource");
+            problems.Position = 0;
+            notes.Position = 1;
+            problems.Position = 1;
+            Assert.Equal(0, notes.Position);
+        }
+
+        [Fact]
         public void Dsm4DiagnosisFromTheCompleteListIsKeptOnTheEpisode()
         {
             AddPlanProblem();

@@ -145,6 +145,9 @@ namespace PeldaRix.Panes
         protected override void _subject_DataChanged(object sender, EventArgs e)
         {
             base._subject_DataChanged(sender, e);
+            // A list is shown from its first row: under Mono a BindingSource keeps the position
+            // of the list it had, past the end of a shorter one.
+            sessionsBindingSource.Position = 0;
             if (_subject.CurrentEpisode == null)
             {
                 sessionsBindingSource.DataSource = typeof(Session);

@@ -47,6 +47,9 @@ namespace PeldaRix.Panes
         /// </summary>
         private void sessionsBindingSource_CurrentChanged(object sender, EventArgs e)
         {
+            // Each list is shown from its first row: under Mono a BindingSource keeps the position
+            // of the list it had, past the end of a shorter one.
+            sessionProblemsBindingSource.Position = 0;
             sessionProblemsBindingSource.DataSource = CurrentSession == null ? (object)typeof(SessionProblem) : CurrentSession.SessionProblems;
             sessionProblemsBindingSource_CurrentChanged(sender, e);
         }
@@ -54,6 +57,7 @@ namespace PeldaRix.Panes
         private void sessionProblemsBindingSource_CurrentChanged(object sender, EventArgs e)
         {
             SessionProblem problem = sessionProblemsBindingSource.Current as SessionProblem;
+            interventionNotesBindingSource.Position = 0;
             interventionNotesBindingSource.DataSource = problem == null ? (object)typeof(SessionInterventionNote) : problem.SessionInterventionNotes;
         }
 
