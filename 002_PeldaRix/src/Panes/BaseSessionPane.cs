@@ -41,6 +41,15 @@ namespace PeldaRix.Panes
         public override bool CanChange()
         {
             sessionsBindingSource.EndEdit();
+            // The episode's rules leave out its sessions' own, such as an end before the start.
+            foreach (Session session in sessionsBindingSource)
+            {
+                if (!session.IsValid)
+                {
+                    MessageBox.Show(session.BrokenRules.ToString(), Application.ProductName);
+                    return false;
+                }
+            }
             return base.CanChange();
         }
 
@@ -136,6 +145,9 @@ namespace PeldaRix.Panes
         protected override void _subject_DataChanged(object sender, EventArgs e)
         {
             base._subject_DataChanged(sender, e);
+            // A list is shown from its first row: under Mono a BindingSource keeps the position
+            // of the list it had, past the end of a shorter one.
+            sessionsBindingSource.Position = 0;
             if (_subject.CurrentEpisode == null)
             {
                 sessionsBindingSource.DataSource = typeof(Session);
@@ -183,7 +195,8 @@ namespace PeldaRix.Panes
             DateTime now = DateTime.Now;
             session.Provider = Common.CurrentProvider;
             session.StartDateTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
-            session.EndDateTime = session.StartDateTime.AddMinutes(50);
+            // The end stays on the start's day (Session keeps it there): late in the evening, 23:59.
+            session.EndDateTime = session.StartDateTime.AddMinutes(50).Date == now.Date ? session.StartDateTime.AddMinutes(50) : now.Date.AddMinutes(24 * 60 - 1);
             session.IsBillableContact = true;
             _subject.CurrentEpisode.Sessions.Add(session);
             sessionsBindingSource.Position = sessionsBindingSource.IndexOf(session);
