@@ -148,6 +148,15 @@ namespace PeldaRix.Tests.Patients
         }
 
         [Fact]
+        public void NotesToolbarOffersBoldItalicAndUnderline()
+        {
+            Assert.True(_mainForm.RunNavigationItem("General Notes"));
+            RichTextBoxExtended editor = MainWindow.Field<RichTextBoxExtended>(_mainForm.PanePanel.Controls[0], "generalNotesText");
+
+            Assert.Equal(new[] { "B", "I", "U" }, editor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Select(item => item.Text));
+        }
+
+        [Fact]
         public void FileAttachedIsReadBackAndDeleted()
         {
             string file = Path.Combine(Path.GetTempPath(), "Intake Form " + Guid.NewGuid().ToString("N") + ".txt");

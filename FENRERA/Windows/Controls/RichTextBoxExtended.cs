@@ -6,7 +6,7 @@ using DevExpress.XtraSpellChecker;
 namespace FENRERA.Windows.Controls
 {
     /// <summary>
-    /// A rich-text editor with a formatting toolbar (bold, italic, underline, bullets) above it.
+    /// A rich-text editor with a formatting toolbar (bold, italic, underline) above it.
     /// Rtf is bindable: RtfChanged tells a Binding that the text or its style changed. New text uses the
     /// default font: the application-wide DefaultFontNameStatic / DefaultFontSizeStatic when set,
     /// else the control's own DefaultFontName / DefaultFontSize.
@@ -30,10 +30,6 @@ namespace FENRERA.Windows.Controls
             AddStyleButton("B", FontStyle.Bold);
             AddStyleButton("I", FontStyle.Italic);
             AddStyleButton("U", FontStyle.Underline);
-            ToolStripButton bullets = new ToolStripButton("\u2022");
-            bullets.ToolTipText = "Bullets";
-            bullets.Click += (sender, e) => { _richTextBox.SelectionBullet = !_richTextBox.SelectionBullet; OnRtfChanged(); };
-            _toolbar.Items.Add(bullets);
 
             _richTextBox.Dock = DockStyle.Fill;
             _richTextBox.TextChanged += (sender, e) => OnRtfChanged();
