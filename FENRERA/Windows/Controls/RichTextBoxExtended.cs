@@ -139,10 +139,11 @@ namespace FENRERA.Windows.Controls
 
         private void ApplyDefaultFont()
         {
+            // The font reaches the box before its text: set after the text, Mono fails on the handle.
             Font font = new Font(DefaultFontName, DefaultFontSize);
-            _richTextBox.Font = font;
             if (_richTextBox.TextLength == 0)
             {
+                _richTextBox.Font = font;
                 _richTextBox.SelectionFont = font;
             }
         }
