@@ -20,6 +20,9 @@ namespace FENRERA.Windows.Controls
         private readonly RichTextBoxEx _richTextBox = new RichTextBoxEx();
         private string _defaultFontName = "Microsoft Sans Serif";
         private float _defaultFontSize = 8.25f;
+        private string _rtf;
+        private bool _changed;
+        private bool _setting;
 
         public event EventHandler RtfChanged;
 
@@ -32,7 +35,7 @@ namespace FENRERA.Windows.Controls
             AddStyleButton("U", FontStyle.Underline);
 
             _richTextBox.Dock = DockStyle.Fill;
-            _richTextBox.TextChanged += (sender, e) => OnRtfChanged();
+            _richTextBox.TextChanged += (sender, e) => { if (!_setting) OnRtfChanged(); };
 
             Controls.Add(_richTextBox);
             Controls.Add(_toolbar);
@@ -64,13 +67,15 @@ namespace FENRERA.Windows.Controls
         public static SpellChecker SpellChecker { get; set; }
 
         /// <summary>
-        /// The document as RTF; null or empty clears it.
+        /// The document as RTF; null or empty clears it. Setting it raises no RtfChanged, and a value set
+        /// other than null is given back unchanged until the text or its style changes.
         /// </summary>
         public string Rtf
         {
-            get { return _richTextBox.Rtf; }
+            get { return _changed || _rtf == null ? _richTextBox.Rtf : _rtf; }
             set
             {
+                _setting = true;
                 if (string.IsNullOrEmpty(value))
                 {
                     _richTextBox.Clear();
@@ -84,6 +89,9 @@ namespace FENRERA.Windows.Controls
                 {
                     _richTextBox.Text = value;
                 }
+                _setting = false;
+                _rtf = value;
+                _changed = false;
             }
         }
 
@@ -131,6 +139,7 @@ namespace FENRERA.Windows.Controls
 
         protected virtual void OnRtfChanged()
         {
+            _changed = true;
             if (RtfChanged != null)
             {
                 RtfChanged(this, EventArgs.Empty);
