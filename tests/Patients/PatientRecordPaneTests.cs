@@ -148,6 +148,33 @@ namespace PeldaRix.Tests.Patients
         }
 
         [Fact]
+        public void UnderlineAfterABoldWordIsUnderlineOnly()
+        {
+            Episode episode = Episode.GetByID(_episodeID);
+            episode.GeneralNotes = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil Arial;}}\n\\pard\\f0\\fs20 Client \\b feels \\b0 calmer\\par\n}\n";
+            episode.Save();
+            Assert.True(_mainForm.GotoEpisode(_episodeID));
+            Assert.True(_mainForm.RunNavigationItem("General Notes"));
+            GeneralNotesPane pane = Assert.IsType<GeneralNotesPane>(_mainForm.PanePanel.Controls[0]);
+
+            // "calmer" selected with the mouse and the toolbar's U pressed.
+            RichTextBoxExtended editor = MainWindow.Field<RichTextBoxExtended>(pane, "generalNotesText");
+            System.Windows.Forms.RichTextBox notes = editor.Controls.OfType<System.Windows.Forms.RichTextBox>().Single();
+            System.Drawing.Point from = notes.GetPositionFromCharIndex(13), to = notes.GetPositionFromCharIndex(18);
+            foreach (string mouse in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+            {
+                notes.Capture = true;
+                typeof(Control).GetMethod(mouse, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(notes,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, mouse == "OnMouseDown" ? from.X + 1 : to.X + 20, from.Y + 3, 0) });
+            }
+            Assert.Equal("calmer", notes.SelectedText);
+            editor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(item => item.Text == "U").PerformClick();
+            Assert.True(pane.CanChange());
+
+            Assert.EndsWith(@"\b feels \b0 \ul calmer\par" + "\n}\n", Episode.GetByID(_episodeID).GeneralNotes);
+        }
+
+        [Fact]
         public void SoapNoteViewedIsKeptAsItWas()
         {
             string note = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil Arial;}}\r\n\\pard\\f0\\fs20 Client \\b feels\\b0  calmer\\par\r\n}\r\n";

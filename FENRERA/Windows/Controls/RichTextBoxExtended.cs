@@ -83,7 +83,9 @@ namespace FENRERA.Windows.Controls
                 }
                 else if (value.StartsWith(@"{\rtf", StringComparison.Ordinal))
                 {
-                    _richTextBox.Rtf = value;
+                    // Mono reads the closing \par as one more, empty paragraph: leave it out.
+                    int end = value.LastIndexOf(@"\par", StringComparison.Ordinal);
+                    _richTextBox.Rtf = end >= 0 && value.Substring(end + 4).Trim() == "}" ? value.Remove(end, 4) : value;
                 }
                 else
                 {
@@ -168,6 +170,17 @@ namespace FENRERA.Windows.Controls
         private void ToggleStyle(FontStyle style)
         {
             Font current = _richTextBox.SelectionFont ?? _richTextBox.Font;
+            if (_richTextBox.SelectionLength > 0)
+            {
+                // Mono's SelectionFont gives the font before the selection: take the selection's first
+                // character's font from a copy, so only this style changes.
+                using (RichTextBox copy = new RichTextBox())
+                {
+                    copy.Rtf = _richTextBox.SelectedRtf;
+                    copy.Select(0, 1);
+                    current = copy.SelectionFont ?? current;
+                }
+            }
             _richTextBox.SelectionFont = new Font(current, current.Style ^ style);
             OnRtfChanged();
             _richTextBox.Focus();
