@@ -6,7 +6,7 @@ using DevExpress.XtraSpellChecker;
 namespace FENRERA.Windows.Controls
 {
     /// <summary>
-    /// A rich-text editor with a formatting toolbar (bold, italic, underline, bullets) above it.
+    /// A rich-text editor with a formatting toolbar (bold, italic, underline) above it.
     /// Rtf is bindable: RtfChanged tells a Binding that the text or its style changed. New text uses the
     /// default font: the application-wide DefaultFontNameStatic / DefaultFontSizeStatic when set,
     /// else the control's own DefaultFontName / DefaultFontSize.
@@ -20,6 +20,9 @@ namespace FENRERA.Windows.Controls
         private readonly RichTextBoxEx _richTextBox = new RichTextBoxEx();
         private string _defaultFontName = "Microsoft Sans Serif";
         private float _defaultFontSize = 8.25f;
+        private string _rtf;
+        private bool _changed;
+        private bool _setting;
 
         public event EventHandler RtfChanged;
 
@@ -30,13 +33,9 @@ namespace FENRERA.Windows.Controls
             AddStyleButton("B", FontStyle.Bold);
             AddStyleButton("I", FontStyle.Italic);
             AddStyleButton("U", FontStyle.Underline);
-            ToolStripButton bullets = new ToolStripButton("\u2022");
-            bullets.ToolTipText = "Bullets";
-            bullets.Click += (sender, e) => { _richTextBox.SelectionBullet = !_richTextBox.SelectionBullet; OnRtfChanged(); };
-            _toolbar.Items.Add(bullets);
 
             _richTextBox.Dock = DockStyle.Fill;
-            _richTextBox.TextChanged += (sender, e) => OnRtfChanged();
+            _richTextBox.TextChanged += (sender, e) => { if (!_setting) OnRtfChanged(); };
 
             Controls.Add(_richTextBox);
             Controls.Add(_toolbar);
@@ -68,13 +67,15 @@ namespace FENRERA.Windows.Controls
         public static SpellChecker SpellChecker { get; set; }
 
         /// <summary>
-        /// The document as RTF; null or empty clears it.
+        /// The document as RTF; null or empty clears it. Setting it raises no RtfChanged, and a value set
+        /// other than null is given back unchanged until the text or its style changes.
         /// </summary>
         public string Rtf
         {
-            get { return _richTextBox.Rtf; }
+            get { return _changed || _rtf == null ? _richTextBox.Rtf : _rtf; }
             set
             {
+                _setting = true;
                 if (string.IsNullOrEmpty(value))
                 {
                     _richTextBox.Clear();
@@ -82,12 +83,17 @@ namespace FENRERA.Windows.Controls
                 }
                 else if (value.StartsWith(@"{\rtf", StringComparison.Ordinal))
                 {
-                    _richTextBox.Rtf = value;
+                    // Mono reads the closing \par as one more, empty paragraph: leave it out.
+                    int end = value.LastIndexOf(@"\par", StringComparison.Ordinal);
+                    _richTextBox.Rtf = end >= 0 && value.Substring(end + 4).Trim() == "}" ? value.Remove(end, 4) : value;
                 }
                 else
                 {
                     _richTextBox.Text = value;
                 }
+                _setting = false;
+                _rtf = value;
+                _changed = false;
             }
         }
 
@@ -135,6 +141,7 @@ namespace FENRERA.Windows.Controls
 
         protected virtual void OnRtfChanged()
         {
+            _changed = true;
             if (RtfChanged != null)
             {
                 RtfChanged(this, EventArgs.Empty);
@@ -143,10 +150,11 @@ namespace FENRERA.Windows.Controls
 
         private void ApplyDefaultFont()
         {
+            // The font reaches the box before its text: set after the text, Mono fails on the handle.
             Font font = new Font(DefaultFontName, DefaultFontSize);
-            _richTextBox.Font = font;
             if (_richTextBox.TextLength == 0)
             {
+                _richTextBox.Font = font;
                 _richTextBox.SelectionFont = font;
             }
         }
@@ -162,6 +170,17 @@ namespace FENRERA.Windows.Controls
         private void ToggleStyle(FontStyle style)
         {
             Font current = _richTextBox.SelectionFont ?? _richTextBox.Font;
+            if (_richTextBox.SelectionLength > 0)
+            {
+                // Mono's SelectionFont gives the font before the selection: take the selection's first
+                // character's font from a copy, so only this style changes.
+                using (RichTextBox copy = new RichTextBox())
+                {
+                    copy.Rtf = _richTextBox.SelectedRtf;
+                    copy.Select(0, 1);
+                    current = copy.SelectionFont ?? current;
+                }
+            }
             _richTextBox.SelectionFont = new Font(current, current.Style ^ style);
             OnRtfChanged();
             _richTextBox.Focus();
