@@ -196,52 +196,36 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
-        public void SessionWithFewerProblemsIsShownFromTheFirst()
+        public void SessionOrProblemWithFewerRowsIsShownFromTheFirst()
         {
-            for (int count = 2; count >= 1; count--)
+            // The first session holds two problems, the first of them two notes; the second session one problem.
+            for (int session = 0; session < 2; session++)
             {
                 int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
-                    1, _episodeID, DateTime.Today.AddDays(-count).AddHours(9), DateTime.Today.AddDays(-count).AddHours(10));
-                for (int number = 1; number <= count; number++)
+                    1, _episodeID, DateTime.Today.AddDays(session - 2).AddHours(9), DateTime.Today.AddDays(session - 2).AddHours(10));
+                for (int number = 1; number <= 2 - session; number++)
                 {
-                    _db.Insert("INSERT INTO SessionProblem (SessionID, GroupID, ProblemNumber, ProblemDescription) VALUES (@p0, @p1, @p2, @p3)", sessionID, 1, number, "Anxiety");
+                    int problemID = _db.Insert("INSERT INTO SessionProblem (SessionID, GroupID, ProblemNumber, ProblemDescription) VALUES (@p0, @p1, @p2, @p3)", sessionID, 1, number, "Anxiety");
+                    for (int note = number; note <= 2; note++)
+                    {
+                        _db.Insert("INSERT INTO SessionInterventionNote (SessionProblemID, Description) VALUES (@p0, @p1)", problemID, "Relaxation.");
+                    }
                 }
             }
             _mainForm.RefreshCurrentEpisode();
             Assert.True(_mainForm.RunNavigationItem("Session Details"));
 
-            // The first session's second problem is current when the next session, with one, is chosen.
+            // A second note, then a second problem, is current when a problem or session with one is chosen.
             BindingSource sessions = MainWindow.PaneField<BindingSource>(_mainForm, "sessionsBindingSource");
             BindingSource problems = MainWindow.PaneField<BindingSource>(_mainForm, "sessionProblemsBindingSource");
-            sessions.Position = 0;
-            problems.Position = 1;
-            sessions.Position = 1;
-            Assert.Equal(0, problems.Position);
-        }
-
-        [Fact]
-        public void ProblemWithFewerNotesIsShownFromTheFirst()
-        {
-            int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
-                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
-            for (int count = 2; count >= 1; count--)
-            {
-                int problemID = _db.Insert("INSERT INTO SessionProblem (SessionID, GroupID, ProblemNumber, ProblemDescription) VALUES (@p0, @p1, @p2, @p3)", sessionID, 1, 3 - count, "Anxiety");
-                for (int note = 0; note < count; note++)
-                {
-                    _db.Insert("INSERT INTO SessionInterventionNote (SessionProblemID, Description) VALUES (@p0, @p1)", problemID, "Relaxation.");
-                }
-            }
-            _mainForm.RefreshCurrentEpisode();
-            Assert.True(_mainForm.RunNavigationItem("Session Details"));
-
-            // The first problem's second note is current when the next problem, with one, is chosen.
-            BindingSource problems = MainWindow.PaneField<BindingSource>(_mainForm, "sessionProblemsBindingSource");
             BindingSource notes = MainWindow.PaneField<BindingSource>(_mainForm, "interventionNotesBindingSource");
+            sessions.Position = 0;
             problems.Position = 0;
             notes.Position = 1;
             problems.Position = 1;
             Assert.Equal(0, notes.Position);
+            sessions.Position = 1;
+            Assert.Equal(0, problems.Position);
         }
 
         [Fact]
