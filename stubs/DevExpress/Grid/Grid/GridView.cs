@@ -586,10 +586,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 object shown = column.ColumnEdit.GetDisplayText(e.Value);
                 // A string cell holds an entry's text (see CreateGridColumn), shown as that entry.
-                foreach (DataRow entry in ((DataTable)((DataGridViewComboBoxColumn)_grid.Columns[e.ColumnIndex]).DataSource).Rows)
+                if (e.Value is string)
                 {
-                    if (e.Value is string && object.Equals(entry["Value"], e.Value))
-                        shown = entry["Display"];
+                    foreach (DataRow entry in ((DataTable)((DataGridViewComboBoxColumn)_grid.Columns[e.ColumnIndex]).DataSource).Rows)
+                    {
+                        if (object.Equals(entry["Value"], e.Value))
+                            shown = entry["Display"];
+                    }
                 }
                 e.Value = shown;
                 e.FormattingApplied = true;

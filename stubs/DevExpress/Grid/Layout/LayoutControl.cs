@@ -685,9 +685,10 @@ namespace DevExpress.XtraLayout
             if (document.DocumentElement == null || document.DocumentElement.Name != "LayoutControlLayout")
                 return;
             BaseItemCollection items = Items;
+            // Each named item is hidden unless the layout names it and shows it.
             foreach (BaseLayoutItem item in items)
             {
-                if (!string.IsNullOrEmpty(item.Name) && document.DocumentElement.SelectSingleNode("Item[@Name='" + item.Name + "']") == null)
+                if (!string.IsNullOrEmpty(item.Name))
                     item.IsHidden = true;
             }
             foreach (XmlElement element in document.DocumentElement.SelectNodes("Item"))
