@@ -20,8 +20,8 @@ namespace FENRERA.Windows.Controls
         private readonly RichTextBoxEx _richTextBox = new RichTextBoxEx();
         private string _defaultFontName = "Microsoft Sans Serif";
         private float _defaultFontSize = 8.25f;
+        /// <summary>The RTF last set, until the text or its style changes.</summary>
         private string _rtf;
-        private bool _changed;
         private bool _setting;
 
         public event EventHandler RtfChanged;
@@ -72,7 +72,7 @@ namespace FENRERA.Windows.Controls
         /// </summary>
         public string Rtf
         {
-            get { return _changed || _rtf == null ? _richTextBox.Rtf : _rtf; }
+            get { return _rtf ?? _richTextBox.Rtf; }
             set
             {
                 _setting = true;
@@ -93,7 +93,6 @@ namespace FENRERA.Windows.Controls
                 }
                 _setting = false;
                 _rtf = value;
-                _changed = false;
             }
         }
 
@@ -141,7 +140,7 @@ namespace FENRERA.Windows.Controls
 
         protected virtual void OnRtfChanged()
         {
-            _changed = true;
+            _rtf = null;
             if (RtfChanged != null)
             {
                 RtfChanged(this, EventArgs.Empty);
