@@ -16,26 +16,6 @@ namespace PeldaRix.Tests.Clinical
     public class ClinicalPaneTests : OpenEpisodeTests
     {
         /// <summary>
-        /// Once the pick list of type T is up, ticks its first row and closes it with OK.
-        /// </summary>
-        private static void PickFirstRowWhenShown<T>() where T : ListSelect
-        {
-            EventHandler idle = null;
-            idle = (sender, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
-                if (dialog == null)
-                {
-                    return;
-                }
-                Application.Idle -= idle;
-                dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
-                dialog.DialogResult = DialogResult.OK;
-            };
-            Application.Idle += idle;
-        }
-
-        /// <summary>
         /// Once the text prompt is up, enters the text and closes it with OK.
         /// </summary>
         private static void AnswerWhenShown(string text)
@@ -68,7 +48,7 @@ namespace PeldaRix.Tests.Clinical
             Assert.True(_mainForm.RunNavigationItem("Problem"));
             ProblemPane pane = Assert.IsType<ProblemPane>(_mainForm.PanePanel.Controls[0]);
 
-            PickFirstRowWhenShown<ListSelect>();
+            MainWindow.PickFirstRowWhenShown<ListSelect>();
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").addButton);
             Assert.True(pane.CanChange());
 
@@ -110,7 +90,7 @@ namespace PeldaRix.Tests.Clinical
             Assert.True(_mainForm.RunNavigationItem("Diagnosis"));
             DiagnosisPane pane = Assert.IsType<DiagnosisPane>(_mainForm.PanePanel.Controls[0]);
 
-            PickFirstRowWhenShown<DiagnosisSelect>();
+            MainWindow.PickFirstRowWhenShown<DiagnosisSelect>();
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "axis1GridContainer").addButton);
             Assert.True(pane.CanChange());
 

@@ -27,19 +27,7 @@ namespace PeldaRix.Tests.Clinical
         {
             Assert.True(_mainForm.RunNavigationItem(menuItem));
             BasePlanPane pane = Assert.IsAssignableFrom<BasePlanPane>(_mainForm.PanePanel.Controls[0]);
-            EventHandler idle = null;
-            idle = (sender, e) =>
-            {
-                ListSelect dialog = Application.OpenForms.OfType<ListSelect>().FirstOrDefault(form => form.Visible);
-                if (dialog == null)
-                {
-                    return;
-                }
-                Application.Idle -= idle;
-                dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
-                dialog.DialogResult = DialogResult.OK;
-            };
-            Application.Idle += idle;
+            MainWindow.PickFirstRowWhenShown<ListSelect>();
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, gridContainer).addButton);
             Assert.True(pane.CanChange());
         }

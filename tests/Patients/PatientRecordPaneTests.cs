@@ -131,25 +131,55 @@ namespace PeldaRix.Tests.Patients
             Assert.Contains("Prefers morning appointments.", Episode.GetByID(_episodeID).GeneralNotes);
         }
 
-        [Fact]
-        public void BoldAddedToSavedNotesIsKept()
+        /// <summary>
+        /// Opens General Notes on the notes saved, selects in its text box, presses the toolbar's
+        /// button and leaves the pane; returns the notes then saved.
+        /// </summary>
+        private string PressOnSavedGeneralNotes(string saved, Action<System.Windows.Forms.RichTextBox> select, string button)
         {
             Episode episode = Episode.GetByID(_episodeID);
-            episode.GeneralNotes = "Prefers morning appointments.";
+            episode.GeneralNotes = saved;
             episode.Save();
             Assert.True(_mainForm.GotoEpisode(_episodeID));
             Assert.True(_mainForm.RunNavigationItem("General Notes"));
             GeneralNotesPane pane = Assert.IsType<GeneralNotesPane>(_mainForm.PanePanel.Controls[0]);
-
-            // A word selected and the toolbar's B pressed, nothing typed.
             RichTextBoxExtended editor = MainWindow.Field<RichTextBoxExtended>(pane, "generalNotesText");
-            System.Windows.Forms.RichTextBox notes = editor.Controls.OfType<System.Windows.Forms.RichTextBox>().Single();
-            notes.Focus();
-            notes.Select(0, "Prefers".Length);
-            editor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(item => item.Text == "B").PerformClick();
+            select(editor.Controls.OfType<System.Windows.Forms.RichTextBox>().Single());
+            editor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(item => item.Text == button).PerformClick();
             Assert.True(pane.CanChange());
+            return Episode.GetByID(_episodeID).GeneralNotes;
+        }
 
-            Assert.Contains(@"\b Prefers\b0", Episode.GetByID(_episodeID).GeneralNotes);
+        [Fact]
+        public void BoldAddedToSavedNotesIsKept()
+        {
+            // A word selected and the toolbar's B pressed, nothing typed.
+            string saved = PressOnSavedGeneralNotes("Prefers morning appointments.", notes =>
+            {
+                notes.Focus();
+                notes.Select(0, "Prefers".Length);
+            }, "B");
+
+            Assert.Contains(@"\b Prefers\b0", saved);
+        }
+
+        [Fact]
+        public void UnderlineAfterABoldWordIsUnderlineOnly()
+        {
+            // "calmer" selected with the mouse and the toolbar's U pressed.
+            string saved = PressOnSavedGeneralNotes("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil Arial;}}\n\\pard\\f0\\fs20 Client \\b feels \\b0 calmer\\par\n}\n", notes =>
+            {
+                System.Drawing.Point from = notes.GetPositionFromCharIndex(13), to = notes.GetPositionFromCharIndex(18);
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                {
+                    notes.Capture = true;
+                    typeof(Control).GetMethod(mouse, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(notes,
+                        new object[] { new MouseEventArgs(MouseButtons.Left, 1, mouse == "OnMouseDown" ? from.X + 1 : to.X + 20, from.Y + 3, 0) });
+                }
+                Assert.Equal("calmer", notes.SelectedText);
+            }, "U");
+
+            Assert.EndsWith(@"\b feels \b0 \ul calmer\par" + "\n}\n", saved);
         }
 
         /// <summary>
@@ -167,18 +197,7 @@ namespace PeldaRix.Tests.Patients
             _mainForm.RefreshCurrentEpisode();
             Assert.True(_mainForm.RunNavigationItem("Insurance"));
             InsurancePane pane = Assert.IsType<InsurancePane>(_mainForm.PanePanel.Controls[0]);
-            EventHandler idle = null;
-            idle = (sender, e) =>
-            {
-                ListSelect dialog = Application.OpenForms.OfType<ListSelect>().FirstOrDefault(form => form.Visible);
-                if (dialog != null)
-                {
-                    Application.Idle -= idle;
-                    dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
-                    dialog.DialogResult = DialogResult.OK;
-                }
-            };
-            Application.Idle += idle;
+            MainWindow.PickFirstRowWhenShown<ListSelect>();
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "insuranceGridContainer").addButton);
 
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "authorizationGridContainer").addButton);
@@ -215,33 +234,6 @@ namespace PeldaRix.Tests.Patients
             }
 
             Assert.Equal(1, MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => Assert.True(_mainForm.GotoEpisode(_episodeID))));
-        }
-
-        [Fact]
-        public void UnderlineAfterABoldWordIsUnderlineOnly()
-        {
-            Episode episode = Episode.GetByID(_episodeID);
-            episode.GeneralNotes = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil Arial;}}\n\\pard\\f0\\fs20 Client \\b feels \\b0 calmer\\par\n}\n";
-            episode.Save();
-            Assert.True(_mainForm.GotoEpisode(_episodeID));
-            Assert.True(_mainForm.RunNavigationItem("General Notes"));
-            GeneralNotesPane pane = Assert.IsType<GeneralNotesPane>(_mainForm.PanePanel.Controls[0]);
-
-            // "calmer" selected with the mouse and the toolbar's U pressed.
-            RichTextBoxExtended editor = MainWindow.Field<RichTextBoxExtended>(pane, "generalNotesText");
-            System.Windows.Forms.RichTextBox notes = editor.Controls.OfType<System.Windows.Forms.RichTextBox>().Single();
-            System.Drawing.Point from = notes.GetPositionFromCharIndex(13), to = notes.GetPositionFromCharIndex(18);
-            foreach (string mouse in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-            {
-                notes.Capture = true;
-                typeof(Control).GetMethod(mouse, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(notes,
-                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, mouse == "OnMouseDown" ? from.X + 1 : to.X + 20, from.Y + 3, 0) });
-            }
-            Assert.Equal("calmer", notes.SelectedText);
-            editor.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(item => item.Text == "U").PerformClick();
-            Assert.True(pane.CanChange());
-
-            Assert.EndsWith(@"\b feels \b0 \ul calmer\par" + "\n}\n", Episode.GetByID(_episodeID).GeneralNotes);
         }
 
         [Fact]

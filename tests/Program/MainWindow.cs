@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENRERA.Windows.Forms;
+using PeldaRix.Dialogs;
 
 namespace PeldaRix.Tests
 {
@@ -98,6 +99,26 @@ namespace PeldaRix.Tests
                 answer.Stop();
             }
             return answered.Count;
+        }
+
+        /// <summary>
+        /// Once the pick list of type T is up, ticks its first row and closes it with OK.
+        /// </summary>
+        public static void PickFirstRowWhenShown<T>() where T : ListSelect
+        {
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                Application.Idle -= idle;
+                dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
+                dialog.DialogResult = DialogResult.OK;
+            };
+            Application.Idle += idle;
         }
 
         /// <summary>
