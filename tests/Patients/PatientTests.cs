@@ -50,6 +50,22 @@ namespace PeldaRix.Tests.Patients
         }
 
         [Fact]
+        public void PatientWithoutFirstNameIsRefused()
+        {
+            NewPatient newPatient = new NewPatient();
+            int refused = 0;
+            Assert.Equal(DialogResult.OK, MainWindow.Run(newPatient, form =>
+            {
+                MainWindow.Find<TextEdit>(form, "lastNameText").EditValue = "Keel";
+                refused = MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => MainWindow.Find<Button>(form, "_okButton").PerformClick());
+                MainWindow.Find<TextEdit>(form, "firstNameText").EditValue = "Kim";
+            }, "_okButton"));
+
+            Assert.Equal(1, refused);
+            Assert.Equal("Kim Keel", Episode.GetByID(newPatient.NewEpisodeID).FullName);
+        }
+
+        [Fact]
         public void DeletedEpisodeIsNoLongerListed()
         {
             int kept = AddEpisode("Bob", "Ray");

@@ -32,10 +32,11 @@ namespace PeldaRix.Dialogs
         private void _okButton_Click(object sender, EventArgs e)
         {
             // The patient goes first: the first-name rule applies only once the episode has a
-            // patient that is not a template.
+            // patient that is not a template. The rule is checked when the first name changes, so
+            // an empty one is set as empty text rather than left null.
             _episode.Patient = new Patient();
             _episode.LastName = Trimmed(lastNameText);
-            _episode.FirstName = Trimmed(firstNameText);
+            _episode.FirstName = Trimmed(firstNameText) ?? "";
             _episode.MiddleInitial = Trimmed(middleInitialText);
             _episode.IDNumber = Trimmed(idNumberText);
             _episode.TreatmentStartDate = treatmentStartDate.EditValue as DateTime?;
