@@ -80,6 +80,32 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void CarrierNameOverItsLengthIsRefusedOnAddAndEdit()
+        {
+            int carriers = Insurance.GetAll().Count;
+            string tooLong = new string('A', 65);
+            int refused = 0;
+            LibraryEdit edit = new LibraryEdit();
+            edit.EditLibrary("Insurance");
+            edit.Shown += (sender, e) =>
+            {
+                Button add = MainWindow.Field<Button>(edit, "addButton");
+                AnswerWhenShown(tooLong);
+                refused += MainWindow.AnsweringMessageBoxes(DialogResult.OK, add.PerformClick);
+                AnswerWhenShown("Acme Health");
+                add.PerformClick();
+                AnswerWhenShown(tooLong);
+                refused += MainWindow.AnsweringMessageBoxes(DialogResult.OK, MainWindow.Field<Button>(edit, "editButton").PerformClick);
+                edit.Close();
+            };
+            edit.ShowDialog();
+
+            Assert.Equal(2, refused);
+            Assert.Equal(carriers + 1, Insurance.GetAll().Count);
+            Assert.Contains(Insurance.GetAll(), carrier => carrier.Name == "Acme Health");
+        }
+
+        [Fact]
         public void DiagnosisChosenIsKeptOnTheEpisode()
         {
             AddLibraryProblem();

@@ -218,6 +218,20 @@ namespace PeldaRix.Tests.Patients
             Assert.Equal(3, authorization.NumberSessionsAuthorized);
         }
 
+        [Fact]
+        public void InsuranceNameOverItsLengthIsRefused()
+        {
+            _db.Execute("INSERT INTO EpisodeInsurance (EpisodeID, Name, IsActive) VALUES (@p0, @p1, @p2)", _episodeID, "Acme Health", true);
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Insurance"));
+            InsurancePane pane = Assert.IsType<InsurancePane>(_mainForm.PanePanel.Controls[0]);
+            GridView insurances = MainWindow.Field<GridView>(pane, "insuranceGridView");
+            insurances.SetRowCellValue(0, insurances.Columns["Name"], new string('A', 68));
+
+            Assert.Equal(1, MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => Assert.False(pane.CanChange())));
+            Assert.Equal("Acme Health", Episode.GetByID(_episodeID).Insurances.Single().Name);
+        }
+
         /// <summary>
         /// Opening the patient warns when fewer authorized sessions are left than System Settings
         /// names, once the sessions counted as authorized are taken off.

@@ -280,6 +280,12 @@ namespace PeldaRix.Dialogs
             if (selected.Kind == NodeKind.Item)
             {
                 TypeDescriptor.GetProperties(selected.Item)[_textProperty].SetValue(selected.Item, text);
+                if (!Objects.Utility.AreValid(new[] { selected.Item }))
+                {
+                    // The entry keeps its text, so a later save of its list stores that.
+                    TypeDescriptor.GetProperties(selected.Item)[_textProperty].SetValue(selected.Item, node.Text);
+                    return;
+                }
                 SaveItem(selected.Item);
             }
             else if (selected.Kind == NodeKind.Planner)
@@ -363,6 +369,10 @@ namespace PeldaRix.Dialogs
             }
             BaseBusinessObject item = _newItem();
             TypeDescriptor.GetProperties(item)[_textProperty].SetValue(item, text);
+            if (!Objects.Utility.AreValid(new[] { item }))
+            {
+                return;
+            }
             _items.Add(item);
             SaveItem(item);
             libraryTree.SelectedNode = AddNode(libraryTree.Nodes, text, new LibraryNode { Kind = NodeKind.Item, Item = item });

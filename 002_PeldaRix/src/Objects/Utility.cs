@@ -76,6 +76,23 @@ namespace PeldaRix.Objects
             return false;
         }
 
+        /// <summary>
+        /// Shows the broken rules of the first object that has any, such as a text over its
+        /// length, and returns false then.
+        /// </summary>
+        public static bool AreValid(System.Collections.IEnumerable items)
+        {
+            foreach (BaseBusinessObject item in items)
+            {
+                if (!item.IsValid)
+                {
+                    MessageBox.Show(item.BrokenRules.ToString(), Application.ProductName);
+                    return false;
+                }
+            }
+            return true;
+        }
+
         public static void LogAndDisplayError(Exception e)
         {
             LogAndDisplayError(e, e.Message);

@@ -42,15 +42,7 @@ namespace PeldaRix.Panes
         {
             sessionsBindingSource.EndEdit();
             // The episode's rules leave out its sessions' own, such as an end before the start.
-            foreach (Session session in sessionsBindingSource)
-            {
-                if (!session.IsValid)
-                {
-                    MessageBox.Show(session.BrokenRules.ToString(), Application.ProductName);
-                    return false;
-                }
-            }
-            return base.CanChange();
+            return Objects.Utility.AreValid(sessionsBindingSource) && base.CanChange();
         }
 
         /// <summary>

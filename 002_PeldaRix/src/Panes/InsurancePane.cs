@@ -34,7 +34,8 @@ namespace PeldaRix.Panes
             {
                 return false;
             }
-            return base.CanChange();
+            // The episode's rules leave out its insurances' own, such as a name's length.
+            return Objects.Utility.AreValid(insurancesBindingSource) && base.CanChange();
         }
 
         private void insuranceAddButton_Click(object sender, EventArgs e)
