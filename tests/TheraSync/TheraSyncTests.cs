@@ -110,7 +110,7 @@ namespace PeldaRix.Tests.TheraSync
         }
 
         [Fact]
-        public void SecondUpdateSendsEachSessionOnce()
+        public void SecondUpdateSendsEachSessionOnceWithItsProvider()
         {
             Episode episode = AddEpisode();
             Event session = new Event { EventType = EventType.Session, Provider = Common.CurrentProvider, Start = DateTime.Today.AddHours(9), End = DateTime.Today.AddHours(10) };
@@ -124,7 +124,8 @@ namespace PeldaRix.Tests.TheraSync
                 MainWindow.Click(mainForm, "Update");
             }
 
-            Assert.Single(XElement.Load(Path.Combine(_dataHome, "TherapistHelper", "Records.xml")).Elements("Patient").Single().Elements("Session"));
+            XElement sent = Assert.Single(XElement.Load(Path.Combine(_dataHome, "TherapistHelper", "Records.xml")).Elements("Patient").Single().Elements("Session"));
+            Assert.Equal("1", (string)sent.Attribute("Provider"));
         }
     }
 }

@@ -232,8 +232,8 @@ namespace PeldaRix.BLL.TheraSync
 
         /// <summary>
         /// Starts the element and writes ExternalID and the record's own writable properties as
-        /// attributes (a provider as its ExternalID). The caller ends the element, so derived
-        /// classes can add child elements.
+        /// attributes (a provider as its ExternalID, or that of the external provider it was just
+        /// linked to). The caller ends the element, so derived classes can add child elements.
         /// </summary>
         internal virtual void OutputToXML(XmlWriter writer, string elementName)
         {
@@ -251,9 +251,11 @@ namespace PeldaRix.BLL.TheraSync
                 }
                 if (value is ProviderSync)
                 {
-                    if (((ProviderSync)value).ExternalID != null)
+                    SyncLink<ProviderSync> link = ((ProviderSync)value).SyncLink;
+                    string providerID = ((ProviderSync)value).ExternalID ?? (link == null ? null : link.ExternalItem.ExternalID);
+                    if (providerID != null)
                     {
-                        writer.WriteAttributeString(property.Name, ((ProviderSync)value).ExternalID);
+                        writer.WriteAttributeString(property.Name, providerID);
                     }
                 }
                 else if (value is string || value.GetType().IsValueType)
