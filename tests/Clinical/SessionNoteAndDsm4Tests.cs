@@ -196,6 +196,21 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void SessionDetailsLeftNoLongerFollowsTheEpisode()
+        {
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
+            int other = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                patientID, 1, "Ben", "Blank", DateTime.Today, false);
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            BindingSource left = MainWindow.PaneField<BindingSource>(_mainForm, "sessionsBindingSource");
+            Assert.True(_mainForm.RunNavigationItem("Patient Details"));
+
+            // Another patient is opened; the disposed pane's sessions stay those of the first.
+            Assert.True(_mainForm.SelectEpisode(other));
+            Assert.NotSame(_mainForm.CurrentEpisode.Sessions, left.DataSource);
+        }
+
+        [Fact]
         public void SessionOrProblemWithFewerRowsIsShownFromTheFirst()
         {
             // The first session holds two problems, the first of them two notes; the second session one problem.

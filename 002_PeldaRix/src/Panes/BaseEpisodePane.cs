@@ -277,6 +277,9 @@ namespace PeldaRix.Panes
             {
                 components.Dispose();
             }
+            // A pane that is let go of stops following the episode.
+            if (disposing && _subject != null)
+                _subject.DataChanged -= _subject_DataChanged;
             base.Dispose(disposing);
         }
 

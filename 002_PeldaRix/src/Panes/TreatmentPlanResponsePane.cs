@@ -48,6 +48,8 @@ namespace PeldaRix.Panes
             {
                 components.Dispose();
             }
+            if (disposing && _subject != null)
+                _subject.DataChanged -= _responseSubject_DataChanged;
             base.Dispose(disposing);
         }
 
