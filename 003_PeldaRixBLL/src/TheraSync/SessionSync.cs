@@ -142,7 +142,7 @@ namespace PeldaRix.BLL.TheraSync
             EpisodeSync episode = Parent as EpisodeSync ?? (sessions == null ? null : sessions.Parent as EpisodeSync);
             if (ExternalID == null && episode != null)
             {
-                string patientID = episode.ExternalID ?? (episode.SyncLink == null ? null : episode.SyncLink.ExternalItem.ExternalID);
+                string patientID = episode.LinkedExternalID;
                 if (patientID != null)
                 {
                     writer.WriteAttributeString("PatientExternalID", patientID);

@@ -148,6 +148,15 @@ namespace PeldaRix.BLL.TheraSync
         }
 
         /// <summary>
+        /// The ExternalID, or that of the counterpart the record was just linked to: a local record
+        /// takes it only when the local data is saved, after the output is written.
+        /// </summary>
+        internal string LinkedExternalID
+        {
+            get { return _externalID ?? (_syncLink == null ? null : _syncLink.ExternalItem.ExternalID); }
+        }
+
+        /// <summary>
         /// What the sync does with the record while it has no link: Transfer it to the other side,
         /// Delete it (deactivate a local record), or leave it (NoChange).
         /// </summary>
@@ -251,8 +260,7 @@ namespace PeldaRix.BLL.TheraSync
                 }
                 if (value is ProviderSync)
                 {
-                    SyncLink<ProviderSync> link = ((ProviderSync)value).SyncLink;
-                    string providerID = ((ProviderSync)value).ExternalID ?? (link == null ? null : link.ExternalItem.ExternalID);
+                    string providerID = ((ProviderSync)value).LinkedExternalID;
                     if (providerID != null)
                     {
                         writer.WriteAttributeString(property.Name, providerID);
