@@ -20,19 +20,11 @@ namespace PeldaRix.Tests.Clinical
         /// </summary>
         private static void AnswerWhenShown(string text)
         {
-            EventHandler idle = null;
-            idle = (sender, e) =>
+            MainWindow.WhenShown<NodeEdit>(prompt =>
             {
-                NodeEdit prompt = Application.OpenForms.OfType<NodeEdit>().FirstOrDefault(form => form.Visible);
-                if (prompt == null)
-                {
-                    return;
-                }
-                Application.Idle -= idle;
                 MainWindow.Field<TextBox>(prompt, "valueText").Text = text;
                 prompt.DialogResult = DialogResult.OK;
-            };
-            Application.Idle += idle;
+            });
         }
 
         private void AddLibraryProblem()

@@ -253,15 +253,8 @@ namespace PeldaRix.Tests.Clinical
             DiagnosisPane pane = Assert.IsType<DiagnosisPane>(_mainForm.PanePanel.Controls[0]);
 
             // Once the selection is up, the complete Axis I list is shown and its PTSD row ticked.
-            EventHandler idle = null;
-            idle = (sender, e) =>
+            MainWindow.WhenShown<DiagnosisSelect>(dialog =>
             {
-                DiagnosisSelect dialog = Application.OpenForms.OfType<DiagnosisSelect>().FirstOrDefault(form => form.Visible);
-                if (dialog == null)
-                {
-                    return;
-                }
-                Application.Idle -= idle;
                 dialog.selectCheck.Checked = true;
                 for (int row = 0; row < dialog.selectView.DataRowCount; row++)
                 {
@@ -271,8 +264,7 @@ namespace PeldaRix.Tests.Clinical
                     }
                 }
                 dialog.DialogResult = DialogResult.OK;
-            };
-            Application.Idle += idle;
+            });
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "axis1GridContainer").addButton);
             Assert.True(pane.CanChange());
 

@@ -102,9 +102,9 @@ namespace PeldaRix.Tests
         }
 
         /// <summary>
-        /// Once the pick list of type T is up, ticks its first row and closes it with OK.
+        /// Once a dialog of type T is up, answers it once.
         /// </summary>
-        public static void PickFirstRowWhenShown<T>() where T : ListSelect
+        public static void WhenShown<T>(Action<T> answer) where T : Form
         {
             EventHandler idle = null;
             idle = (sender, e) =>
@@ -115,10 +115,21 @@ namespace PeldaRix.Tests
                     return;
                 }
                 Application.Idle -= idle;
-                dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
-                dialog.DialogResult = DialogResult.OK;
+                answer(dialog);
             };
             Application.Idle += idle;
+        }
+
+        /// <summary>
+        /// Once the pick list of type T is up, ticks its first row and closes it with OK.
+        /// </summary>
+        public static void PickFirstRowWhenShown<T>() where T : ListSelect
+        {
+            WhenShown<T>(dialog =>
+            {
+                dialog.selectView.SetRowCellValue(0, dialog.selectView.Columns[0], true);
+                dialog.DialogResult = DialogResult.OK;
+            });
         }
 
         /// <summary>
