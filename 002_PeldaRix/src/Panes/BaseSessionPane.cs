@@ -188,7 +188,8 @@ namespace PeldaRix.Panes
             session.Provider = Common.CurrentProvider;
             session.StartDateTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
             // The end stays on the start's day (Session keeps it there): late in the evening, 23:59.
-            session.EndDateTime = session.StartDateTime.AddMinutes(50).Date == now.Date ? session.StartDateTime.AddMinutes(50) : now.Date.AddMinutes(24 * 60 - 1);
+            DateTime end = session.StartDateTime.AddMinutes(50);
+            session.EndDateTime = end.Date == now.Date ? end : now.Date.AddMinutes(24 * 60 - 1);
             session.IsBillableContact = true;
             _subject.CurrentEpisode.Sessions.Add(session);
             sessionsBindingSource.Position = sessionsBindingSource.IndexOf(session);
