@@ -102,6 +102,14 @@ namespace PeldaRix.Tests.Clinical
             ((GridView)MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").Grid.MainView).FocusedRowHandle = 1;
             Assert.Equal(1, MainWindow.Field<BindingSource>(pane, itemBindingSource).Count);
             Assert.True(pane.CanChange());
+
+            // Another patient, without problems, lists none of them, and the first lists Depression's again.
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
+            Assert.True(_mainForm.SelectEpisode(_db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                patientID, 1, "Ben", "Blank", DateTime.Today, false)));
+            Assert.Equal(0, MainWindow.Field<BindingSource>(pane, itemBindingSource).Count);
+            Assert.True(_mainForm.SelectEpisode(_episodeID));
+            Assert.Equal(2, MainWindow.Field<BindingSource>(pane, itemBindingSource).Count);
         }
 
         [Fact]

@@ -16,6 +16,31 @@ namespace PeldaRix.Panes
         public BasePlanPane()
         {
             InitializeComponent();
+            planProblemsBindingSource.CurrentChanged += delegate { OnProblemChanged(); };
+        }
+
+        /// <summary>
+        /// Raised when another problem, or none, is selected above.
+        /// </summary>
+        protected event EventHandler ProblemChanged;
+
+        private void OnProblemChanged()
+        {
+            if (ProblemChanged != null)
+            {
+                ProblemChanged(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void _subject_DataChanged(object sender, EventArgs e)
+        {
+            base._subject_DataChanged(sender, e);
+            // Under Mono the current problem changes without a CurrentChanged when the list becomes
+            // that of an episode without problems.
+            if (CurrentProblem == null)
+            {
+                OnProblemChanged();
+            }
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace PeldaRix.Panes
         {
             InitializeComponent();
             definitionGridContainer.addButton.Click += new EventHandler(definitionAddButton_Click);
-            planProblemsBindingSource.CurrentChanged += delegate
+            ProblemChanged += delegate
             {
                 // A list is shown from its first row: under Mono a BindingSource keeps the position
                 // of the list it had, past the end of a shorter one.

@@ -19,7 +19,7 @@ namespace PeldaRix.Panes
             InitializeComponent();
             objectiveGridContainer.addButton.Click += new EventHandler(objectiveAddButton_Click);
             interventionGridContainer.addButton.Click += new EventHandler(interventionAddButton_Click);
-            planProblemsBindingSource.CurrentChanged += delegate
+            ProblemChanged += delegate
             {
                 // A list is shown from its first row: under Mono a BindingSource keeps the position
                 // of the list it had, past the end of a shorter one.
