@@ -40,9 +40,13 @@ namespace PeldaRix.Tests.Clinical
             Assert.True(_mainForm.RunNavigationItem("Problem"));
             ProblemPane pane = Assert.IsType<ProblemPane>(_mainForm.PanePanel.Controls[0]);
 
+            // The pick list shows no Add or Delete beside its list.
+            bool buttonsShown = true;
+            MainWindow.WhenShown<ListSelect>(dialog => buttonsShown = MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(dialog, "filterGridContainer").ButtonPanel.Visible);
             MainWindow.PickFirstRowWhenShown<ListSelect>();
             MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "problemGridContainer").addButton);
             Assert.True(pane.CanChange());
+            Assert.False(buttonsShown);
 
             PlanProblem problem = Episode.GetByID(_episodeID).PlanProblems.Single();
             Assert.Equal("Anxiety", problem.ProblemDescription);

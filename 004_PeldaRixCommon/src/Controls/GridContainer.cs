@@ -85,7 +85,8 @@ namespace PeldaRix.Common.Controls
         public GridType GridType { get; set; }
 
         /// <summary>
-        /// Which of the Add and Delete buttons show; HidePanel hides the panel.
+        /// Which of the Add and Delete buttons show; HidePanel hides the panel, and a panel the
+        /// designer hid stays hidden.
         /// </summary>
         public SidePanelButtonOptions SidePanelButtons
         {
@@ -96,7 +97,10 @@ namespace PeldaRix.Common.Controls
                 SidePanelButtonOptions buttons = (SidePanelButtonOptions)((int)value & 3);
                 addButton.Visible = buttons == SidePanelButtonOptions.AddDeleteButtons || buttons == SidePanelButtonOptions.AddButton;
                 deleteButton.Visible = buttons == SidePanelButtonOptions.AddDeleteButtons;
-                _buttonPanel.Visible = buttons != SidePanelButtonOptions.HidePanel;
+                if (buttons == SidePanelButtonOptions.HidePanel)
+                {
+                    _buttonPanel.Visible = false;
+                }
             }
         }
 
