@@ -211,6 +211,34 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void SessionDetailsShowNoSessionOfThePatientBefore()
+        {
+            DateTime day = DateTime.Today.AddDays(-9);
+            _db.Execute("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, AppointmentNote) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                1, _episodeID, day.AddHours(9), day.AddHours(10), "Ann first session");
+            int patientID = _db.Insert("INSERT INTO Patient (IsActive, IsTemplate) VALUES (@p0, @p1)", true, false);
+            int other = _db.Insert("INSERT INTO Episode (PatientID, ProviderID, FirstName, LastName, TreatmentStartDate, Deleted) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                patientID, 1, "Ben", "Blank", DateTime.Today, false);
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Session Details"));
+            TextBox note = MainWindow.PaneField<TextBox>(_mainForm, "appointmentNoteText");
+            DateTimePicker date = MainWindow.PaneField<DateTimePicker>(_mainForm, "sessionDate");
+            Assert.Equal("Ann first session", note.Text);
+
+            // Leaving the patient answers that the session is locked; Ben's empty list shows
+            // nothing of Ann's session, and Add shows his new one.
+            MainWindow.AnsweringMessageBoxes(DialogResult.Yes, () => Assert.True(_mainForm.SelectEpisode(other)));
+            Assert.False(note.Visible && note.Text == "Ann first session");
+            Assert.False(date.Visible && date.Value.Date == day);
+            MainWindow.Click(MainWindow.PaneField<PeldaRix.Common.Controls.GridContainer>(_mainForm, "sessionGridContainer").addButton);
+            Assert.True(note.Visible);
+            Assert.Equal("", note.Text);
+            Assert.Equal(DateTime.Today, date.Value.Date);
+            Assert.True(Assert.IsAssignableFrom<BaseSessionPane>(_mainForm.PanePanel.Controls[0]).CanChange());
+            Assert.Single(Episode.GetByID(other).Sessions);
+        }
+
+        [Fact]
         public void SessionOrProblemWithFewerRowsIsShownFromTheFirst()
         {
             // The first session holds two problems, the first of them two notes; the second session one problem.

@@ -164,8 +164,9 @@ namespace PeldaRix.Panes
         {
             Session session = CurrentSession;
             // Under the progress note access limit another provider's session stays in the list,
-            // but its details are hidden.
-            detailPanel.Visible = session == null || session.ProviderCanSeeDetails(Common.CurrentProvider);
+            // but its details are hidden. With no session listed they are hidden too: under Mono
+            // the bound controls keep the values of the last session shown.
+            detailPanel.Visible = session != null && session.ProviderCanSeeDetails(Common.CurrentProvider);
             return session != null && session.ProviderCanEditNotes(Common.CurrentProvider);
         }
 
