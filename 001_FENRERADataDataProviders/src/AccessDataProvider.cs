@@ -51,6 +51,7 @@ namespace FENRERA.Data.DataProviders
                 string sqlCommand = "SELECT * FROM [" + tableName + "]";
                 IDataReader sourceReader = ExecuteReader(CommandType.Text, sqlCommand);
                 theReturn.Fill(sourceReader);
+                sourceReader.Close();
             }
             return theReturn;
         }
@@ -127,7 +128,7 @@ namespace FENRERA.Data.DataProviders
 
                 // The foreign key is only appended when no mapped property already writes that
                 // column. This avoids naming the same column twice in the INSERT.
-                if (parentObject != null && !bracketedColumns.Contains(parentClassMap.PrimaryKeyMap.BracketedColumn))
+                if (parentObject != null && !bracketedColumns.Contains(classMap.ParentColumn == null ? parentClassMap.PrimaryKeyMap.BracketedColumn : "[" + classMap.ParentColumn + "]"))
                 {
                     // With no ParentColumn set, the child table is assumed to use the parent's key
                     // column name for its foreign key.

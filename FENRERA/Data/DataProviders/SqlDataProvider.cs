@@ -125,7 +125,7 @@ namespace FENRERA.Data.DataProviders
                 }
 
                 // The foreign key is appended only when no mapped field already writes it.
-                if (parentObject != null && !bracketedColumns.Contains(parentClassMap.PrimaryKeyMap.BracketedColumn))
+                if (parentObject != null && !bracketedColumns.Contains(classMap.ParentColumn == null ? parentClassMap.PrimaryKeyMap.BracketedColumn : "[" + classMap.ParentColumn + "]"))
                 {
                     if (bracketedColumns != "")
                     {
