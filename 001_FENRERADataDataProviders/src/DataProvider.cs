@@ -177,6 +177,7 @@ namespace FENRERA.Data.DataProviders
         /// </summary>
         public void BeginTransaction()
         {
+            DbTransaction newTransaction = this.GetConnection().BeginTransaction();
             if (this._transaction != null)
             {
                 this._transactionStack.Push(this._transaction);
@@ -185,7 +186,7 @@ namespace FENRERA.Data.DataProviders
             {
                 this._transactionActive = true;
             }
-            this._transaction = this.GetConnection().BeginTransaction();
+            this._transaction = newTransaction;
         }
 
         /// <summary>
@@ -591,12 +592,13 @@ namespace FENRERA.Data.DataProviders
         }
 
         /// <summary>
-        /// These overloads never set a connection, so the caller must supply a transaction bound to
-        /// one. ExecuteNonQuery also ignores commandType.
+        /// These overloads use the transaction's connection, or the shared connection when the
+        /// transaction is null. ExecuteNonQuery also ignores commandType.
         /// </summary>
         public int ExecuteNonQuery(DbTransaction transaction, CommandType commandType, string commandText, DbParameter[] parameters)
         {
             DbCommand cmd = this._dbFactory.CreateCommand();
+            cmd.Connection = transaction != null ? transaction.Connection : this.GetConnection();
             cmd.Transaction = transaction;
             cmd.CommandText = commandText;
             AttachParameters(cmd, parameters);
@@ -606,6 +608,7 @@ namespace FENRERA.Data.DataProviders
         public DbDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText, DbParameter[] parameters)
         {
             DbCommand cmd = this._dbFactory.CreateCommand();
+            cmd.Connection = transaction != null ? transaction.Connection : this.GetConnection();
             cmd.Transaction = transaction;
             cmd.CommandType = commandType;
             cmd.CommandText = commandText;
