@@ -174,6 +174,21 @@ namespace PeldaRix.Dialogs
                         return;
                     }
                 }
+                else
+                {
+                    var key = GetRowValue(e.Row);
+                    if (e.IsSetData)
+                    {
+                        _itemList[key] = Convert.ToBoolean(e.Value);
+                        return;
+                    }
+                    if (e.IsGetData)
+                    {
+                        bool isChecked;
+                        e.Value = _itemList.TryGetValue(key, out isChecked) && isChecked;
+                        return;
+                    }
+                }
             }
         }
         /// <summary>
