@@ -137,6 +137,35 @@ namespace PeldaRix.Tests.Clinical
         }
 
         [Fact]
+        public void InterventionNoteForAProblemOutsideThePlanAddsThatProblem()
+        {
+            AddPlanProblem();
+            _db.Execute("INSERT INTO Problem (GroupID, ProblemNumber, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3)", 1, 2, "Depression", true);
+            _db.Execute("INSERT INTO InterventionNote (GroupID, ProblemNumber, InterventionNumber, InterventionNoteNumber, Description) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 2, 1, 1, "Planned a walk.");
+            _db.Execute("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",
+                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
+            Session session = Episode.GetByID(_episodeID).Sessions.Cast<Session>().Single();
+
+            // The note's numbers are typed and OK pressed; the question whether to add the problem is answered OK.
+            InterventionEntrySelect entry = new InterventionEntrySelect(session.SessionProblems, Episode.GetByID(_episodeID));
+            entry.Shown += delegate
+            {
+                MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(entry, "noteGridContainer").addButton);
+                DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "noteGridView");
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
+                {
+                    view.SetRowCellValue(view.FocusedRowHandle, column, column.FieldName == "ProblemNumber" ? (short)2 : (short)1);
+                }
+                MainWindow.Find<Button>(entry, "_okButton").PerformClick();
+            };
+            MainWindow.AnsweringMessageBoxes(DialogResult.OK, () => entry.ShowDialog());
+
+            SessionProblem problem = session.SessionProblems.Single();
+            Assert.Equal("Depression", problem.ProblemDescription);
+            Assert.Equal("Planned a walk.", problem.SessionInterventionNotes.Cast<SessionInterventionNote>().Single().Description);
+        }
+
+        [Fact]
         public void SessionDateChangedIsKept()
         {
             int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime) VALUES (@p0, @p1, @p2, @p3)",

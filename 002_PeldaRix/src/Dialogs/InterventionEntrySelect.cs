@@ -101,7 +101,7 @@ namespace PeldaRix.Dialogs
                     sessionProblem.ProblemNumber = row.ProblemNumber;
                     sessionProblem.ProblemDescription = ""; 
                     dynamic getty = BLL.Common.GetSimpleData();
-                    string desc = getty.Problems.FindAllByGroupId(row.GroupID, row.ProblemNumber).Select(getty.Problem.Description).FirstOrDefault(); 
+                    string desc = getty.Problems.FindAllByGroupIdAndProblemNumber(row.GroupID, row.ProblemNumber).Select(getty.Problem.Description).FirstOrDefault(); 
                     // ProblemDescription stays empty when the library has no matching problem.
                     if (desc != null)
                     {
