@@ -130,7 +130,7 @@ namespace PeldaRix.Objects
             }
             catch (Exception e)
             {
-                LogError(e);
+                logger.Info("\r\n\r\n" + errorMessage + "\r\n" + e.Message + "\r\n" + e.StackTrace + "\r\n");
             }
             return errorMessage;
         }
