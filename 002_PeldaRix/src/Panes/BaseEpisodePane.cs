@@ -193,7 +193,10 @@ namespace PeldaRix.Panes
             set
             {
                 // The cast throws if the value is an ISubject that is not an EpisodeSubject.
-                _subject = (EpisodeSubject)value;
+                EpisodeSubject subject = (EpisodeSubject)value;
+                if (_subject != null)
+                    _subject.DataChanged -= new DataChangedEventHandler(_subject_DataChanged);
+                _subject = subject;
 
                 if (_subject != null)
                 {
@@ -273,6 +276,8 @@ namespace PeldaRix.Panes
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _subject != null)
+                _subject.DataChanged -= new DataChangedEventHandler(_subject_DataChanged);
             if (disposing && components != null)
             {
                 components.Dispose();
