@@ -270,7 +270,7 @@ namespace PeldaRix.Panes
 
                 var ms = new MemoryStream();
                 _layoutControl.SaveLayoutToStream(ms);
-                _screenLayout.Layout = ms.GetBuffer();
+                _screenLayout.Layout = ms.ToArray();
                 ms.Close();
                 _screenLayout.Save();
 
