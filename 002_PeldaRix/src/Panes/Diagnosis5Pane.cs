@@ -180,7 +180,7 @@ namespace PeldaRix.Panes
 				MessageBox.Show ("You must select a primary problem for this episode first.", Application.ProductName);
 				return;
 			}			
-			if (!diagnosisGridContainer.IsCurrentRowValid ()) { return; }
+			if (!correlatedDisordersGridContainer.IsCurrentRowValid ()) { return; }
 
 			DiagnosisSelect frmSelect = new DiagnosisSelect ();
 			frmSelect.Text = "Select Diagnoses";
