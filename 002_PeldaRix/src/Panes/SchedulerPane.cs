@@ -273,7 +273,14 @@ namespace PeldaRix.Panes
         {
             scheduler.BeginUpdate();
             ProviderSelect ps = new ProviderSelect() { SelectedProviders = _providers };
-            ps.ShowDialog();
+            if (ps.ShowDialog() == DialogResult.OK)
+            {
+                _providers = ps.SelectedProviders;
+                providerBindingSource.DataSource = _providers;
+                _rangeStart = null;
+                _rangeEnd = null;
+                schedulerStorage.RefreshData();
+            }
             scheduler.EndUpdate();
         }
 
