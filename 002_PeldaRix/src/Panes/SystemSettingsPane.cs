@@ -342,15 +342,21 @@ namespace PeldaRix.Panes
 
             _setting.SetValue("HIPAA", "Prompt Disclosure Request", disclosurePromptCheck.EditValue);
 
-            _setting.SetValue("HIPAA", "Limit Progress Note Access", limitProgressNoteAccessCheck.EditValue);
+            if (Common.EditionMode != EditionMode.SmallPractice)
+            {
+                _setting.SetValue("HIPAA", "Limit Progress Note Access", limitProgressNoteAccessCheck.EditValue);
+            }
 
             _setting.SetValue("HIPAA", "Note Locking Option", noteLockingRadioGroup.SelectedIndex);
             _setting.SetValue("HIPAA", "Hide Supervisor Signature", hideSupervisorSignatureCheck.EditValue);
 
-            _setting.SetValue("HIPAA", "Maintenance Users View General Notes", generalNotesCheck.EditValue);
-            _setting.SetValue("HIPAA", "Maintenance Users View Attachments", attachmentsCheck.EditValue);
-            _setting.SetValue("HIPAA", "Maintenance Users View Custom Fields", customFieldsCheck.EditValue);
-            _setting.SetValue("HIPAA", "Maintenance Users View Database Tab", databaseTabCheck.EditValue);
+            if (Common.EditionMode != EditionMode.SmallPractice)
+            {
+                _setting.SetValue("HIPAA", "Maintenance Users View General Notes", generalNotesCheck.EditValue);
+                _setting.SetValue("HIPAA", "Maintenance Users View Attachments", attachmentsCheck.EditValue);
+                _setting.SetValue("HIPAA", "Maintenance Users View Custom Fields", customFieldsCheck.EditValue);
+                _setting.SetValue("HIPAA", "Maintenance Users View Database Tab", databaseTabCheck.EditValue);
+            }
 
             /* General Option */
             _setting.SetValue("Episode", "Auto Generate Id Number", checkOnAddPatientGenerateIdNumber.EditValue);
@@ -359,8 +365,11 @@ namespace PeldaRix.Panes
 
             // The time is stored as culture-formatted text, not a DateTime, and is read back by
             // Convert.ToDateTime in LoadValues.
-            _setting.SetValue("Calendar", "ActiveStartTime", activeStartTime.Time.ToShortTimeString());
-            _setting.SetValue("Calendar", "ActiveEndTime", activeEndTime.Time.ToShortTimeString());
+            if (Common.EditionMode != EditionMode.SmallPractice)
+            {
+                _setting.SetValue("Calendar", "ActiveStartTime", activeStartTime.Time.ToShortTimeString());
+                _setting.SetValue("Calendar", "ActiveEndTime", activeEndTime.Time.ToShortTimeString());
+            }
 
             // An empty string is written when the warning is off, so int.TryParse in LoadValues
             // fails and the warning loads as off.
