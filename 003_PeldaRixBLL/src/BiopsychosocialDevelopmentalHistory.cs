@@ -1821,13 +1821,14 @@ namespace PeldaRix.BLL
 
 		public static BiopsychosocialDevelopmentalHistory GetByEpisodeID(int episodeID)
         {
-	        // The reader is never closed or disposed here, and only the first row is read: if
+	        // The reader is disposed when the lookup ends, and only the first row is read: if
 	        // several rows share the EpisodeID, the rest are ignored and which row wins depends on
 	        // the database's unspecified order.
-	        var reader =
+	        using (var reader =
 		        Common.CurrentDataProvider.ExecuteReader(CommandType.Text,
 			        "SELECT * FROM BiopsychosocialDevelopmentalHistory WHERE EpisodeID = @EpisodeID",
-			        Common.CurrentDataProvider.CreateParameter("@EpisodeID", episodeID));
+			        Common.CurrentDataProvider.CreateParameter("@EpisodeID", episodeID)))
+	        {
 
 	        var historyInstance = new BiopsychosocialDevelopmentalHistory();
 	        // A matching row is copied into the fresh instance through Fill. When no row exists,
@@ -1850,6 +1851,7 @@ namespace PeldaRix.BLL
 	        }
 
 	        return historyInstance;
+	        }
         }
 
         /// <summary>
