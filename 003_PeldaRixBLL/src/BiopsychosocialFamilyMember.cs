@@ -15,6 +15,7 @@ namespace PeldaRix.BLL
     /// <summary>
     /// This is a BiopsychosocialFamilyMember.
     /// </summary>
+    [Serializable]
     public class BiopsychosocialFamilyMember : BusinessObject<BiopsychosocialFamilyMember>
     {
 
