@@ -1935,7 +1935,7 @@ namespace PeldaRix.BLL
         }
 
         /// <summary>
-        /// The record counts as dirty when its own fields changed or when any of these four child
+        /// The record counts as dirty when its own fields changed or when any of these five child
         /// collections reports a change. A child edit alone is enough.
         /// </summary>
         public override bool IsDirty
@@ -1947,7 +1947,8 @@ namespace PeldaRix.BLL
                     || _familyMembers.IsDirty
                     || _labTests.IsDirty
                     || _priorHistories.IsDirty
-                    || _hospitalizations.IsDirty;
+                    || _hospitalizations.IsDirty
+                    || _symptoms.IsDirty;
             }
         }
         #endregion
