@@ -1504,7 +1504,8 @@ namespace PeldaRix.BLL
 			
 			// Every column is read. If several rows share the EpisodeID, only the first one read
 			// is loaded below.
-			System.Data.Common.DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(System.Data.CommandType.Text, "SELECT * FROM BiopsychosocialSocioEconomicHistory WHERE EpisodeID = @EpisodeID", mySqlParams);
+			using (System.Data.Common.DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(System.Data.CommandType.Text, "SELECT * FROM BiopsychosocialSocioEconomicHistory WHERE EpisodeID = @EpisodeID", mySqlParams))
+			{
 
 			// This instance is kept only when a row is found; the else branch replaces it.
 			PeldaRix.BLL.BiopsychosocialSocioEconomicHistory biopsychosocialSocioEconomicHistory = new PeldaRix.BLL.BiopsychosocialSocioEconomicHistory();
@@ -1524,6 +1525,7 @@ namespace PeldaRix.BLL
 
 
 			return biopsychosocialSocioEconomicHistory;
+			}
 		}
 		#endregion GetByEpisodeID
 		
