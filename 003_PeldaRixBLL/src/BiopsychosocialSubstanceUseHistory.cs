@@ -2059,9 +2059,10 @@ namespace PeldaRix.BLL
 			};
             // "SELECT *" makes Fill depend on the table's column set. Adding or renaming a column
             // changes what the reader offers Fill.
-            DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(CommandType.Text,
+            using (DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(CommandType.Text,
                 "SELECT * FROM BiopsychosocialSubstanceUseHistory WHERE EpisodeID = @EpisodeID",
-                paramList);
+                paramList))
+            {
 
             // This instance is used only when a row exists. On the no-row path it is replaced by
             // the CreateNew result.
@@ -2090,6 +2091,7 @@ namespace PeldaRix.BLL
             // Callers can tell them apart by BiopsychosocialSubstanceUseHistoryID, which stays 0
             // for the new one.
             return biopsychosocialSubstanceUseHistory;
+            }
         }
 
         #endregion
