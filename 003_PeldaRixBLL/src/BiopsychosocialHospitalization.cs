@@ -11,6 +11,7 @@ namespace PeldaRix.BLL
 	/// One hospitalization entry. Date and Age are free text, so they are only length-checked and
 	/// never parsed as a date or a number.
 	/// </summary>
+	[System.Serializable]
 	public class BiopsychosocialHospitalization : FENRERA.Data.BusinessObjects.BusinessObject<BiopsychosocialHospitalization>
 	{
 		#region Fields and Properties

@@ -11,6 +11,7 @@ namespace PeldaRix.BLL
 	/// One lab test entry: a text date and a text result. Callers can read the row id but cannot
 	/// set it.
 	/// </summary>
+	[System.Serializable]
 	public class BiopsychosocialLabTest : FENRERA.Data.BusinessObjects.BusinessObject<BiopsychosocialLabTest>
 	{
 		#region Fields and Properties

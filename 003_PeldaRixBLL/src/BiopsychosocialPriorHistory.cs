@@ -12,6 +12,7 @@ namespace PeldaRix.BLL
 	/// One prior treatment provider: type, name, location, phone, diagnosis, intervention and
 	/// whether it helped, all held as text.
 	/// </summary>
+	[System.Serializable]
 	public class BiopsychosocialPriorHistory : FENRERA.Data.BusinessObjects.BusinessObject<BiopsychosocialPriorHistory>
 	{
 		#region Fields and Properties

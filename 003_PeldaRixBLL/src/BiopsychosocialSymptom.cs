@@ -8,6 +8,7 @@ namespace PeldaRix.BLL {
     /// <summary>
     /// One symptom with its impact on the patient, validated against fixed text lengths.
     /// </summary>
+    [System.Serializable]
     public class BiopsychosocialSymptom : BusinessObject<BiopsychosocialSymptom> {
 
 
