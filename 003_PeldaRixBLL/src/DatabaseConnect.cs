@@ -565,6 +565,10 @@ namespace PeldaRix.BLL
 				// entry. An exception means the database is not TS4.
 				p.ExecuteScalar("SELECT [ItemValue] FROM Config WHERE [Item] = 'AdminPwd'", "");
 				errorMessage = _ts4ConnectError;
+				if (Common.EditionMode != EditionMode.Enterprise)
+				{
+					(p as AccessDataProvider).CloseConnection();
+				}
 				return false;
 			}
 			catch
