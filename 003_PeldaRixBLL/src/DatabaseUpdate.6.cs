@@ -16,13 +16,14 @@ namespace PeldaRix.BLL
 		/// </summary>
 		private static void UpdateBiopsychosocialHistory(string prefix, ref string sql)
 		{
-            // The drop runs only when the old columns are still there, so a database that has
-            // already lost them skips straight to the table creation below.
+            // The copy and drop run only when the old columns are still there, so a database that
+            // has already lost them only gets the table creation below.
+            string dropSql = null;
             if (FieldExists("BiopsychosocialHistory", "SubstanceUseFather"))
             {
                 // All old substance-use columns go in one ALTER, so either every one is dropped or
-                // none is. Their values are not copied into the new table first, so any data in
-                // them is lost by this step.
+                // none is. The ALTER is held until the new table exists and the values have been
+                // copied into it.
                 sql = "ALTER TABLE " + prefix + @"BiopsychosocialHistory 
 DROP COLUMN SubstanceUseFather, SubstanceUseMother, SubstanceUseGrandparent, SubstanceUseSibling, SubstanceUseStepparent, SubstanceUseUncleAunt,
 SubstanceUseSpouse, SubstanceUseChildren, SubstanceUseOtherFamily, SubstanceUseOtherFamilyDetail, SubstanceUseNoHistory, SubstanceUseActiveAbuse, 
@@ -35,7 +36,7 @@ SubstanceUsePrescriptionDetail, SubstanceUseOtherSubstance, SubstanceUseOtherSub
 SubstanceUseBlackouts, SubstanceUseOverdose, SubstanceUseWithdrawal, SubstanceUseMedical, SubstanceUseTolerance, SubstanceUseLossOfControl, 
 SubstanceUseSleepDisturbance, SubstanceUseAssults, SubstanceUseSuicideImpulse, SubstanceUseRelationshipConflicts, SubstanceUseBinges, SubstanceUseJobLoss, 
 SubstanceUseArrests, SubstanceUseOtherConsequence, SubstanceUseOtherConsequenceDetail";
-                Common.CurrentDataProvider.ExecuteCommand(sql);
+                dropSql = sql;
             }
 
             // The column names are shorter than the dropped ones (NoHistory, not
@@ -161,7 +162,7 @@ SubstanceUseArrests, SubstanceUseOtherConsequence, SubstanceUseOtherConsequenceD
 	OtherAmount varchar(50) NULL
 )";
 			// This CREATE has no existence check, so running the upgrade a second time fails here
-			// even though the drop above was skipped.
+			// even though the old columns are already gone.
 			Common.CurrentDataProvider.ExecuteCommand(sql);
 
 			// The primary key is added only after the table exists, because it is named separately
@@ -173,6 +174,37 @@ SubstanceUseArrests, SubstanceUseOtherConsequence, SubstanceUseOtherConsequenceD
 			// place, every row here must point at a real episode.
 			sql = @"ALTER TABLE " + prefix + @"BiopsychosocialSubstanceUseHistory ADD CONSTRAINT	FK_BiopsychosocialSubstanceUseHistory_Episode FOREIGN KEY	(	EpisodeID) REFERENCES " + prefix + @"Episode (EpisodeID)";
             Common.CurrentDataProvider.ExecuteCommand(sql);
+
+            if (dropSql != null)
+            {
+                sql = "INSERT INTO " + prefix + @"BiopsychosocialSubstanceUseHistory (EpisodeID, SubstanceUseFather, SubstanceUseMother, SubstanceUseGrandparent, SubstanceUseSibling, SubstanceUseStepparent, SubstanceUseUncleAunt,
+SubstanceUseSpouse, SubstanceUseChildren, SubstanceUseOtherFamily, SubstanceUseOtherFamilyDetail, NoHistory, ActiveAbuse,
+EarlyFullRemission, EarlyPartialRemission, SustainedFullRemission, SustainedPartialRemission,
+OutpatientAge, Outpatient, Inpatient, InpatientAge, TwelveStep, TwelveStepAge,
+StoppedSelf, StoppedSelfAge, OtherTreatment, OtherTreatmentAge, OtherTreatmentDetail,
+Alcohol, Amphetamines, Barbiturates, Cocaine, CrackCocaine,
+Hallucinogens, Inhalants, Marijuana, PCP, Prescription,
+PrescriptionDetail, OtherSubstance, OtherSubstanceDetail, Hangovers, Seizures,
+Blackouts, Overdose, Withdrawal, Medical, Tolerance, LossOfControl,
+SleepDisturbance, Assults, SuicideImpulse, RelationshipConflicts, Binges, JobLoss,
+Arrests, OtherConsequence, OtherConsequenceDetail)
+SELECT EpisodeID, ISNULL(SubstanceUseFather, 0), ISNULL(SubstanceUseMother, 0), ISNULL(SubstanceUseGrandparent, 0), ISNULL(SubstanceUseSibling, 0), ISNULL(SubstanceUseStepparent, 0), ISNULL(SubstanceUseUncleAunt, 0),
+ISNULL(SubstanceUseSpouse, 0), ISNULL(SubstanceUseChildren, 0), ISNULL(SubstanceUseOtherFamily, 0), SubstanceUseOtherFamilyDetail, ISNULL(SubstanceUseNoHistory, 0), ISNULL(SubstanceUseActiveAbuse, 0),
+ISNULL(SubstanceUseEarlyFullRemission, 0), ISNULL(SubstanceUseEarlyPartialRemission, 0), ISNULL(SubstanceUseSustainedFullRemission, 0), ISNULL(SubstanceUseSustainedPartialRemission, 0),
+SubstanceUseOutpatientAge, ISNULL(SubstanceUseOutpatient, 0), ISNULL(SubstanceUseInpatient, 0), SubstanceUseInpatientAge, ISNULL(SubstanceUse12Step, 0), SubstanceUse12StepAge,
+ISNULL(SubstanceUseStoppedSelf, 0), SubstanceUseStoppedSelfAge, ISNULL(SubstanceUseOtherTreatment, 0), SubstanceUseOtherTreatmentAge, SubstanceUseOtherTreatmentDetail,
+ISNULL(SubstanceUseAlcohol, 0), ISNULL(SubstanceUseAmphetamines, 0), ISNULL(SubstanceUseBarbiturates, 0), ISNULL(SubstanceUseCocain, 0), ISNULL(SubstanceUseCrackCocain, 0),
+ISNULL(SubstanceUseHallucinogens, 0), ISNULL(SubstanceUseInhalants, 0), ISNULL(SubstanceUseMarijuana, 0), ISNULL(SubstanceUsePCP, 0), ISNULL(SubstanceUsePrescription, 0),
+SubstanceUsePrescriptionDetail, ISNULL(SubstanceUseOtherSubstance, 0), SubstanceUseOtherSubstanceDetail, ISNULL(SubstanceUseHangovers, 0), ISNULL(SubstanceUseSeizures, 0),
+ISNULL(SubstanceUseBlackouts, 0), ISNULL(SubstanceUseOverdose, 0), ISNULL(SubstanceUseWithdrawal, 0), ISNULL(SubstanceUseMedical, 0), ISNULL(SubstanceUseTolerance, 0), ISNULL(SubstanceUseLossOfControl, 0),
+ISNULL(SubstanceUseSleepDisturbance, 0), ISNULL(SubstanceUseAssults, 0), ISNULL(SubstanceUseSuicideImpulse, 0), ISNULL(SubstanceUseRelationshipConflicts, 0), ISNULL(SubstanceUseBinges, 0), ISNULL(SubstanceUseJobLoss, 0),
+ISNULL(SubstanceUseArrests, 0), ISNULL(SubstanceUseOtherConsequence, 0), SubstanceUseOtherConsequenceDetail
+FROM " + prefix + "BiopsychosocialHistory";
+                Common.CurrentDataProvider.ExecuteCommand(sql);
+
+                sql = dropSql;
+                Common.CurrentDataProvider.ExecuteCommand(sql);
+            }
         }
         #endregion
 
