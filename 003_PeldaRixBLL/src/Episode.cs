@@ -1520,7 +1520,8 @@ namespace PeldaRix.BLL
 					_episodeDisclosures.IsDirty || _planAxis1Diagnoses.IsDirty || _planAxis2Diagnoses.IsDirty || _episodeEvaluations.IsDirty || _episodeFiles.IsDirty ||
 					_assessmentResults.IsDirty || _planProblems.IsDirty || _planProblemsHistory.IsDirty || _planReviews.IsDirty || _episodeModalitys.IsDirty ||
 					_episodeMedications.IsDirty || _dischargeCriteria.IsDirty || _strengths.IsDirty || _weaknesses.IsDirty || _approaches.IsDirty ||
-					_axis4Stressors.IsDirty || _addictionAssessments.IsDirty || _addictionStages.IsDirty || _fieldValues.IsDirty;
+					_axis4Stressors.IsDirty || _addictionAssessments.IsDirty || _addictionStages.IsDirty || _fieldValues.IsDirty ||
+					_planDiagnoses.IsDirty || _planCorrelatedDisorderDiagnoses.IsDirty;
 			}
 		}
 

@@ -121,6 +121,30 @@ namespace PeldaRix.Tests.Clinical
             Assert.Equal("Generalized Anxiety Disorder", diagnosis.Description);
         }
 
+        /// <summary>
+        /// A DSM-5 diagnosis picked on the pane, the episode's only change, is listed with the
+        /// episode's data.
+        /// </summary>
+        [Fact]
+        public void DsmFiveDiagnosisChosenIsListedWithTheEpisode()
+        {
+            AddLibraryProblem();
+            _db.Execute("UPDATE Episode SET DSM = 5, PathogenicCareIssues = '' WHERE EpisodeID = @p0", _episodeID);
+            _db.Execute("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 3, 7, 1, "Anxiety");
+            _db.Execute("INSERT INTO Diagnosis (GroupID, ProblemNumber, DiagnosisTypeID, DiagnosisNumber, ICD10Code, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                3, 7, 0, 1, "F41.1", "Generalized Anxiety Disorder", true);
+            _mainForm.RefreshCurrentEpisode();
+            Assert.True(_mainForm.RunNavigationItem("Diagnosis"));
+            Diagnosis5Pane pane = Assert.IsType<Diagnosis5Pane>(_mainForm.PanePanel.Controls[0]);
+
+            MainWindow.PickFirstRowWhenShown<DiagnosisSelect>();
+            MainWindow.Click(MainWindow.Field<PeldaRix.Common.Controls.GridContainer>(pane, "diagnosisGridContainer").addButton);
+            Assert.True(pane.CanChange());
+
+            System.Data.DataRow episode = Episode.GetAllEpisodeData("1 = 1").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("Generalized Anxiety Disorder (F41.1)", episode["DSM5Diagnoses"]);
+        }
+
         [Fact]
         public void HistoryIsSavedAndReadBackWithAFamilyMember()
         {
