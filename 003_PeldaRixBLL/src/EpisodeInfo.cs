@@ -253,6 +253,8 @@ namespace PeldaRix.BLL
             else
                 episodes = GetSyncedEpisodes();
 
+            if (episodes == null) return;
+
             logger.Info("Got contacts: " + episodes.Count.ToString());
 
             foreach (EpisodeInfo episodeInfo in episodes)
