@@ -22,6 +22,7 @@ namespace PeldaRix.BLL
 		private void EpisodeItemCollection_AddingNew(object sender, AddingNewEventArgs e)
 		{
 			var newItem = (EpisodeItem)e.NewObject;
+			if (newItem == null) e.NewObject = newItem = new EpisodeItem();
 			if (newItem.PickList == null) newItem.PickList = PickList.GetPickList(_pickListType);
 		}
 	}

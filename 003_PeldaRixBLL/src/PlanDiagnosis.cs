@@ -19,6 +19,7 @@ namespace PeldaRix.BLL
 
         void EpisodeItemCollection_AddingNew(object sender, System.ComponentModel.AddingNewEventArgs e)
         {
+            if (e.NewObject == null) e.NewObject = new PlanDiagnosis();
             ((PlanDiagnosis)e.NewObject).DiagnosisType = _diagnosisType;
         }
 
