@@ -310,12 +310,11 @@ namespace PeldaRix.BLL
                         // inferred as binary.
                         if (fieldName == "SignatureImage" || fieldName == "ImageValue")
                         {
-                            // This uses the destination column's position as a source ordinal, so
-                            // it is correct only when both tables have their columns in the same
-                            // order.
-                            if (sourceReader.IsDBNull(fieldNames.IndexOf(fieldName)))
+                            // The source ordinal is looked up by name, so the column order of the
+                            // two tables does not matter.
+                            if (sourceReader.IsDBNull(sourceReader.GetOrdinal(fieldName)))
                             {
-                                var signatureImageNullParameter = new SqlParameter(fieldName, null);
+                                var signatureImageNullParameter = new SqlParameter(fieldName, DBNull.Value);
                                 signatureImageNullParameter.SqlDbType = SqlDbType.Image;
                                 parameters.Add(signatureImageNullParameter);
                             }
@@ -334,7 +333,7 @@ namespace PeldaRix.BLL
                             // Check for any invalid dates
                             if (nextParameter.SqlDbType == System.Data.SqlDbType.DateTime && sourceReader[fieldName] != DBNull.Value && (DateTime)sourceReader[fieldName] < new DateTime(1753, 1, 1))
                             {
-                                nextParameter.Value = null;
+                                nextParameter.Value = DBNull.Value;
                             }
 
                             parameters.Add(nextParameter);
