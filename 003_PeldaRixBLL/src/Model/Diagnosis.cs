@@ -132,10 +132,18 @@ namespace PeldaRix.BLL.Model
                             .ToList<object>();
                 val = intCodes.Select((dynamic i) =>
                 {
-                    // Only ICD9Code and Description are copied into the new object; group,
-                    // problem, type, order and other fields stay at their defaults.
+                    // The diagnosis fields are copied into the new object, with the description
+                    // taken as below.
                     var diag = new Diagnosis();
                     diag.ICD9Code = (string)i.ICD9Code;
+                    diag.ICD10Code = (string)i.ICD10Code;
+                    diag.GroupID = (short)i.GroupId;
+                    diag.ProblemNumber = (short)i.ProblemNumber;
+                    diag.DiagnosisTypeID = (short)i.DiagnosisTypeID;
+                    diag.DiagnosisNumber = (short)i.DiagnosisNumber;
+                    diag.OrderNumber = (short?)i.OrderNumber;
+                    diag.IsCustom = (bool)i.IsCustom;
+                    diag.DSM = (short)i.DSM;
                     // When the left join finds no ICD-9 row, the diagnosis's own Description is
                     // kept; otherwise the ICD-9 table's description replaces it.
                     diag.Description = i.ICD9Diagnosis == null ? i.Description : i.ICD9Diagnosis.Description;
