@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
 
@@ -109,10 +110,14 @@ namespace PeldaRix.BLL
                             value = EncloseString(value);
                         }
                     }
-                    else if (type == typeof(bool) && Common.DatabaseType == DatabaseType.SqlServer)
+                    else
                     {
-                        if (value.ToLower() == "true") value = "1";
-                        else if (value.ToLower() == "false") value = "0";
+                        if (type == typeof(bool) && Common.DatabaseType == DatabaseType.SqlServer)
+                        {
+                            if (value.ToLower() == "true") value = "1";
+                            else if (value.ToLower() == "false") value = "0";
+                        }
+                        if (!IsPlainLiteral(value)) value = EncloseString(value);
                     }
 
                     if (filterItem.Operator == "equals") ret += " = " + value;
@@ -129,6 +134,14 @@ namespace PeldaRix.BLL
         private string EncloseString(string value)
         {
             return "'" + value.Replace("'", "''") + "'";
+        }
+
+        private static bool IsPlainLiteral(string value)
+        {
+            decimal number;
+            if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number)) return true;
+            string lower = value.ToLower();
+            return lower == "true" || lower == "false";
         }
 
         protected override void AddBusinessRules()
