@@ -237,7 +237,7 @@ ORDER BY PlanProblem.ProblemDescription, PlanObjective.ObjectiveDescription";
           {
             LookupItem item = new LookupItem();
             item.ID = dr.GetInt32(0);
-            item.Description = dr.GetString(1);
+            item.Description = dr.IsDBNull(1) ? string.Empty : dr.GetString(1);
             list.Add(item);
           }
           dr.Close();
