@@ -153,7 +153,8 @@ namespace PeldaRix.BLL
         }
 
         /// <summary>
-        /// Matches by PlanInterventionID and stops at the first objective that holds that ID.
+        /// Matches the same instance, or a saved intervention by PlanInterventionID, and stops at
+        /// the first objective that holds it.
         /// Nothing happens when no objective holds it.
         /// </summary>
         public void DeleteIntervention(PlanIntervention intervention)
@@ -162,7 +163,7 @@ namespace PeldaRix.BLL
           {
             foreach (PlanIntervention pi in po.Interventions)
             {
-              if (pi.PlanInterventionID == intervention.PlanInterventionID)
+              if (pi == intervention || (intervention.PlanInterventionID != 0 && pi.PlanInterventionID == intervention.PlanInterventionID))
               {
                 // Removing with the flag set also marks the intervention as deleted, so the
                 // deletion is carried out when the plan is saved.
