@@ -135,6 +135,7 @@ namespace PeldaRix.BLL
             Common.CurrentDataProvider.ExecuteCommand("DELETE FROM Intervention" + whereClause);
             Common.CurrentDataProvider.ExecuteCommand("DELETE FROM Objective" + whereClause);
             Common.CurrentDataProvider.ExecuteCommand("DELETE FROM Diagnosis" + whereClause);
+            Common.CurrentDataProvider.ExecuteCommand("DELETE FROM Problem" + whereClause);
             Common.CurrentDataProvider.CommitTransaction();
         }
 
@@ -143,8 +144,9 @@ namespace PeldaRix.BLL
             try
             {
                 Common.CurrentDataProvider.BeginTransaction();
+                Common.CurrentDataProvider.ExecuteCommand("DELETE FROM HomeworkProblem WHERE PlannerNumber = " + plannerNumber.ToString());
                 Common.CurrentDataProvider.ExecuteCommand("DELETE FROM Homework WHERE PlannerNumber = " + plannerNumber.ToString());
-                // Homework rows are removed first. The Type filter leaves a progress-note Planner
+                // HomeworkProblem and Homework rows are removed first. The Type filter leaves a progress-note Planner
                 // row with the same PlannerNumber untouched.
                 Common.CurrentDataProvider.ExecuteCommand("DELETE FROM Planner WHERE Type = 'hmw' AND PlannerNumber = " + plannerNumber.ToString());
             }

@@ -334,10 +334,7 @@ namespace PeldaRix.Dialogs
                 }
                 else if (selected.Kind == NodeKind.Problem)
                 {
-                    // DeleteProblem clears what belongs to the problem; the problem itself goes
-                    // after it.
                     new PlannerMaintenance().DeleteProblem(selected.GroupID, selected.ProblemNumber);
-                    Execute("DELETE FROM Problem WHERE GroupID = @GroupID AND ProblemNumber = @ProblemNumber", ProblemParameters(selected));
                 }
                 else
                 {
