@@ -1003,6 +1003,11 @@ namespace PeldaRix.BLL
         }
       }
 
+      if (ids.Count == 0)
+      {
+        return list;
+      }
+
       string sql = "SELECT * FROM Provider WHERE ProviderID IN (" + string.Join(", ", ids) + ")  ORDER BY LastName, FirstName";
       IDataReader reader = Common.CurrentDataProvider.ExecuteReader(CommandType.Text, sql);
 
