@@ -387,6 +387,10 @@ namespace PeldaRix.BLL
 
         public static void CleanupReportFolder()
         {
+            if (!Directory.Exists(Path.GetTempPath() + "PeldaRixReports\\"))
+            {
+                return;
+            }
             string[] directories = Directory.GetDirectories(Path.GetTempPath() + "PeldaRixReports\\");
 
             foreach (string d in directories)
