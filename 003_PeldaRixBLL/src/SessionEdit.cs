@@ -386,8 +386,8 @@ namespace PeldaRix.BLL
         SELECT * FROM SessionInterventionNote WHERE SessionProblemID IN (SELECT SessionProblem.SessionProblemID
           FROM [Session] INNER JOIN SessionProblem ON [Session].SessionID = SessionProblem.SessionID WHERE " + where + @");
         ", parameters);
-            // Table 0 holds providers of matching sessions, so no rows means no session was found.
-            if (data.Tables[0].Rows.Count > 0)
+            // Table 1 holds the matching sessions, so no rows means no session was found.
+            if (data.Tables[1].Rows.Count > 0)
             {
                 SessionEdit session = new SessionEdit();
                 session.FillAll(data);
