@@ -73,6 +73,14 @@ namespace PeldaRix.BLL.TheraSync
 				}
 
 				// Send the Therapist Helper the XML file to process and send back
+				if (_helperType == null)
+				{
+					_helperType = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Helper.TherapistHelper") : Type.GetType("Helper.TherapistHelper, TherapistHelper");
+					if (_helperType == null)
+					{
+						throw new ApplicationException("Could not access Therapist Helper.  Please verify that it is installed.");
+					}
+				}
 				Object helper = Activator.CreateInstance(_helperType);
 				// With session filtering on, the helper is told the last successful sync date so
 				// it only sends newer sessions.
