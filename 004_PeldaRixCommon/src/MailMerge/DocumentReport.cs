@@ -276,9 +276,11 @@ namespace PeldaRix.Common.MailMerge {
       
 				SubDocument header = section.BeginUpdateHeader();
 				BindHeaderFooter(header);
+				section.EndUpdateHeader(header);
             
 				SubDocument footer = section.BeginUpdateFooter();
 				BindHeaderFooter(footer);
+				section.EndUpdateFooter(footer);
 			}
 		}
 

@@ -714,6 +714,17 @@ namespace DevExpress.XtraRichEdit.API.Native
         {
             return _footer;
         }
+
+        /// <summary>
+        /// Ends the header's edit. The header is edited in place, so there is nothing to commit.
+        /// </summary>
+        public void EndUpdateHeader(SubDocument header)
+        {
+        }
+
+        public void EndUpdateFooter(SubDocument footer)
+        {
+        }
     }
 
     public class SectionCollection : DocumentItemCollection<Section>
