@@ -64,6 +64,9 @@ namespace PeldaRix.Tests.Common
                     Para("<:section source=\"Visits\" visible=\"Visits.rows.count = 0\">"),
                     Para("No visits"),
                     Para("</:section>"),
+                    Para("<:section source=\"Patient\" visible=\"Patient.LastName != Byron\">"),
+                    Para("Not Byron"),
+                    Para("</:section>"),
                     Para("<:table source=\"Visits\">"),
                     new Table(Row("Date", "Note"), Row("<:=\"VisitDate\" format=\"yyyy-MM-dd\">", "<:=\"Note\">")),
                     Para("</:table>"),
@@ -100,6 +103,7 @@ namespace PeldaRix.Tests.Common
                 Assert.Contains("Follow-up", text);
                 Assert.Contains("End of report", text);
                 Assert.DoesNotContain("No visits", text);
+                Assert.DoesNotContain("Not Byron", text);
                 Assert.DoesNotContain("<:", text);
                 Assert.DoesNotContain("</:", text);
                 Assert.DoesNotContain("SELECT", text);

@@ -289,7 +289,7 @@ namespace PeldaRix.Common.MailMerge
 				string[] comparison = vals[1].Split(new string[] { "!=" }, StringSplitOptions.None);
 				string first = System.Convert.ToString(row[comparison[0].Trim()]);
 				string second = comparison[1].Trim();
-				return first != second;
+				return first.ToLower() != second;
 			}
 			else if (vals.Length == 2 && vals[1].Contains("="))
 			{
