@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Resources;
 using System.ComponentModel;
@@ -73,8 +74,12 @@ namespace PeldaRix.Common
             BackgroundWorker worker = new BackgroundWorker();
             // Runs off the UI thread, so method must not touch controls.
             worker.DoWork += (sender, args) => method();
-            // Runs even if method threw.
-            if (completedMethod != null) worker.RunWorkerCompleted += (sender, args) => completedMethod();
+            // Runs only if method completed without throwing; otherwise the error is rethrown.
+            worker.RunWorkerCompleted += (sender, args) =>
+            {
+                if (args.Error != null) throw new InvalidOperationException("Background operation failed.", args.Error);
+                if (completedMethod != null) completedMethod();
+            };
             worker.RunWorkerAsync();
         }
 
