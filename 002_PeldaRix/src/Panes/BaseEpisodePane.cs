@@ -276,8 +276,6 @@ namespace PeldaRix.Panes
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && _subject != null)
-                _subject.DataChanged -= new DataChangedEventHandler(_subject_DataChanged);
             if (disposing && components != null)
             {
                 components.Dispose();
