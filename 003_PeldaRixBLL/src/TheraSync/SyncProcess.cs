@@ -38,14 +38,24 @@ namespace PeldaRix.BLL.TheraSync
 			if (_externalAppName == _defaultApp)
 			{
 				// Instantiate Therapist Helper object
-				_helperType = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Helper.TherapistHelper") : Type.GetType("Helper.TherapistHelper, TherapistHelper");
-				if (_helperType == null)
-				{
-					throw new ApplicationException("Could not access Therapist Helper.  Please verify that it is installed.");
-				}
+				_helperType = HelperType();
 				Activator.CreateInstance(_helperType);
 			}
 			SessionAuthorized = Common.DefaultSessionsAsAuthorized;
+		}
+
+		/// <summary>
+		/// The Therapist Helper's COM class (under Mono, the stand-in's type); throws when it is not
+		/// installed.
+		/// </summary>
+		private static Type HelperType()
+		{
+			Type helperType = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Helper.TherapistHelper") : Type.GetType("Helper.TherapistHelper, TherapistHelper");
+			if (helperType == null)
+			{
+				throw new ApplicationException("Could not access Therapist Helper.  Please verify that it is installed.");
+			}
+			return helperType;
 		}
 
 		private string GetFile()
@@ -75,11 +85,7 @@ namespace PeldaRix.BLL.TheraSync
 				// Send the Therapist Helper the XML file to process and send back
 				if (_helperType == null)
 				{
-					_helperType = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Helper.TherapistHelper") : Type.GetType("Helper.TherapistHelper, TherapistHelper");
-					if (_helperType == null)
-					{
-						throw new ApplicationException("Could not access Therapist Helper.  Please verify that it is installed.");
-					}
+					_helperType = HelperType();
 				}
 				Object helper = Activator.CreateInstance(_helperType);
 				// With session filtering on, the helper is told the last successful sync date so
