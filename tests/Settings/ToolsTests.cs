@@ -111,6 +111,16 @@ namespace PeldaRix.Tests.Settings
         }
 
         [Fact]
+        public void PasswordWithAccentedLettersLogsIn()
+        {
+            Provider provider = Provider.GetByID(_db.Insert("INSERT INTO Provider (IsActive, FirstName, LastName, UserID) VALUES (@p0, @p1, @p2, @p3)", true, "Zoë", "Brontë", "zbronte"));
+            provider.SetPassword("Crème9!b");
+            provider.Save();
+
+            Assert.True(DatabaseConnect.Login("zbronte", "Crème9!b", out provider));
+        }
+
+        [Fact]
         public void BasicProviderCannotTakeAnotherProvidersLoginName()
         {
             string insert = "INSERT INTO Provider (IsActive, FirstName, LastName, UserID, Password, SecurityLevelID) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)";

@@ -14,7 +14,7 @@ namespace FENRERA.Security
             tripleDESCryptoService.Key = hashMD5Provider.ComputeHash(new ASCIIEncoding().GetBytes(key));
             tripleDESCryptoService.Mode = CipherMode.ECB;
             ICryptoTransform cryptoTransform = tripleDESCryptoService.CreateEncryptor();
-            byte[] bytInput = new ASCIIEncoding().GetBytes(Plaintext);
+            byte[] bytInput = new UTF8Encoding().GetBytes(Plaintext);
             string encryptedString = Convert.ToBase64String(cryptoTransform.TransformFinalBlock(bytInput, 0, bytInput.Length));
             return encryptedString;
         }
@@ -28,7 +28,7 @@ namespace FENRERA.Security
             tripleDESCryptoService.Mode = CipherMode.ECB;
             ICryptoTransform cryptoTransform = tripleDESCryptoService.CreateDecryptor();
             byte[] encryptedBytes = Convert.FromBase64String(base64Text);
-            return new ASCIIEncoding().GetString(cryptoTransform.TransformFinalBlock(encryptedBytes, 0, encryptedBytes.Length));
+            return new UTF8Encoding().GetString(cryptoTransform.TransformFinalBlock(encryptedBytes, 0, encryptedBytes.Length));
         }
     }
 }
