@@ -157,6 +157,8 @@ namespace PeldaRix.Tests.Clinical
             BiopsychosocialFamilyMember member = history.FamilyMembersInHousehold.Single();
             member.Name = "Joe Lee";
             member.Relationship = "Brother";
+            // The relationship column stores and shows the chosen entry's text.
+            Assert.Equal("Brother", MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(pane, "familyInHouseholdGridView").Columns["Relationship"].ColumnEdit.GetDisplayText("Brother"));
             // Typed as a user would: on the Family tab, in the father's name box.
             MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(pane, "xtraTabControl1").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(pane, "familyTabPage");
             TextBox fatherName = MainWindow.Field<TextBox>(pane, "familyHistoryFatherFullNameTextBox");

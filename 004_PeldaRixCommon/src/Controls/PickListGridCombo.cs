@@ -55,8 +55,8 @@ namespace PeldaRix.Common.Controls
 			DisplayMember = "DisplayText";
 			DataSource = pickList.Values;
 
-			// Only query lists store the display text as the cell value.
-			if ( pickList.Type == PickListType.QueryList )
+			// Query, descriptive and refid lists store the display text as the cell value.
+			if ( pickList.Type == PickListType.QueryList || pickList.Type == PickListType.Descriptive || pickList.Type == PickListType.Refid )
 				ValueMember = "DisplayText";
 
 			Columns.Clear();
