@@ -101,14 +101,23 @@ namespace PeldaRix.Tests.Clinical
             Assert.Contains(Insurance.GetAll(), carrier => carrier.Name == "Acme Health");
         }
 
+        /// <summary>
+        /// The library's "Anxiety" problem on the episode's plan, with one library diagnosis of
+        /// the given type under it.
+        /// </summary>
+        private void AddLibraryDiagnosis(int diagnosisTypeID)
+        {
+            _db.Execute("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 3, 7, 1, "Anxiety");
+            _db.Execute("INSERT INTO Diagnosis (GroupID, ProblemNumber, DiagnosisTypeID, DiagnosisNumber, ICD10Code, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                3, 7, diagnosisTypeID, 1, "F41.1", "Generalized Anxiety Disorder", true);
+            _mainForm.RefreshCurrentEpisode();
+        }
+
         [Fact]
         public void DiagnosisChosenIsKeptOnTheEpisode()
         {
             AddLibraryProblem();
-            _db.Execute("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 3, 7, 1, "Anxiety");
-            _db.Execute("INSERT INTO Diagnosis (GroupID, ProblemNumber, DiagnosisTypeID, DiagnosisNumber, ICD10Code, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
-                3, 7, 1, 1, "F41.1", "Generalized Anxiety Disorder", true);
-            _mainForm.RefreshCurrentEpisode();
+            AddLibraryDiagnosis(1);
             Assert.True(_mainForm.RunNavigationItem("Diagnosis"));
             DiagnosisPane pane = Assert.IsType<DiagnosisPane>(_mainForm.PanePanel.Controls[0]);
 
@@ -130,10 +139,7 @@ namespace PeldaRix.Tests.Clinical
         {
             AddLibraryProblem();
             _db.Execute("UPDATE Episode SET DSM = 5, PathogenicCareIssues = '' WHERE EpisodeID = @p0", _episodeID);
-            _db.Execute("INSERT INTO PlanProblem (EpisodeID, GroupID, ProblemNumber, ProblemTypeID, ProblemDescription) VALUES (@p0, @p1, @p2, @p3, @p4)", _episodeID, 3, 7, 1, "Anxiety");
-            _db.Execute("INSERT INTO Diagnosis (GroupID, ProblemNumber, DiagnosisTypeID, DiagnosisNumber, ICD10Code, Description, IsCustom) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
-                3, 7, 0, 1, "F41.1", "Generalized Anxiety Disorder", true);
-            _mainForm.RefreshCurrentEpisode();
+            AddLibraryDiagnosis(0);
             Assert.True(_mainForm.RunNavigationItem("Diagnosis"));
             Diagnosis5Pane pane = Assert.IsType<Diagnosis5Pane>(_mainForm.PanePanel.Controls[0]);
 
