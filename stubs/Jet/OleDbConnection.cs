@@ -3,7 +3,7 @@
 // OleDbParameter, OleDbType, OleDbFactory ...) in namespace Jet, so a caller swaps
 // "using System.Data.OleDb;" for "using Jet;".
 //
-// Decisions the schema and seed script (003_PeldaRixBLL/content/TSEmpty.sql) can rely on:
+// Decisions the schema and seed script (PeldaRix.BLL/content/TSEmpty.sql) can rely on:
 // - One database = one SQLite 3 file (Mono.Data.Sqlite over Debian's libsqlite3), named by the
 //   "Data Source" of the Jet connection string, whatever its extension (.dat, .mdb).
 // - Every command text is Jet SQL and is translated at run time by JetSql (see JetSql.cs):
