@@ -1393,7 +1393,7 @@ INSERT INTO [PickList] ([PickListID], [Name], [Type], [HasBlankItem], [IsEditabl
 INSERT INTO [PickList] ([PickListID], [Name], [Type], [HasBlankItem], [IsEditable], [Category]) VALUES (43, 'Household Member Relationship', 3, False, True, 'Assessment');
 INSERT INTO [PickList] ([PickListID], [Name], [Type], [HasBlankItem], [IsEditable], [Category]) VALUES (44, 'Child Relationship', 3, False, True, 'Assessment');
 
--- Values of the lists that the upgrade steps create (DatabaseUpdate.4.cs).
+-- Values of the lists that the upgrade steps create (DatabaseUpdate.Legacy.cs).
 INSERT INTO [PickListValue] ([PickListID], [DisplayText]) VALUES (42, 'Aggressive Behaviors');
 INSERT INTO [PickListValue] ([PickListID], [DisplayText]) VALUES (42, 'Agitation');
 INSERT INTO [PickListValue] ([PickListID], [DisplayText]) VALUES (42, 'Anorexia');

@@ -83,7 +83,7 @@ namespace PeldaRix.Tests.Jet
                 db.Execute("INSERT INTO Provider (FirstName, LastName, MiddleInitial, Degree) VALUES ('Ann', 'Smith', 'B', 'PhD')");
                 db.Execute("INSERT INTO Provider (FirstName, LastName) VALUES ('Bob', 'Jones')");
 
-                // DatabaseUpdate.4.cs: the Access form of qryProviderName.
+                // DatabaseUpdate.Legacy.cs: the Access form of qryProviderName.
                 db.Execute("DROP VIEW qryProviderName");
                 db.Execute("CREATE VIEW qryProviderName\r\nAS \r\nSELECT ProviderID, FirstName+' '+IIf(IsNull(MiddleInitial),'',MiddleInitial+'. ')+LastName+IIf(IsNull(Degree),'',', '+Degree) AS ProviderName, \r\nFirstName, LastName, Title, License, Degree, MiddleInitial, SignatureImage\r\nFROM Provider");
                 DataTable names = db.Query("SELECT ProviderName FROM qryProviderName ORDER BY ProviderID");
@@ -135,7 +135,7 @@ namespace PeldaRix.Tests.Jet
 
                 // Episode.cs: the Access form of the review-due query.
                 DataTable due = db.Query(string.Format("SELECT Episode_1.* FROM Patient INNER JOIN (Episode INNER JOIN Episode AS Episode_1 ON Episode.EpisodeGUID = Episode_1.EpisodeGUID) ON Patient.PatientID = Episode.PatientID WHERE Patient.IsActive = 1 AND Episode_1.Deleted = 0 AND Episode_1.TreatmentEndDate IS NULL AND (Episode_1.ProviderID = {0} OR Episode_1.SupervisorID = {1}) AND IIF(ISNULL(Episode_1.LastReviewDate), Episode_1.TreatmentStartDate, Episode_1.LastReviewDate) IS NOT NULL AND IIF(ISNULL(Episode_1.LastReviewDate), Episode_1.TreatmentStartDate, Episode_1.LastReviewDate) < #{2}# ORDER BY IIF(ISNULL(Episode_1.LastReviewDate),  Episode_1.TreatmentStartDate, Episode_1.LastReviewDate) DESC", 4, 4, DateTime.Today.AddMonths(-6).ToString("M/d/yyyy")));
-                // DatabaseUpdate.4.cs: the time-in-treatment report data source.
+                // DatabaseUpdate.Legacy.cs: the time-in-treatment report data source.
                 DataTable months = db.Query("SELECT Sum(IIf(DateDiff('m',[Episode].[TreatmentStartDate],Date())>=6,1,0)) AS SixMonth, DateDiff('d',[TreatmentStartDate],IIf([TreatmentEndDate] Is Null,Date(),[TreatmentEndDate])) AS DaysInTreatment FROM Episode");
                 // EpisodeInsurance.cs: the current authorization window.
                 object current = db.Scalar("SELECT Count(*) FROM Episode WHERE (TreatmentStartDate Is Null OR Date() >= TreatmentStartDate) AND (LastReviewDate Is Null OR Date() < DateAdd('y', 1, LastReviewDate)) AND TreatmentStartDate < CDate('" + DateTime.Today.ToString("d") + "')");
@@ -221,7 +221,7 @@ namespace PeldaRix.Tests.Jet
                 db.Execute("INSERT INTO [Session] (EpisodeID, Modality) VALUES (1, 'Individual')");
                 db.Execute("INSERT INTO [Session] (EpisodeID, Modality) VALUES (1, 'Other')");
 
-                // DatabaseUpdate.4.cs and DatabaseUpdate.2.cs (Access branch)
+                // DatabaseUpdate.Legacy.cs and DatabaseUpdate.Steps.cs (Access branch)
                 db.Execute("UPDATE Patient INNER JOIN (Episode INNER JOIN ([Session] INNER JOIN Modality ON Session.Modality = Modality.Description) ON Episode.EpisodeID = Session.EpisodeID) ON Patient.PatientID = Episode.PatientID SET [Session].CPTCode = [Modality].[CPTCode]\r\n" +
                     "                    WHERE ((((SELECT Count(*) From Modality WHERE Description = [Session].Modality))=1) AND ((Patient.IsActive)<>0) AND ((Patient.IsTemplate)=0) AND ((Episode.Deleted)=0))");
                 db.Execute("Select * \r\n into tblTemp FROM Modality DG1 WHERE (Description = 'Individual' AND NOT EXISTS(SELECT CPTCode FROM Modality WHERE CPTCode = '90837'));");
