@@ -695,19 +695,19 @@ namespace PeldaRix.BLL
 			{
 				string[] parts = version.Split('.');
 				string s = parts[2];
-				string d2, d3;
-				int d1 = Convert.ToInt32(s.Substring(1, 2));
-				if (d1 <= 12)
+				string yearMonth, dateVersion;
+				int month = Convert.ToInt32(s.Substring(1, 2));
+				if (month <= 12)
 				{
-					d2 = "2006." + d1.ToString();
+					yearMonth = "2006." + month.ToString();
 				}
 				else
 				{
-					d1 = d1 - 12;
-					d2 = "2007." + d1.ToString("00");
+					month = month - 12;
+					yearMonth = "2007." + month.ToString("00");
 				}
-				d3 = d2 + "." + s.Substring(3, 2) + ".0";
-				return d3;
+				dateVersion = yearMonth + "." + s.Substring(3, 2) + ".0";
+				return dateVersion;
 			}
 			else
 			{

@@ -2011,13 +2011,13 @@ namespace PeldaRix.BLL
 			{
 				if (session.CountAsAuthorized)
 				{
-					InsuranceAuthorization kia = GetApplicableAuthorization(session);
-					if (kia != null)
+					InsuranceAuthorization authorization = GetApplicableAuthorization(session);
+					if (authorization != null)
 					{
-						if (kia.SessionsUsedOverall.HasValue)
-							kia.SessionsUsedOverall = kia.SessionsUsedOverall + 1;  // Increment SessionsUsedOverall
+						if (authorization.SessionsUsedOverall.HasValue)
+							authorization.SessionsUsedOverall = authorization.SessionsUsedOverall + 1;  // Increment SessionsUsedOverall
 						else
-							kia.SessionsUsedOverall = 1;
+							authorization.SessionsUsedOverall = 1;
 					}
 					else
 						this._sessionsNotAuthorizedOverall = this._sessionsNotAuthorizedOverall + 1;

@@ -77,23 +77,23 @@ namespace PeldaRix.BLL
 
             schedulerStorage1.Appointments.DataSource = this;
             logger.Info("Done configuring sync storage object.");
-            AppointmentExportSynchronizer appointmentExportSynchronizer1 = (AppointmentExportSynchronizer)schedulerStorage1.CreateOutlookExportSynchronizer();
-            if (appointmentExportSynchronizer1 == null)
+            AppointmentExportSynchronizer synchronizer = (AppointmentExportSynchronizer)schedulerStorage1.CreateOutlookExportSynchronizer();
+            if (synchronizer == null)
             {
                 throw new System.Exception("Could not create the synchronization object.");
             }
             else
             {
-                ((AppointmentSynchronizer)appointmentExportSynchronizer1).AppointmentSynchronizing += new AppointmentSynchronizingEventHandler(syncer_AppointmentSynchronizing);
-                ((AppointmentSynchronizer)appointmentExportSynchronizer1).ForeignIdFieldName = "OutlookLinkID";
-                DevExpress.XtraScheduler.Outlook.OutlookExportSynchronizer osez = appointmentExportSynchronizer1 as DevExpress.XtraScheduler.Outlook.OutlookExportSynchronizer;
-                PeldaRixOutlookCalendarProvider _calendarProvider = new PeldaRixOutlookCalendarProvider();
-                osez.SetCalendarProvider(_calendarProvider);
+                ((AppointmentSynchronizer)synchronizer).AppointmentSynchronizing += new AppointmentSynchronizingEventHandler(syncer_AppointmentSynchronizing);
+                ((AppointmentSynchronizer)synchronizer).ForeignIdFieldName = "OutlookLinkID";
+                DevExpress.XtraScheduler.Outlook.OutlookExportSynchronizer outlookSynchronizer = synchronizer as DevExpress.XtraScheduler.Outlook.OutlookExportSynchronizer;
+                PeldaRixOutlookCalendarProvider calendarProvider = new PeldaRixOutlookCalendarProvider();
+                outlookSynchronizer.SetCalendarProvider(calendarProvider);
             }
-            ((AppointmentExchanger)appointmentExportSynchronizer1).OnException += new ExchangeExceptionEventHandler(syncer_OnException);
-            logger.Info("Starting synchronize to " + ((ISupportCalendarFolders)appointmentExportSynchronizer1).CalendarFolderName);
-            logger.Info(Convert.ToString(((AppointmentExchanger)appointmentExportSynchronizer1).SourceObjectCount) + " objects will be involved.");
-            ((AppointmentSynchronizer)appointmentExportSynchronizer1).Synchronize();
+            ((AppointmentExchanger)synchronizer).OnException += new ExchangeExceptionEventHandler(syncer_OnException);
+            logger.Info("Starting synchronize to " + ((ISupportCalendarFolders)synchronizer).CalendarFolderName);
+            logger.Info(Convert.ToString(((AppointmentExchanger)synchronizer).SourceObjectCount) + " objects will be involved.");
+            ((AppointmentSynchronizer)synchronizer).Synchronize();
             if (this._outlookFailed)
             {
                 logger.Info("Adding to retry list");

@@ -155,12 +155,12 @@ namespace PeldaRix.BLL
 			// The enum is passed as its underlying number, e.g. a member with value 1 becomes
 			// @CategoryClassID = 1.
 			parameters[0] = Common.CurrentDataProvider.CreateParameter("@CategoryClassID", Convert.ToInt32(Enum.Format(typeof(CategoryClass), categoryClass, "d")));
-			IDataReader reader1 = Common.CurrentDataProvider.ExecuteReader(CommandType.Text, @"SELECT * FROM FieldCategory WHERE CategoryClassID = @CategoryClassID", parameters);
+			IDataReader reader = Common.CurrentDataProvider.ExecuteReader(CommandType.Text, @"SELECT * FROM FieldCategory WHERE CategoryClassID = @CategoryClassID", parameters);
 			FieldCategoryCollection fieldCategories = new FieldCategoryCollection();
 			// The reader is closed only after Fill succeeds; if Fill throws, the reader stays
 			// open.
-			fieldCategories.Fill(reader1);
-			reader1.Close();
+			fieldCategories.Fill(reader);
+			reader.Close();
 			return fieldCategories;
 		}
 		public static FieldCategoryCollection GetAllByClass(CategoryClass categoryClass)
@@ -169,33 +169,33 @@ namespace PeldaRix.BLL
 			parameters[0] = Common.CurrentDataProvider.CreateParameter("@CategoryClassID", Convert.ToInt32(Enum.Format(typeof(CategoryClass), categoryClass, "d")));
 			// Two result sets come back: the categories, then their fields sorted by DisplayOrder,
 			// which FillAll reads as tables 0 and 1.
-			DataSet dataSet1 = Common.CurrentDataProvider.ExecuteDataSet(@"SELECT * FROM FieldCategory WHERE CategoryClassID = @CategoryClassID;
+			DataSet dataSet = Common.CurrentDataProvider.ExecuteDataSet(@"SELECT * FROM FieldCategory WHERE CategoryClassID = @CategoryClassID;
         SELECT * FROM Field WHERE FieldCategoryID IN (SELECT FieldCategoryID FROM FieldCategory WHERE CategoryClassID = @CategoryClassID) ORDER BY DisplayOrder", parameters);
 			FieldCategoryCollection fieldCategories = new FieldCategoryCollection();
-			fieldCategories.FillAll(dataSet1);
+			fieldCategories.FillAll(dataSet);
 			return fieldCategories;
 		}
 		public static FieldCategoryCollection GetAll()
 		{
 			// Loads every category and every field without ordering, unlike GetAllByClass.
-			DataSet dataSet1 = Common.CurrentDataProvider.ExecuteDataSet(@"SELECT * FROM FieldCategory; SELECT * FROM Field");
+			DataSet dataSet = Common.CurrentDataProvider.ExecuteDataSet(@"SELECT * FROM FieldCategory; SELECT * FROM Field");
 			FieldCategoryCollection fieldCategories = new FieldCategoryCollection();
-			fieldCategories.FillAll(dataSet1);
+			fieldCategories.FillAll(dataSet);
 			return fieldCategories;
 		}
 		public static FieldCategory GetByGuid(Guid fieldCategoryGuid)
 		{
 			DbParameter[] parameters = new DbParameter[1];
 			parameters[0] = Common.CurrentDataProvider.CreateParameter("@FieldCategoryGUID", fieldCategoryGuid);
-			DataSet dataSet1 = Common.CurrentDataProvider.ExecuteDataSet(@"SELECT * FROM FieldCategory WHERE FieldCategoryGUID = @FieldCategoryGUID; 
+			DataSet dataSet = Common.CurrentDataProvider.ExecuteDataSet(@"SELECT * FROM FieldCategory WHERE FieldCategoryGUID = @FieldCategoryGUID; 
         SELECT Field.* FROM Field INNER JOIN FieldCategory ON Field.FieldCategoryID = FieldCategory.FieldCategoryID WHERE FieldCategory.FieldCategoryGUID = @FieldCategoryGUID", parameters);
 			// Returns null when no category has this GUID, so callers must handle a missing
 			// default category.
-			if (dataSet1.Tables[0].Rows.Count > 0)
+			if (dataSet.Tables[0].Rows.Count > 0)
 			{
-				FieldCategory fieldCategory1 = new FieldCategory();
-				fieldCategory1.FillAll(dataSet1);
-				return fieldCategory1;
+				FieldCategory fieldCategory = new FieldCategory();
+				fieldCategory.FillAll(dataSet);
+				return fieldCategory;
 			}
 			else
 			{

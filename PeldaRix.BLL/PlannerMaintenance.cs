@@ -391,17 +391,17 @@ namespace PeldaRix.BLL
                 if (secondary)
                 {
                     sql = "UPDATE Intervention SET ShortDescription = @ShortDescription WHERE GroupID = @GroupID AND ProblemNumber = @ProblemNumber AND InterventionNumber = @InterventionNumber";
-                    IDataReader DXrdr = _sourceProvider.ExecuteReader(CommandType.Text, "SELECT GroupID, ProblemNumber, InterventionNumber, ShortDescription FROM Intervention");
-                    while (DXrdr.Read())
+                    IDataReader interventionReader = _sourceProvider.ExecuteReader(CommandType.Text, "SELECT GroupID, ProblemNumber, InterventionNumber, ShortDescription FROM Intervention");
+                    while (interventionReader.Read())
                     {
                         parameters = new DbParameter[4] { 
-                            Common.CurrentDataProvider.CreateParameter("@ShortDescription", DXrdr.GetString(3)), 
-                            Common.CurrentDataProvider.CreateParameter("@GroupID", DXrdr.GetInt16(0)) ,
-                            Common.CurrentDataProvider.CreateParameter("@ProblemNumber", DXrdr.GetInt16(1)),
-                            Common.CurrentDataProvider.CreateParameter("@InterventionNumber", DXrdr.GetInt16(2)) };
+                            Common.CurrentDataProvider.CreateParameter("@ShortDescription", interventionReader.GetString(3)), 
+                            Common.CurrentDataProvider.CreateParameter("@GroupID", interventionReader.GetInt16(0)) ,
+                            Common.CurrentDataProvider.CreateParameter("@ProblemNumber", interventionReader.GetInt16(1)),
+                            Common.CurrentDataProvider.CreateParameter("@InterventionNumber", interventionReader.GetInt16(2)) };
                         Common.CurrentDataProvider.ExecuteCommand(sql, parameters);
                     }
-                    DXrdr.Close();
+                    interventionReader.Close();
                 }
             }
             catch

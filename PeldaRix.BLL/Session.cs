@@ -623,31 +623,31 @@ namespace PeldaRix.BLL
 						int? firstSessionID = null;
 						foreach (EpisodeInfo episodeInfo in groupMembers)
 						{
-							Event event1 = Event.CreateNew();
-							event1.EventType = EventType.Session;
-							event1.Start = start;
-							event1.End = end;
-							event1.Episode = episodeInfo;
-							event1.ProviderID = firstSession.Provider.ProviderID;
-							event1.RecurrenceID = recurrenceId;
-							event1.IsBillableContact = true;
+							Event memberEvent = Event.CreateNew();
+							memberEvent.EventType = EventType.Session;
+							memberEvent.Start = start;
+							memberEvent.End = end;
+							memberEvent.Episode = episodeInfo;
+							memberEvent.ProviderID = firstSession.Provider.ProviderID;
+							memberEvent.RecurrenceID = recurrenceId;
+							memberEvent.IsBillableContact = true;
 							// The first member's event has no group ID yet. It is saved to get an
 							// EventID, which then becomes the GroupSessionID for that date and for
 							// every later member on the same date.
 							if (firstSessionID != null)
 							{
-								event1.GroupSessionID = firstSessionID;
+								memberEvent.GroupSessionID = firstSessionID;
 							}
-							event1.Save();
+							memberEvent.Save();
 							if (firstSessionID == null)
 							{
-								firstSessionID = event1.EventID;
-								event1.GroupSessionID = firstSessionID;
-								event1.Save();
+								firstSessionID = memberEvent.EventID;
+								memberEvent.GroupSessionID = firstSessionID;
+								memberEvent.Save();
 							}
 							// Assumes the event's EventID is the session's SessionID. Each new
 							// session gets the source group's extra providers and modalities.
-							Session sess = Session.GetByID(event1.EventID);
+							Session sess = Session.GetByID(memberEvent.EventID);
 							foreach (SessionProvider sessionProvider in firstSession.SessionProviders)
 							{
 								sess.AddGroupProvider(sessionProvider.ProviderID);

@@ -723,10 +723,10 @@ namespace PeldaRix
         int episodes = ConfigurationManager.LocalSettingsProfile.GetValue("General", "EpisodesShown", 5);
         if (episodes > 0)
         {
-          HtmlContentSection reset = new HtmlContentSection();
+          HtmlContentSection recentEpisodes = new HtmlContentSection();
 
-          reset.Title = "Recently Selected Episodes";
-          reset.Content = "<ul>";
+          recentEpisodes.Title = "Recently Selected Episodes";
+          recentEpisodes.Content = "<ul>";
 
           string lastEpisodes = ConfigurationManager.LocalSettingsProfile.GetValue("Application", "LastEpisodesSelected", "");
           if (lastEpisodes != "")
@@ -748,7 +748,7 @@ namespace PeldaRix
                 string name = Episode.GetName((int)episodeId);
                 if (name != "" && !displayedOnce.Contains((int)episodeId))
                 {
-                  reset.Content += string.Format("<li><a href='' onClick='window.external.GotoEpisode( {0})'>{1} </a></li>",
+                  recentEpisodes.Content += string.Format("<li><a href='' onClick='window.external.GotoEpisode( {0})'>{1} </a></li>",
                       episodeId, System.Net.WebUtility.HtmlEncode(name));
                   displayedOnce.Add((int)episodeId);
 
@@ -761,11 +761,11 @@ namespace PeldaRix
           }
           else
           {
-            reset.Content += "<li>(none)</li>";
+            recentEpisodes.Content += "<li>(none)</li>";
           }
-          reset.Content += "</ul>";
+          recentEpisodes.Content += "</ul>";
 
-          sections.Add(reset);
+          sections.Add(recentEpisodes);
         }
 
         if (BLL.Common.CurrentProvider != null)
@@ -1039,14 +1039,14 @@ namespace PeldaRix
     private void PaintPanelWithBorder(object sender, PaintEventArgs e)
     {
       this.OnPaint(e);
-      int colbrdwid = 1;
+      int borderWidth = 1;
 
       System.Drawing.Color outlookPaneBorder = Infragistics.Win.Office2003Colors.OutlookNavPaneBorder;
       ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle,
-        outlookPaneBorder, colbrdwid, ButtonBorderStyle.Solid,
-        outlookPaneBorder, colbrdwid, ButtonBorderStyle.Solid,
-        outlookPaneBorder, colbrdwid, ButtonBorderStyle.Solid,
-        outlookPaneBorder, colbrdwid, ButtonBorderStyle.Solid);
+        outlookPaneBorder, borderWidth, ButtonBorderStyle.Solid,
+        outlookPaneBorder, borderWidth, ButtonBorderStyle.Solid,
+        outlookPaneBorder, borderWidth, ButtonBorderStyle.Solid,
+        outlookPaneBorder, borderWidth, ButtonBorderStyle.Solid);
     }
 
     /// <summary>
@@ -1638,8 +1638,8 @@ namespace PeldaRix
 
     private void SupportTicketClick(object sender, CancelEventArgs e)
     {
-      SupportTicketDisplay suppTF = new SupportTicketDisplay();
-      suppTF.ShowDialog();
+      SupportTicketDisplay supportTicketDisplay = new SupportTicketDisplay();
+      supportTicketDisplay.ShowDialog();
     }
 
     private void SchedulerClick(object sender, CancelEventArgs e)

@@ -89,8 +89,8 @@ namespace PeldaRix
             // Archives the log once it passes 1 MiB (1048576 bytes).
             fileTarget.ArchiveAboveSize = 1048576;
             fileTarget.Layout = "${longdate} ${uppercase:${level}} ${message}";
-            LoggingRule rule2 = new LoggingRule("*", LogLevel.Debug, fileTarget);
-            config.LoggingRules.Add(rule2);
+            LoggingRule fileRule = new LoggingRule("*", LogLevel.Debug, fileTarget);
+            config.LoggingRules.Add(fileRule);
             LogManager.Configuration = config;
 
             //Make the release date available

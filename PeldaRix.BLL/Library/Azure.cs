@@ -12,15 +12,15 @@ namespace PeldaRix.BLL.Library
         /// </summary>
         public static void Backup(string server, string uid, string password, string database, string filePath)
         {
-            DacServices svcApp = new DacServices(BuildConnectionString(server, uid, password));
+            DacServices dacServices = new DacServices(BuildConnectionString(server, uid, password));
 
-            svcApp.Message += (sender, e) =>
+            dacServices.Message += (sender, e) =>
             {
                 System.Console.WriteLine(e.Message.ToString());
             };
 
 
-            svcApp.ExportBacpac(filePath, database);
+            dacServices.ExportBacpac(filePath, database);
         }
 
 
@@ -29,16 +29,16 @@ namespace PeldaRix.BLL.Library
         /// </summary>
         public static void Restore(string server, string uid, string password, string database, string filePath)
         {
-            DacServices svcApp = new DacServices(BuildConnectionString(server, uid, password));
+            DacServices dacServices = new DacServices(BuildConnectionString(server, uid, password));
 
-            svcApp.Message += (sender, e) =>
+            dacServices.Message += (sender, e) =>
             {
                 System.Console.WriteLine(e.Message.ToString());
             };
 
-            BacPackage dacpac = BacPackage.Load(filePath);
+            BacPackage bacpac = BacPackage.Load(filePath);
 
-            svcApp.ImportBacpac(dacpac, database);
+            dacServices.ImportBacpac(bacpac, database);
         }
 
         private static string BuildConnectionString(string server, string uid, string password)

@@ -1011,11 +1011,11 @@ namespace PeldaRix.BLL.TheraSync
 				// Runs only when a filter date is set. For each external session of the linked
 				// episode that the base pass left unlinked, it looks for a local session to attach
 				// to before it would be treated as new.
-				EpisodeSync dad = (EpisodeSync)this.Parent;
+				EpisodeSync parentEpisode = (EpisodeSync)this.Parent;
 
-				if (dad.SyncLink != null)
+				if (parentEpisode.SyncLink != null)
 				{
-					foreach (SessionSync item in ((EpisodeSync)dad.SyncLink.ExternalItem).Sessions.ExternalObjects)
+					foreach (SessionSync item in ((EpisodeSync)parentEpisode.SyncLink.ExternalItem).Sessions.ExternalObjects)
 					{
 						if (item.SyncLink == null)
 						{
@@ -1030,7 +1030,7 @@ namespace PeldaRix.BLL.TheraSync
 
 				                if (reader.Read())
 				                {
-				                    localItem = new SessionSync(reader,dad._providerList);
+				                    localItem = new SessionSync(reader,parentEpisode._providerList);
 				                }
 				                reader.Close();
 				                reader.Dispose();
@@ -1041,7 +1041,7 @@ namespace PeldaRix.BLL.TheraSync
 				                if (localItem == null)
 				                {
 				                    System.Data.Common.DbParameter[] parms2 = new System.Data.Common.DbParameter[3];
-				                    parms2[0] = Common.CurrentDataProvider.CreateParameter("@EpisodeID", dad.EpisodeID);
+				                    parms2[0] = Common.CurrentDataProvider.CreateParameter("@EpisodeID", parentEpisode.EpisodeID);
 				                    parms2[1] = Common.CurrentDataProvider.CreateParameter("@StartDateTime", item.StartDateTime);
 				                    IDataReader reader2 = Common.CurrentDataProvider.ExecuteReader(System.Data.CommandType.Text,
 				                                                                                  @"SELECT SessionID AS SessionSyncID, SessionID, EpisodeID, ProviderID, StartDateTime, EndDateTime, Modality, CPTCode, IsBillableContact, ExternalID
@@ -1049,7 +1049,7 @@ namespace PeldaRix.BLL.TheraSync
 
 				                    if (reader2.Read())
 				                    {
-				                        localItem = new SessionSync(reader2,dad._providerList);
+				                        localItem = new SessionSync(reader2,parentEpisode._providerList);
 				                        // A second row means the episode/start-time pair is
 				                        // ambiguous, so no match is made rather than linking to an
 				                        // arbitrary session.
@@ -1064,8 +1064,8 @@ namespace PeldaRix.BLL.TheraSync
 
 				                if (localItem != null)
 				                {
-				                    dad.Sessions.Add(localItem);
-				                    localItem.Parent = dad;
+				                    parentEpisode.Sessions.Add(localItem);
+				                    localItem.Parent = parentEpisode;
 				                    // Parent must be set before AddLink so the new link hangs off
 				                    // this episode; isNew is false because the row already exists
 				                    // locally.

@@ -468,13 +468,13 @@ namespace PeldaRix.BLL.TheraSync
 			_providers.Sort("LastName");
 
 			// We need to know which externally identified providers in PeldaRix are inactive
-			IDataReader idlist = _dataProvider.ExecuteReader(CommandType.Text, "SELECT ExternalID FROM Provider WHERE IsActive = 0 AND Not ExternalID IS Null");
-			while (idlist.Read())
+			IDataReader inactiveProviderReader = _dataProvider.ExecuteReader(CommandType.Text, "SELECT ExternalID FROM Provider WHERE IsActive = 0 AND Not ExternalID IS Null");
+			while (inactiveProviderReader.Read())
 			{
-				_providers.InactiveIDList.Add(idlist.GetString(0));
+				_providers.InactiveIDList.Add(inactiveProviderReader.GetString(0));
 			}
-			idlist.Close();
-			idlist.Dispose();
+			inactiveProviderReader.Close();
+			inactiveProviderReader.Dispose();
 
 			// Episode reader
 			string where;
@@ -593,13 +593,13 @@ namespace PeldaRix.BLL.TheraSync
 
 			// Inactive episode ID reader
 			sql = "SELECT Episode.ExternalID FROM Patient INNER JOIN Episode " + nolock + "ON Patient.PatientID = Episode.PatientID\r\n          WHERE (Not ExternalID Is Null) AND (Episode.Deleted = 0) AND (Patient.IsActive = 0) AND (Patient.IsTemplate = 0) \r\n          AND TreatmentStartDate = (SELECT MAX(TreatmentStartDate) AS Expr1 FROM Episode AS Episode_1 WHERE (PatientID = Episode.PatientID) AND (Deleted = 0))";
-			IDataReader iepreader = _dataProvider.ExecuteReader(CommandType.Text, sql);
-			while (iepreader.Read())
+			IDataReader inactiveEpisodeReader = _dataProvider.ExecuteReader(CommandType.Text, sql);
+			while (inactiveEpisodeReader.Read())
 			{
-				_episodes.InactiveIDList.Add(iepreader.GetString(0));
+				_episodes.InactiveIDList.Add(inactiveEpisodeReader.GetString(0));
 			}
-			iepreader.Close();
-			iepreader.Dispose();
+			inactiveEpisodeReader.Close();
+			inactiveEpisodeReader.Dispose();
 
 			// We've now loaded everything, so we need to establish the object relationships
 			foreach (EpisodeSync episode in _episodes)

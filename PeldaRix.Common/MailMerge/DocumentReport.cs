@@ -128,9 +128,9 @@ namespace PeldaRix.Common.MailMerge {
         /// </summary>
         public void LoadDataSource(string dataSource) {
             if (!_dataSourceLoaded) {
-                RichEditDocumentServer _srv = new RichEditDocumentServer();
-                _srv.Text = dataSource;
-                ParseDocument(_srv.Document, null);
+                RichEditDocumentServer documentServer = new RichEditDocumentServer();
+                documentServer.Text = dataSource;
+                ParseDocument(documentServer.Document, null);
                 _dataSourceLoaded = true;
             }
         }

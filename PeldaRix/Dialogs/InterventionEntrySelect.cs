@@ -100,8 +100,8 @@ namespace PeldaRix.Dialogs
                     sessionProblem.GroupID = row.GroupID;
                     sessionProblem.ProblemNumber = row.ProblemNumber;
                     sessionProblem.ProblemDescription = ""; 
-                    dynamic getty = BLL.Common.GetSimpleData();
-                    string desc = getty.Problems.FindAllByGroupIdAndProblemNumber(row.GroupID, row.ProblemNumber).Select(getty.Problem.Description).FirstOrDefault(); 
+                    dynamic db = BLL.Common.GetSimpleData();
+                    string desc = db.Problems.FindAllByGroupIdAndProblemNumber(row.GroupID, row.ProblemNumber).Select(db.Problem.Description).FirstOrDefault(); 
                     // ProblemDescription stays empty when the library has no matching problem.
                     if (desc != null)
                     {

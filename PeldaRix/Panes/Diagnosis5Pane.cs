@@ -167,8 +167,8 @@ namespace PeldaRix.Panes
 			{
 				foreach (var o in frmSelect.SelectedItems)
 				{
-					var d1 = new PlanDiagnosis () { DiagnosisType = DiagnosisType.Primary, Description = o.Description, LegalCode = o.ICD10Code, DateAdded = DateTime.Now };
-					_subject.CurrentEpisode.PlanDiagnoses.Add (d1);
+					var diagnosis = new PlanDiagnosis () { DiagnosisType = DiagnosisType.Primary, Description = o.Description, LegalCode = o.ICD10Code, DateAdded = DateTime.Now };
+					_subject.CurrentEpisode.PlanDiagnoses.Add (diagnosis);
 				}
 			}
 		}
@@ -194,8 +194,8 @@ namespace PeldaRix.Panes
 				{
 					// Rows go to the correlated-disorder collection bound to the second grid, not
 					// to PlanDiagnoses.
-					var d1 = new PlanDiagnosis () { DiagnosisType = DiagnosisType.CorrelatedDisorder, Description = o.Description, LegalCode = o.ICD10Code, DateAdded = DateTime.Now };
-					_subject.CurrentEpisode.PlanCorrelatedDisorderDiagnoses.Add (d1);
+					var diagnosis = new PlanDiagnosis () { DiagnosisType = DiagnosisType.CorrelatedDisorder, Description = o.Description, LegalCode = o.ICD10Code, DateAdded = DateTime.Now };
+					_subject.CurrentEpisode.PlanCorrelatedDisorderDiagnoses.Add (diagnosis);
 				}
 			}
 		}
