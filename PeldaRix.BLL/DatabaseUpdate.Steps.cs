@@ -225,7 +225,7 @@ namespace PeldaRix.BLL
           //set global setting
           var theradexSetting = new Setting("Setting");
           // The default DSM mode is set to 4 here. The 2019.05.15.0 step later sets it to 5.
-          theradexSetting.SetValue("Default", "DSM Mode", (Object)4);
+          theradexSetting.SetValue("Default", "DSM Mode", 4);
 
 
           DatabaseConnect.DbMinEXEVersion = "15.1.0.0";
@@ -1229,7 +1229,7 @@ END");
           //set global setting
           var theradexSetting = new Setting("Setting");
           // The default DSM mode changes from 4 to 5.
-          theradexSetting.SetValue("Default", "DSM Mode", (Object)5);
+          theradexSetting.SetValue("Default", "DSM Mode", 5);
 
           DatabaseConnect.DbMinEXEVersion = "19.1.0.0";
           DatabaseConnect.DatabaseVersion = newVersion201905150;

@@ -306,7 +306,7 @@ namespace PeldaRix.BLL
         public static EpisodeInfoCollection GetAll(bool latestOnly, bool activeOnly, Provider currentProvider)
         {
             // An assigned handler replaces the database query entirely.
-            if (GetAllDelegate_EventHandler != null) return (EpisodeInfoCollection)GetAllDelegate_EventHandler(latestOnly, activeOnly, currentProvider);
+            if (GetAllDelegate_EventHandler != null) return GetAllDelegate_EventHandler(latestOnly, activeOnly, currentProvider);
 
             string sql;
             // The free edition is limited to the first 5 rows.

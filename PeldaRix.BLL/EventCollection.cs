@@ -77,23 +77,23 @@ namespace PeldaRix.BLL
 
             schedulerStorage1.Appointments.DataSource = this;
             logger.Info("Done configuring sync storage object.");
-            AppointmentExportSynchronizer synchronizer = (AppointmentExportSynchronizer)schedulerStorage1.CreateOutlookExportSynchronizer();
+            AppointmentExportSynchronizer synchronizer = schedulerStorage1.CreateOutlookExportSynchronizer();
             if (synchronizer == null)
             {
                 throw new System.Exception("Could not create the synchronization object.");
             }
             else
             {
-                ((AppointmentSynchronizer)synchronizer).AppointmentSynchronizing += new AppointmentSynchronizingEventHandler(syncer_AppointmentSynchronizing);
-                ((AppointmentSynchronizer)synchronizer).ForeignIdFieldName = "OutlookLinkID";
+                synchronizer.AppointmentSynchronizing += new AppointmentSynchronizingEventHandler(syncer_AppointmentSynchronizing);
+                synchronizer.ForeignIdFieldName = "OutlookLinkID";
                 DevExpress.XtraScheduler.Outlook.OutlookExportSynchronizer outlookSynchronizer = synchronizer as DevExpress.XtraScheduler.Outlook.OutlookExportSynchronizer;
                 PeldaRixOutlookCalendarProvider calendarProvider = new PeldaRixOutlookCalendarProvider();
                 outlookSynchronizer.SetCalendarProvider(calendarProvider);
             }
-            ((AppointmentExchanger)synchronizer).OnException += new ExchangeExceptionEventHandler(syncer_OnException);
+            synchronizer.OnException += new ExchangeExceptionEventHandler(syncer_OnException);
             logger.Info("Starting synchronize to " + ((ISupportCalendarFolders)synchronizer).CalendarFolderName);
-            logger.Info(Convert.ToString(((AppointmentExchanger)synchronizer).SourceObjectCount) + " objects will be involved.");
-            ((AppointmentSynchronizer)synchronizer).Synchronize();
+            logger.Info(Convert.ToString(synchronizer.SourceObjectCount) + " objects will be involved.");
+            synchronizer.Synchronize();
             if (this._outlookFailed)
             {
                 logger.Info("Adding to retry list");

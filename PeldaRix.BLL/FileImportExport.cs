@@ -662,7 +662,7 @@ namespace PeldaRix.BLL
                         BaseBindableObject child = CreateAndLoadObject(childReader, childName, true);
                         if (child != null)
                         {
-                            ((IList)collection).Add(child);
+                            collection.Add(child);
                         }
                     }
                 }

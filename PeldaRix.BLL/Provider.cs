@@ -366,7 +366,7 @@ namespace PeldaRix.BLL
       get { return _failedLogins; }
       set
       {
-        if ((int?)value != (int?)_failedLogins)
+        if (value != _failedLogins)
         {
           _failedLogins = value;
           this.PropertyHasChanged("FailedLogins");

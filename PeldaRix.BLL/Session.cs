@@ -1239,8 +1239,8 @@ namespace PeldaRix.BLL
 				bool problemIsCopyable = false;
 				foreach (PlanProblem planProblem in planProblems)
 				{
-					if (planProblem.GroupID == (int?)sessionProblem.GroupID &&
-						planProblem.ProblemNumber == (int?)sessionProblem.ProblemNumber)
+					if (planProblem.GroupID == sessionProblem.GroupID &&
+						planProblem.ProblemNumber == sessionProblem.ProblemNumber)
 					{
                         // Only problems that match a non-Other problem in the destination plan, by
                         // group and number, are copied. Notes are added again on every copy.
@@ -1256,8 +1256,8 @@ namespace PeldaRix.BLL
                     SessionProblem copiedProblem = null;
                     foreach (SessionProblem destProblem in session.SessionProblems)
                     {
-                        if ((int?)destProblem.GroupID == (int?)sessionProblem.GroupID &&
-                            (int?)destProblem.ProblemNumber == (int?)sessionProblem.ProblemNumber)
+                        if (destProblem.GroupID == sessionProblem.GroupID &&
+                            destProblem.ProblemNumber == sessionProblem.ProblemNumber)
                         {
                             copiedProblem = destProblem;
                             break;

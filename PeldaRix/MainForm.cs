@@ -298,8 +298,7 @@ namespace PeldaRix
       base.ConfigureForm();
 
       DataSet resultDataSet = new DataSet();
-      string filePath = Properties.Resources.MenuDataset;
-      resultDataSet.ReadXml(new StringReader(filePath));
+      resultDataSet.ReadXml(new StringReader(Properties.Resources.MenuDataset));
       MenuGroupCollection menuGroups = new MenuGroupCollection();
       menuGroups.FillAll(resultDataSet);
       menuGroups.Sort("DisplayOrder");
@@ -863,14 +862,14 @@ namespace PeldaRix
         List<OtherLink> otherLinks = new List<OtherLink>();
         foreach (var link in profile.GetValues("OtherLinks"))
         {
-          otherLinks.Add(new OtherLink { Entry = ((string[])link)[0], Url = ((string[])link)[1], Display = ((string[])link)[1] });
+          otherLinks.Add(new OtherLink { Entry = link[0], Url = link[1], Display = link[1] });
         }
         if (otherLinks.Count > 0)
         {
           foreach (var linkText in profile.GetValues("OtherLinksText"))
           {
-            OtherLink target = otherLinks.FirstOrDefault(x => x.Entry == ((string[])linkText)[0]);
-            if (target != null && !string.IsNullOrWhiteSpace(((string[])linkText)[1])) target.Display = ((string[])linkText)[1];
+            OtherLink target = otherLinks.FirstOrDefault(x => x.Entry == linkText[0]);
+            if (target != null && !string.IsNullOrWhiteSpace(linkText[1])) target.Display = linkText[1];
           }
         }
 
@@ -1587,7 +1586,7 @@ namespace PeldaRix
 
     public override bool ShowPane(string typeName)
     {
-      return ((FENRERA.Windows.Forms.BaseHostForm)this).ShowPane(Type.GetType("PeldaRix.Panes." + typeName, true));
+      return ShowPane(Type.GetType("PeldaRix.Panes." + typeName, true));
     }
 
     public override bool ShowPane(Type type)

@@ -25,9 +25,9 @@ namespace PeldaRix
             bool enabled = new Setting("Setting").GetValue("General", "Check for Application Updates Enabled", false);
 
             var checkFrequency = BLL.Common.UpdateCheckFrequency;
-            // A frequency of zero disables checking even when the setting is on, and the setting
+            // A frequency of Never disables checking even when the setting is on, and the setting
             // defaults to off when absent.
-            if (checkFrequency == 0 || !enabled) return false;
+            if (checkFrequency == BLL.Common.CheckFrequency.Never || !enabled) return false;
 
             bool check = false;
             var lastCheck = BLL.Common.LastUpdateCheck;

@@ -41,9 +41,9 @@ namespace PeldaRix.Common.Controls
 							Properties.Items.Insert( 0, "" );
 
 						if ( pickList.Type == PickListType.AllowedValues )
-							((RepositoryItemButtonEdit)Properties).TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+							Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 						else
-							((RepositoryItemButtonEdit)Properties).TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+							Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 						}
 					catch { }
 			

@@ -103,8 +103,7 @@ namespace PeldaRix.Common.MailMerge
 				// them.
 				if (row.Table.Columns[index].DataType == typeof(Boolean))
 				{
-					bool val = Convert.ToBoolean(obj);
-					if (val)
+					if (Convert.ToBoolean(obj))
 						return "Yes";
 					else
 						return "No";

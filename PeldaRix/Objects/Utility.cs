@@ -148,9 +148,8 @@ namespace PeldaRix.Objects
         public static bool ConfirmInfoRelease(bool showingProgressNotes, string whatDisclosed)
         {
 			Setting setting = new Setting("Setting");
-			Profile profile = setting;
 			// The prompt stays on unless the HIPAA setting is explicitly turned off.
-			if (profile.GetValue("HIPAA", "Prompt Disclosure Request", true))
+			if (setting.GetValue("HIPAA", "Prompt Disclosure Request", true))
 			{
 				string prompt;
 				if (showingProgressNotes)
