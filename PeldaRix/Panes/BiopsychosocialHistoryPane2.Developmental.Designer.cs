@@ -6,20 +6,20 @@ namespace PeldaRix.Panes
 
         private void InitializeComponentPart13()
         {
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Controls.Add((System.Windows.Forms.Control)kidneyInfectionCheckBox);
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Controls.Add((System.Windows.Forms.Control)highBloodPressureCheckBox);
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Controls.Add((System.Windows.Forms.Control)pregnancyProblemNoneCheckBox);
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Cursor = System.Windows.Forms.Cursors.Default;
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Location = new System.Drawing.Point(4, 4);
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Name = "developmentalLayoutControl";
-            developmentalLayoutControl.OptionsItemText.TextAlignMode = (DevExpress.XtraLayout.TextAlignMode)1;
+            developmentalLayoutControl.Controls.Add(kidneyInfectionCheckBox);
+            developmentalLayoutControl.Controls.Add(highBloodPressureCheckBox);
+            developmentalLayoutControl.Controls.Add(pregnancyProblemNoneCheckBox);
+            developmentalLayoutControl.Cursor = System.Windows.Forms.Cursors.Default;
+            developmentalLayoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            developmentalLayoutControl.Location = new System.Drawing.Point(4, 4);
+            developmentalLayoutControl.Name = "developmentalLayoutControl";
+            developmentalLayoutControl.OptionsItemText.TextAlignMode = DevExpress.XtraLayout.TextAlignMode.AlignInGroups;
             developmentalLayoutControl.Root = layoutControlGroup27;
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Size = new System.Drawing.Size(824, 446);
-            ((System.Windows.Forms.Control)developmentalLayoutControl).TabIndex = 2;
-            ((System.Windows.Forms.Control)developmentalLayoutControl).Text = "layoutControl6";
+            developmentalLayoutControl.Size = new System.Drawing.Size(824, 446);
+            developmentalLayoutControl.TabIndex = 2;
+            developmentalLayoutControl.Text = "layoutControl6";
 
-            checkBox3.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "NoInfancyProblems", true));
+            checkBox3.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "NoInfancyProblems", true));
             checkBox3.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             checkBox3.Location = new System.Drawing.Point(557, 26);
             checkBox3.Margin = new System.Windows.Forms.Padding(2);
@@ -29,7 +29,7 @@ namespace PeldaRix.Panes
             checkBox3.Text = "None";
             checkBox3.UseVisualStyleBackColor = true;
 
-            checkBox2.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "NoEmotionalProblems", true));
+            checkBox2.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "NoEmotionalProblems", true));
             checkBox2.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             checkBox2.Location = new System.Drawing.Point(14, 723);
             checkBox2.Margin = new System.Windows.Forms.Padding(2);
@@ -39,22 +39,22 @@ namespace PeldaRix.Panes
             checkBox2.Text = "None   Or check all that apply";
             checkBox2.UseVisualStyleBackColor = true;
 
-            ((System.Windows.Forms.Control)describeOtherProblemsMemoEdit).DataBindings.Add(new System.Windows.Forms.Binding("EditValue", (object)biopsychosocialDevelopmentalHistoryBindingSource, "DescribeOtherProblems", true));
-            ((System.Windows.Forms.Control)describeOtherProblemsMemoEdit).Location = new System.Drawing.Point(2, 1317);
-            ((System.Windows.Forms.Control)describeOtherProblemsMemoEdit).Margin = new System.Windows.Forms.Padding(2);
-            ((System.Windows.Forms.Control)describeOtherProblemsMemoEdit).Name = "describeOtherProblemsMemoEdit";
-            ((System.Windows.Forms.Control)describeOtherProblemsMemoEdit).Size = new System.Drawing.Size(778, 68);
-            ((DevExpress.XtraEditors.BaseControl)describeOtherProblemsMemoEdit).StyleController = (DevExpress.XtraEditors.IStyleController)developmentalLayoutControl;
-            ((System.Windows.Forms.Control)describeOtherProblemsMemoEdit).TabIndex = 525;
+            describeOtherProblemsMemoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", biopsychosocialDevelopmentalHistoryBindingSource, "DescribeOtherProblems", true));
+            describeOtherProblemsMemoEdit.Location = new System.Drawing.Point(2, 1317);
+            describeOtherProblemsMemoEdit.Margin = new System.Windows.Forms.Padding(2);
+            describeOtherProblemsMemoEdit.Name = "describeOtherProblemsMemoEdit";
+            describeOtherProblemsMemoEdit.Size = new System.Drawing.Size(778, 68);
+            describeOtherProblemsMemoEdit.StyleController = developmentalLayoutControl;
+            describeOtherProblemsMemoEdit.TabIndex = 525;
 
-            birthWeightOzTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "BirthWeightOz", true));
+            birthWeightOzTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "BirthWeightOz", true));
             birthWeightOzTextBox.Location = new System.Drawing.Point(429, 182);
             birthWeightOzTextBox.Margin = new System.Windows.Forms.Padding(2);
             birthWeightOzTextBox.Name = "birthWeightOzTextBox";
             birthWeightOzTextBox.Size = new System.Drawing.Size(29, 20);
             birthWeightOzTextBox.TabIndex = 454;
 
-            birthWeightLbsTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "BirthWeightLbs", true));
+            birthWeightLbsTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "BirthWeightLbs", true));
             birthWeightLbsTextBox.Location = new System.Drawing.Point(366, 182);
             birthWeightLbsTextBox.Margin = new System.Windows.Forms.Padding(2);
             birthWeightLbsTextBox.Name = "birthWeightLbsTextBox";
@@ -62,21 +62,21 @@ namespace PeldaRix.Panes
             birthWeightLbsTextBox.TabIndex = 453;
 
 
-            otherPregnancyProblemDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherPregnancyProblemDetail", true));
+            otherPregnancyProblemDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "OtherPregnancyProblemDetail", true));
             otherPregnancyProblemDetailTextBox.Location = new System.Drawing.Point(88, 242);
             otherPregnancyProblemDetailTextBox.Margin = new System.Windows.Forms.Padding(2);
             otherPregnancyProblemDetailTextBox.Name = "otherPregnancyProblemDetailTextBox";
             otherPregnancyProblemDetailTextBox.Size = new System.Drawing.Size(167, 20);
             otherPregnancyProblemDetailTextBox.TabIndex = 449;
 
-            currentHighestEducationLevelTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "CurrentHighestEducationLevel", true));
+            currentHighestEducationLevelTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "CurrentHighestEducationLevel", true));
             currentHighestEducationLevelTextBox.Location = new System.Drawing.Point(186, 1257);
             currentHighestEducationLevelTextBox.Margin = new System.Windows.Forms.Padding(2);
             currentHighestEducationLevelTextBox.Name = "currentHighestEducationLevelTextBox";
             currentHighestEducationLevelTextBox.Size = new System.Drawing.Size(368, 20);
             currentHighestEducationLevelTextBox.TabIndex = 341;
 
-            severeRetardationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "SevereRetardation", true));
+            severeRetardationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "SevereRetardation", true));
             severeRetardationCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             severeRetardationCheckBox.Location = new System.Drawing.Point(565, 1233);
             severeRetardationCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -86,7 +86,7 @@ namespace PeldaRix.Panes
             severeRetardationCheckBox.Text = "Severe Retardation";
             severeRetardationCheckBox.UseVisualStyleBackColor = true;
 
-            mildRetardationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "MildRetardation", true));
+            mildRetardationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "MildRetardation", true));
             mildRetardationCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             mildRetardationCheckBox.Location = new System.Drawing.Point(565, 1185);
             mildRetardationCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -96,7 +96,7 @@ namespace PeldaRix.Panes
             mildRetardationCheckBox.Text = "Mild Retardation";
             mildRetardationCheckBox.UseVisualStyleBackColor = true;
 
-            underachievingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Underachieving", true));
+            underachievingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Underachieving", true));
             underachievingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             underachievingCheckBox.Location = new System.Drawing.Point(308, 1233);
             underachievingCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -106,7 +106,7 @@ namespace PeldaRix.Panes
             underachievingCheckBox.Text = "Underachieving";
             underachievingCheckBox.UseVisualStyleBackColor = true;
 
-            attentionProblemsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AttentionProblems", true));
+            attentionProblemsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AttentionProblems", true));
             attentionProblemsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             attentionProblemsCheckBox.Location = new System.Drawing.Point(308, 1209);
             attentionProblemsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -116,7 +116,7 @@ namespace PeldaRix.Panes
             attentionProblemsCheckBox.Text = "Attention Problems";
             attentionProblemsCheckBox.UseVisualStyleBackColor = true;
 
-            authorityConflictsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AuthorityConflicts", true));
+            authorityConflictsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AuthorityConflicts", true));
             authorityConflictsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             authorityConflictsCheckBox.Location = new System.Drawing.Point(308, 1185);
             authorityConflictsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -126,7 +126,7 @@ namespace PeldaRix.Panes
             authorityConflictsCheckBox.Text = "Authority Conflicts";
             authorityConflictsCheckBox.UseVisualStyleBackColor = true;
 
-            moderateRetardationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ModerateRetardation", true));
+            moderateRetardationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ModerateRetardation", true));
             moderateRetardationCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             moderateRetardationCheckBox.Location = new System.Drawing.Point(565, 1209);
             moderateRetardationCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -136,7 +136,7 @@ namespace PeldaRix.Panes
             moderateRetardationCheckBox.Text = "Moderate Retardation";
             moderateRetardationCheckBox.UseVisualStyleBackColor = true;
 
-            learningProblemsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "LearningProblems", true));
+            learningProblemsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "LearningProblems", true));
             learningProblemsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             learningProblemsCheckBox.Location = new System.Drawing.Point(14, 1233);
             learningProblemsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -146,7 +146,7 @@ namespace PeldaRix.Panes
             learningProblemsCheckBox.Text = "Learning Problems";
             learningProblemsCheckBox.UseVisualStyleBackColor = true;
 
-            highIntelligenceCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "HighIntelligence", true));
+            highIntelligenceCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "HighIntelligence", true));
             highIntelligenceCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             highIntelligenceCheckBox.Location = new System.Drawing.Point(14, 1209);
             highIntelligenceCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -156,7 +156,7 @@ namespace PeldaRix.Panes
             highIntelligenceCheckBox.Text = "High Intelligence";
             highIntelligenceCheckBox.UseVisualStyleBackColor = true;
 
-            normalIntelligenceCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "NormalIntelligence", true));
+            normalIntelligenceCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "NormalIntelligence", true));
             normalIntelligenceCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             normalIntelligenceCheckBox.Location = new System.Drawing.Point(14, 1185);
             normalIntelligenceCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -166,14 +166,14 @@ namespace PeldaRix.Panes
             normalIntelligenceCheckBox.Text = "Normal Intelligence";
             normalIntelligenceCheckBox.UseVisualStyleBackColor = true;
 
-            otherEmotionalProblemsDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherEmotionalProblemsDetail", true));
+            otherEmotionalProblemsDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "OtherEmotionalProblemsDetail", true));
             otherEmotionalProblemsDetailTextBox.Location = new System.Drawing.Point(371, 967);
             otherEmotionalProblemsDetailTextBox.Margin = new System.Windows.Forms.Padding(2);
             otherEmotionalProblemsDetailTextBox.Name = "otherEmotionalProblemsDetailTextBox";
             otherEmotionalProblemsDetailTextBox.Size = new System.Drawing.Size(401, 20);
             otherEmotionalProblemsDetailTextBox.TabIndex = 331;
 
-            otherEmotionalProblemsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherEmotionalProblems", true));
+            otherEmotionalProblemsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "OtherEmotionalProblems", true));
             otherEmotionalProblemsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             otherEmotionalProblemsCheckBox.Location = new System.Drawing.Point(288, 967);
             otherEmotionalProblemsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -183,7 +183,7 @@ namespace PeldaRix.Panes
             otherEmotionalProblemsCheckBox.Text = "Other";
             otherEmotionalProblemsCheckBox.UseVisualStyleBackColor = true;
 
-            breakThingsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "BreakThings", true));
+            breakThingsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "BreakThings", true));
             breakThingsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             breakThingsCheckBox.Location = new System.Drawing.Point(554, 821);
             breakThingsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -193,7 +193,7 @@ namespace PeldaRix.Panes
             breakThingsCheckBox.Text = "Breaks Things in Anger";
             breakThingsCheckBox.UseVisualStyleBackColor = true;
 
-            oftenSadCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OftenSad", true));
+            oftenSadCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "OftenSad", true));
             oftenSadCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             oftenSadCheckBox.Location = new System.Drawing.Point(554, 917);
             oftenSadCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -203,7 +203,7 @@ namespace PeldaRix.Panes
             oftenSadCheckBox.Text = "Often Sad";
             oftenSadCheckBox.UseVisualStyleBackColor = true;
 
-            poorConcentrationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "PoorConcentration", true));
+            poorConcentrationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "PoorConcentration", true));
             poorConcentrationCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             poorConcentrationCheckBox.Location = new System.Drawing.Point(554, 797);
             poorConcentrationCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -213,7 +213,7 @@ namespace PeldaRix.Panes
             poorConcentrationCheckBox.Text = "Poor Concentration";
             poorConcentrationCheckBox.UseVisualStyleBackColor = true;
 
-            easilyDistractedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "EasilyDistracted", true));
+            easilyDistractedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "EasilyDistracted", true));
             easilyDistractedCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             easilyDistractedCheckBox.Location = new System.Drawing.Point(554, 893);
             easilyDistractedCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -223,7 +223,7 @@ namespace PeldaRix.Panes
             easilyDistractedCheckBox.Text = "Easily Distracted";
             easilyDistractedCheckBox.UseVisualStyleBackColor = true;
 
-            impulsiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Impulsive", true));
+            impulsiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Impulsive", true));
             impulsiveCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             impulsiveCheckBox.Location = new System.Drawing.Point(554, 773);
             impulsiveCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -233,7 +233,7 @@ namespace PeldaRix.Panes
             impulsiveCheckBox.Text = "Impulsive";
             impulsiveCheckBox.UseVisualStyleBackColor = true;
 
-            selfInjuriousActsCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "SelfInjuriousActs", true));
+            selfInjuriousActsCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "SelfInjuriousActs", true));
             selfInjuriousActsCheckBox1.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             selfInjuriousActsCheckBox1.Location = new System.Drawing.Point(554, 869);
             selfInjuriousActsCheckBox1.Margin = new System.Windows.Forms.Padding(2);
@@ -243,7 +243,7 @@ namespace PeldaRix.Panes
             selfInjuriousActsCheckBox1.Text = "Self-injurious Acts";
             selfInjuriousActsCheckBox1.UseVisualStyleBackColor = true;
 
-            extremeWorrierCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ExtremeWorrier", true));
+            extremeWorrierCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ExtremeWorrier", true));
             extremeWorrierCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             extremeWorrierCheckBox.Location = new System.Drawing.Point(554, 749);
             extremeWorrierCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -253,7 +253,7 @@ namespace PeldaRix.Panes
             extremeWorrierCheckBox.Text = "Extreme Worrier";
             extremeWorrierCheckBox.UseVisualStyleBackColor = true;
 
-            distrustfulCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Distrustful", true));
+            distrustfulCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Distrustful", true));
             distrustfulCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             distrustfulCheckBox.Location = new System.Drawing.Point(554, 845);
             distrustfulCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -263,7 +263,7 @@ namespace PeldaRix.Panes
             distrustfulCheckBox.Text = "Distrustful";
             distrustfulCheckBox.UseVisualStyleBackColor = true;
 
-            lackOfAttachmentCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "LackOfAttachment", true));
+            lackOfAttachmentCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "LackOfAttachment", true));
             lackOfAttachmentCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             lackOfAttachmentCheckBox.Location = new System.Drawing.Point(288, 941);
             lackOfAttachmentCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -273,7 +273,7 @@ namespace PeldaRix.Panes
             lackOfAttachmentCheckBox.Text = "Lack of Attachment";
             lackOfAttachmentCheckBox.UseVisualStyleBackColor = true;
 
-            frequentlyDaydreamsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "FrequentlyDaydreams", true));
+            frequentlyDaydreamsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "FrequentlyDaydreams", true));
             frequentlyDaydreamsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             frequentlyDaydreamsCheckBox.Location = new System.Drawing.Point(554, 941);
             frequentlyDaydreamsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -283,7 +283,7 @@ namespace PeldaRix.Panes
             frequentlyDaydreamsCheckBox.Text = "Frequently Daydreams";
             frequentlyDaydreamsCheckBox.UseVisualStyleBackColor = true;
 
-            frequentlyTearfulCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "FrequentlyTearful", true));
+            frequentlyTearfulCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "FrequentlyTearful", true));
             frequentlyTearfulCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             frequentlyTearfulCheckBox.Location = new System.Drawing.Point(288, 917);
             frequentlyTearfulCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -293,7 +293,7 @@ namespace PeldaRix.Panes
             frequentlyTearfulCheckBox.Text = "Frequently Tearful";
             frequentlyTearfulCheckBox.UseVisualStyleBackColor = true;
 
-            selfInjuriousActsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "SelfInjuriousThreats", true));
+            selfInjuriousActsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "SelfInjuriousThreats", true));
             selfInjuriousActsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             selfInjuriousActsCheckBox.Location = new System.Drawing.Point(288, 893);
             selfInjuriousActsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -303,7 +303,7 @@ namespace PeldaRix.Panes
             selfInjuriousActsCheckBox.Text = "Self-injurious Threats";
             selfInjuriousActsCheckBox.UseVisualStyleBackColor = true;
 
-            bizarreBehaviorCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "BizarreBehavior", true));
+            bizarreBehaviorCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "BizarreBehavior", true));
             bizarreBehaviorCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             bizarreBehaviorCheckBox.Location = new System.Drawing.Point(288, 869);
             bizarreBehaviorCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -313,7 +313,7 @@ namespace PeldaRix.Panes
             bizarreBehaviorCheckBox.Text = "Bizarre Behavior";
             bizarreBehaviorCheckBox.UseVisualStyleBackColor = true;
 
-            immatureCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Immature", true));
+            immatureCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Immature", true));
             immatureCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             immatureCheckBox.Location = new System.Drawing.Point(288, 845);
             immatureCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -323,7 +323,7 @@ namespace PeldaRix.Panes
             immatureCheckBox.Text = "Immature";
             immatureCheckBox.UseVisualStyleBackColor = true;
 
-            indecisiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Indecisive", true));
+            indecisiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Indecisive", true));
             indecisiveCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             indecisiveCheckBox.Location = new System.Drawing.Point(288, 821);
             indecisiveCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -333,7 +333,7 @@ namespace PeldaRix.Panes
             indecisiveCheckBox.Text = "Indecisive";
             indecisiveCheckBox.UseVisualStyleBackColor = true;
 
-            hostileAngryCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "HostileAngry", true));
+            hostileAngryCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "HostileAngry", true));
             hostileAngryCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             hostileAngryCheckBox.Location = new System.Drawing.Point(288, 797);
             hostileAngryCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -343,7 +343,7 @@ namespace PeldaRix.Panes
             hostileAngryCheckBox.Text = "Hostile/Angry Mood";
             hostileAngryCheckBox.UseVisualStyleBackColor = true;
 
-            notTrustworthyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "NotTrustworthy", true));
+            notTrustworthyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "NotTrustworthy", true));
             notTrustworthyCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             notTrustworthyCheckBox.Location = new System.Drawing.Point(288, 773);
             notTrustworthyCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -353,7 +353,7 @@ namespace PeldaRix.Panes
             notTrustworthyCheckBox.Text = "Not Trustworthy";
             notTrustworthyCheckBox.UseVisualStyleBackColor = true;
 
-            repeatsWordsOfOthersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "RepeatsWordsOfOthers", true));
+            repeatsWordsOfOthersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "RepeatsWordsOfOthers", true));
             repeatsWordsOfOthersCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             repeatsWordsOfOthersCheckBox.Location = new System.Drawing.Point(288, 749);
             repeatsWordsOfOthersCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -363,7 +363,7 @@ namespace PeldaRix.Panes
             repeatsWordsOfOthersCheckBox.Text = "Repeats Words of Others";
             repeatsWordsOfOthersCheckBox.UseVisualStyleBackColor = true;
 
-            disobediantCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Disobediant", true));
+            disobediantCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Disobediant", true));
             disobediantCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             disobediantCheckBox.Location = new System.Drawing.Point(14, 965);
             disobediantCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -373,7 +373,7 @@ namespace PeldaRix.Panes
             disobediantCheckBox.Text = "Disobedient";
             disobediantCheckBox.UseVisualStyleBackColor = true;
 
-            assaultsOthersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AssaultsOthers", true));
+            assaultsOthersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AssaultsOthers", true));
             assaultsOthersCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             assaultsOthersCheckBox.Location = new System.Drawing.Point(14, 941);
             assaultsOthersCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -383,7 +383,7 @@ namespace PeldaRix.Panes
             assaultsOthersCheckBox.Text = "Assaults Others";
             assaultsOthersCheckBox.UseVisualStyleBackColor = true;
 
-            animalCrueltyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AnimalCruelty", true));
+            animalCrueltyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AnimalCruelty", true));
             animalCrueltyCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             animalCrueltyCheckBox.Location = new System.Drawing.Point(14, 917);
             animalCrueltyCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -393,7 +393,7 @@ namespace PeldaRix.Panes
             animalCrueltyCheckBox.Text = "Animal Cruelty";
             animalCrueltyCheckBox.UseVisualStyleBackColor = true;
 
-            hyperactiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Hyperactive", true));
+            hyperactiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Hyperactive", true));
             hyperactiveCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             hyperactiveCheckBox.Location = new System.Drawing.Point(14, 893);
             hyperactiveCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -403,7 +403,7 @@ namespace PeldaRix.Panes
             hyperactiveCheckBox.Text = "Hyperactive";
             hyperactiveCheckBox.UseVisualStyleBackColor = true;
 
-            fireSettingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "FireSetting", true));
+            fireSettingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "FireSetting", true));
             fireSettingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             fireSettingCheckBox.Location = new System.Drawing.Point(14, 869);
             fireSettingCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -413,7 +413,7 @@ namespace PeldaRix.Panes
             fireSettingCheckBox.Text = "Fire-Setting";
             fireSettingCheckBox.UseVisualStyleBackColor = true;
 
-            violentTemperCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ViolentTemper", true));
+            violentTemperCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ViolentTemper", true));
             violentTemperCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             violentTemperCheckBox.Location = new System.Drawing.Point(14, 845);
             violentTemperCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -423,7 +423,7 @@ namespace PeldaRix.Panes
             violentTemperCheckBox.Text = "Violent Temper";
             violentTemperCheckBox.UseVisualStyleBackColor = true;
 
-            stealingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Stealing", true));
+            stealingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Stealing", true));
             stealingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             stealingCheckBox.Location = new System.Drawing.Point(14, 821);
             stealingCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -433,7 +433,7 @@ namespace PeldaRix.Panes
             stealingCheckBox.Text = "Stealing";
             stealingCheckBox.UseVisualStyleBackColor = true;
 
-            chronicLyingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ChronicLying", true));
+            chronicLyingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ChronicLying", true));
             chronicLyingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             chronicLyingCheckBox.Location = new System.Drawing.Point(14, 797);
             chronicLyingCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -443,7 +443,7 @@ namespace PeldaRix.Panes
             chronicLyingCheckBox.Text = "Chronic Lying";
             chronicLyingCheckBox.UseVisualStyleBackColor = true;
 
-            alchoholAbuseCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AlchoholAbuse", true));
+            alchoholAbuseCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AlchoholAbuse", true));
             alchoholAbuseCheckBox1.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             alchoholAbuseCheckBox1.Location = new System.Drawing.Point(14, 773);
             alchoholAbuseCheckBox1.Margin = new System.Windows.Forms.Padding(2);
@@ -453,7 +453,7 @@ namespace PeldaRix.Panes
             alchoholAbuseCheckBox1.Text = "Alcohol Abuse";
             alchoholAbuseCheckBox1.UseVisualStyleBackColor = true;
 
-            drugUseCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "DrugUse", true));
+            drugUseCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "DrugUse", true));
             drugUseCheckBox1.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             drugUseCheckBox1.Location = new System.Drawing.Point(14, 749);
             drugUseCheckBox1.Margin = new System.Windows.Forms.Padding(2);
@@ -463,14 +463,14 @@ namespace PeldaRix.Panes
             drugUseCheckBox1.Text = "Drug Use";
             drugUseCheckBox1.UseVisualStyleBackColor = true;
 
-            otherSocialInteractionDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherSocialInteractionDetail", true));
+            otherSocialInteractionDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "OtherSocialInteractionDetail", true));
             otherSocialInteractionDetailTextBox.Location = new System.Drawing.Point(154, 1124);
             otherSocialInteractionDetailTextBox.Margin = new System.Windows.Forms.Padding(2);
             otherSocialInteractionDetailTextBox.Name = "otherSocialInteractionDetailTextBox";
             otherSocialInteractionDetailTextBox.Size = new System.Drawing.Size(424, 20);
             otherSocialInteractionDetailTextBox.TabIndex = 300;
 
-            otherSocialInteractionCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherSocialInteraction", true));
+            otherSocialInteractionCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "OtherSocialInteraction", true));
             otherSocialInteractionCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             otherSocialInteractionCheckBox.Location = new System.Drawing.Point(14, 1124);
             otherSocialInteractionCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -480,7 +480,7 @@ namespace PeldaRix.Panes
             otherSocialInteractionCheckBox.Text = "Other";
             otherSocialInteractionCheckBox.UseVisualStyleBackColor = true;
 
-            associatesWIthActingOutPeersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AssociatesWIthActingOutPeers", true));
+            associatesWIthActingOutPeersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AssociatesWIthActingOutPeers", true));
             associatesWIthActingOutPeersCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             associatesWIthActingOutPeersCheckBox.Location = new System.Drawing.Point(14, 1100);
             associatesWIthActingOutPeersCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -490,7 +490,7 @@ namespace PeldaRix.Panes
             associatesWIthActingOutPeersCheckBox.Text = "Associates With Acting-Out Peers";
             associatesWIthActingOutPeersCheckBox.UseVisualStyleBackColor = true;
 
-            dominatesOthersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "DominatesOthers", true));
+            dominatesOthersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "DominatesOthers", true));
             dominatesOthersCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             dominatesOthersCheckBox.Location = new System.Drawing.Point(364, 1052);
             dominatesOthersCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -500,7 +500,7 @@ namespace PeldaRix.Panes
             dominatesOthersCheckBox.Text = "Dominates Others";
             dominatesOthersCheckBox.UseVisualStyleBackColor = true;
 
-            inappropriateSexPlayCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "InappropriateSexPlay", true));
+            inappropriateSexPlayCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "InappropriateSexPlay", true));
             inappropriateSexPlayCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             inappropriateSexPlayCheckBox.Location = new System.Drawing.Point(364, 1028);
             inappropriateSexPlayCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -510,7 +510,7 @@ namespace PeldaRix.Panes
             inappropriateSexPlayCheckBox.Text = "Inappropriate Sex Play";
             inappropriateSexPlayCheckBox.UseVisualStyleBackColor = true;
 
-            alienatesSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "AlienatesSelf", true));
+            alienatesSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "AlienatesSelf", true));
             alienatesSelfCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             alienatesSelfCheckBox.Location = new System.Drawing.Point(364, 1076);
             alienatesSelfCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -520,7 +520,7 @@ namespace PeldaRix.Panes
             alienatesSelfCheckBox.Text = "Alienates Self";
             alienatesSelfCheckBox.UseVisualStyleBackColor = true;
 
-            veryShyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "VeryShy", true));
+            veryShyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "VeryShy", true));
             veryShyCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             veryShyCheckBox.Location = new System.Drawing.Point(14, 1076);
             veryShyCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -530,7 +530,7 @@ namespace PeldaRix.Panes
             veryShyCheckBox.Text = "Very Shy";
             veryShyCheckBox.UseVisualStyleBackColor = true;
 
-            isolatesSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "IsolatesSelf", true));
+            isolatesSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "IsolatesSelf", true));
             isolatesSelfCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             isolatesSelfCheckBox.Location = new System.Drawing.Point(14, 1052);
             isolatesSelfCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -540,7 +540,7 @@ namespace PeldaRix.Panes
             isolatesSelfCheckBox.Text = "Isolates Self";
             isolatesSelfCheckBox.UseVisualStyleBackColor = true;
 
-            normalSocialCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "NormalSocial", true));
+            normalSocialCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "NormalSocial", true));
             normalSocialCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             normalSocialCheckBox.Location = new System.Drawing.Point(14, 1028);
             normalSocialCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -550,14 +550,14 @@ namespace PeldaRix.Panes
             normalSocialCheckBox.Text = "Normal Social Interaction";
             normalSocialCheckBox.UseVisualStyleBackColor = true;
 
-            otherDelayedMilestonesDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherDelayedMilestonesDetail", true));
+            otherDelayedMilestonesDetailTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", biopsychosocialDevelopmentalHistoryBindingSource, "OtherDelayedMilestonesDetail", true));
             otherDelayedMilestonesDetailTextBox.Location = new System.Drawing.Point(172, 667);
             otherDelayedMilestonesDetailTextBox.Margin = new System.Windows.Forms.Padding(2);
             otherDelayedMilestonesDetailTextBox.Name = "otherDelayedMilestonesDetailTextBox";
             otherDelayedMilestonesDetailTextBox.Size = new System.Drawing.Size(600, 20);
             otherDelayedMilestonesDetailTextBox.TabIndex = 291;
 
-            otherDelayedMilestonesCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "OtherDelayedMilestones", true));
+            otherDelayedMilestonesCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "OtherDelayedMilestones", true));
             otherDelayedMilestonesCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             otherDelayedMilestonesCheckBox.Location = new System.Drawing.Point(14, 667);
             otherDelayedMilestonesCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -567,7 +567,7 @@ namespace PeldaRix.Panes
             otherDelayedMilestonesCheckBox.Text = "Other";
             otherDelayedMilestonesCheckBox.UseVisualStyleBackColor = true;
 
-            ridingBicycleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "RidingBicycle", true));
+            ridingBicycleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "RidingBicycle", true));
             ridingBicycleCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             ridingBicycleCheckBox.Location = new System.Drawing.Point(172, 595);
             ridingBicycleCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -577,7 +577,7 @@ namespace PeldaRix.Panes
             ridingBicycleCheckBox.Text = "Riding Bicycle";
             ridingBicycleCheckBox.UseVisualStyleBackColor = true;
 
-            ridingTricycleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "RidingTricycle", true));
+            ridingTricycleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "RidingTricycle", true));
             ridingTricycleCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             ridingTricycleCheckBox.Location = new System.Drawing.Point(369, 595);
             ridingTricycleCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -587,7 +587,7 @@ namespace PeldaRix.Panes
             ridingTricycleCheckBox.Text = "Riding Tricycle";
             ridingTricycleCheckBox.UseVisualStyleBackColor = true;
 
-            engagingPeersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "EngagingPeers", true));
+            engagingPeersCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "EngagingPeers", true));
             engagingPeersCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             engagingPeersCheckBox.Location = new System.Drawing.Point(172, 643);
             engagingPeersCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -597,7 +597,7 @@ namespace PeldaRix.Panes
             engagingPeersCheckBox.Text = "Engaging Peers";
             engagingPeersCheckBox.UseVisualStyleBackColor = true;
 
-            dressingSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "DressingSelf", true));
+            dressingSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "DressingSelf", true));
             dressingSelfCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             dressingSelfCheckBox.Location = new System.Drawing.Point(172, 619);
             dressingSelfCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -607,7 +607,7 @@ namespace PeldaRix.Panes
             dressingSelfCheckBox.Text = "Dressing Self";
             dressingSelfCheckBox.UseVisualStyleBackColor = true;
 
-            sleepingAloneCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "SleepingAlone", true));
+            sleepingAloneCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "SleepingAlone", true));
             sleepingAloneCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             sleepingAloneCheckBox.Location = new System.Drawing.Point(578, 595);
             sleepingAloneCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -617,7 +617,7 @@ namespace PeldaRix.Panes
             sleepingAloneCheckBox.Text = "Sleeping Alone";
             sleepingAloneCheckBox.UseVisualStyleBackColor = true;
 
-            controllingBowelsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ControllingBowels", true));
+            controllingBowelsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ControllingBowels", true));
             controllingBowelsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             controllingBowelsCheckBox.Location = new System.Drawing.Point(369, 571);
             controllingBowelsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -627,7 +627,7 @@ namespace PeldaRix.Panes
             controllingBowelsCheckBox.Text = "Controlling Bowels";
             controllingBowelsCheckBox.UseVisualStyleBackColor = true;
 
-            playingCooperativelyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "PlayingCooperatively", true));
+            playingCooperativelyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "PlayingCooperatively", true));
             playingCooperativelyCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             playingCooperativelyCheckBox.Location = new System.Drawing.Point(578, 571);
             playingCooperativelyCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -637,7 +637,7 @@ namespace PeldaRix.Panes
             playingCooperativelyCheckBox.Text = "Playing Cooperatively";
             playingCooperativelyCheckBox.UseVisualStyleBackColor = true;
 
-            toleratingSeparationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ToleratingSeparation", true));
+            toleratingSeparationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ToleratingSeparation", true));
             toleratingSeparationCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             toleratingSeparationCheckBox.Location = new System.Drawing.Point(369, 643);
             toleratingSeparationCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -656,7 +656,7 @@ namespace PeldaRix.Panes
             label3.Text = "Check only those milestones that did not occur at expected age";
             label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
-            controllingBladderCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "ControllingBladder", true));
+            controllingBladderCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "ControllingBladder", true));
             controllingBladderCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             controllingBladderCheckBox.Location = new System.Drawing.Point(172, 571);
             controllingBladderCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -666,7 +666,7 @@ namespace PeldaRix.Panes
             controllingBladderCheckBox.Text = "Controlling Bladder";
             controllingBladderCheckBox.UseVisualStyleBackColor = true;
 
-            speakingSentencesCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "SpeakingSentences", true));
+            speakingSentencesCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "SpeakingSentences", true));
             speakingSentencesCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             speakingSentencesCheckBox.Location = new System.Drawing.Point(578, 643);
             speakingSentencesCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -676,7 +676,7 @@ namespace PeldaRix.Panes
             speakingSentencesCheckBox.Text = "Speaking Sentences";
             speakingSentencesCheckBox.UseVisualStyleBackColor = true;
 
-            speakingWordsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "SpeakingWords", true));
+            speakingWordsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "SpeakingWords", true));
             speakingWordsCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             speakingWordsCheckBox.Location = new System.Drawing.Point(578, 619);
             speakingWordsCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -686,7 +686,7 @@ namespace PeldaRix.Panes
             speakingWordsCheckBox.Text = "Speaking Words";
             speakingWordsCheckBox.UseVisualStyleBackColor = true;
 
-            feedingSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "FeedingSelf", true));
+            feedingSelfCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "FeedingSelf", true));
             feedingSelfCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             feedingSelfCheckBox.Location = new System.Drawing.Point(369, 619);
             feedingSelfCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -696,7 +696,7 @@ namespace PeldaRix.Panes
             feedingSelfCheckBox.Text = "Feeding Self";
             feedingSelfCheckBox.UseVisualStyleBackColor = true;
 
-            walkingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Walking", true));
+            walkingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Walking", true));
             walkingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             walkingCheckBox.Location = new System.Drawing.Point(14, 643);
             walkingCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -706,7 +706,7 @@ namespace PeldaRix.Panes
             walkingCheckBox.Text = "Walking";
             walkingCheckBox.UseVisualStyleBackColor = true;
 
-            standingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Standing", true));
+            standingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Standing", true));
             standingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             standingCheckBox.Location = new System.Drawing.Point(14, 619);
             standingCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -716,7 +716,7 @@ namespace PeldaRix.Panes
             standingCheckBox.Text = "Standing";
             standingCheckBox.UseVisualStyleBackColor = true;
 
-            rollingOverCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "RollingOver", true));
+            rollingOverCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "RollingOver", true));
             rollingOverCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             rollingOverCheckBox.Location = new System.Drawing.Point(14, 595);
             rollingOverCheckBox.Margin = new System.Windows.Forms.Padding(2);
@@ -726,7 +726,7 @@ namespace PeldaRix.Panes
             rollingOverCheckBox.Text = "Rolling Over";
             rollingOverCheckBox.UseVisualStyleBackColor = true;
 
-            sittingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", (object)biopsychosocialDevelopmentalHistoryBindingSource, "Sitting", true));
+            sittingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", biopsychosocialDevelopmentalHistoryBindingSource, "Sitting", true));
             sittingCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             sittingCheckBox.Location = new System.Drawing.Point(14, 571);
     }
