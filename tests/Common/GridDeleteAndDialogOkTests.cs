@@ -7,14 +7,14 @@ using PeldaRix.Panes;
 using PeldaRix.Tests.BLL;
 using Xunit;
 
-namespace PeldaRix.Tests.Fixes
+namespace PeldaRix.Tests.Common
 {
     /// <summary>
     /// A grid row deleted through the grid's Delete button, and a dialog kept open by its OK
     /// handler, in the main window on a new database with one patient's episode open.
     /// </summary>
     [Collection("CurrentDataProvider")]
-    public class FixesTests : OpenEpisodeTests
+    public class GridDeleteAndDialogOkTests : OpenEpisodeTests
     {
         [Fact]
         public void FamilyMemberDeletedInTheGridIsGoneAfterSave()
