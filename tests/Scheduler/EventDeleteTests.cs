@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PeldaRix.BLL;
 using PeldaRix.Panes;
@@ -18,6 +19,11 @@ namespace PeldaRix.Tests.Scheduler
         [Fact]
         public void EventDeletedOnTheCalendarIsGoneFromTheDatabase()
         {
+            // The scheduler pane starts a BackgroundWorker as it loads. Under xunit's own context,
+            // which is current until a window is made, the test would wait for the worker's
+            // completion to be posted back; Mono posts it to the thread of the first window of the
+            // run, which need not be this test's thread nor pump messages again, and the run hangs.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             DateTime start = DateTime.Today.AddHours(9);
             _db.Insert("INSERT INTO [Appointment] (ProviderID, [Start], [End], Subject, IsAllDayEvent, RecurrenceType) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                 1, start, start.AddHours(1), "Supervision", false, 0);
