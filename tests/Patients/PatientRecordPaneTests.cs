@@ -255,12 +255,12 @@ namespace PeldaRix.Tests.Patients
         {
             string note = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil Arial;}}\r\n\\pard\\f0\\fs20 Client \\b feels\\b0  calmer\\par\r\n}\r\n";
             int sessionID = _db.Insert("INSERT INTO [Session] (ProviderID, EpisodeID, StartDateTime, EndDateTime, SoapSubjective) VALUES (@p0, @p1, @p2, @p3, @p4)",
-                1, _episodeID, DateTime.Today.AddHours(9), DateTime.Today.AddHours(10), note);
+                1, _episodeID, DateTime.Today.AddDays(1).AddHours(9), DateTime.Today.AddDays(1).AddHours(10), note);
             _mainForm.RefreshCurrentEpisode();
             Assert.True(_mainForm.RunNavigationItem("SOAP Notes"));
             SoapPane pane = Assert.IsType<SoapPane>(_mainForm.PanePanel.Controls[0]);
 
-            // Clicked into and left, nothing typed.
+            // Clicked into and left, nothing typed; the session is tomorrow's, so leaving asks nothing about locking.
             MainWindow.Field<RichTextBoxExtended>(pane, "subjectiveRichText").Controls.OfType<System.Windows.Forms.RichTextBox>().Single().Focus();
             MainWindow.AnsweringMessageBoxes(DialogResult.No, () => Assert.True(_mainForm.RunNavigationItem("General Notes")));
 
